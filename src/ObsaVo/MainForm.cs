@@ -1,0 +1,100 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Collections;
+using Tekla.Structures.Drawing;
+using Tekla.Structures.Model;
+
+namespace ObsaVo
+{
+    /// <summary>
+    /// User Interface
+    /// </summary>
+    public partial class MainForm : Form
+	{
+        #region Constructors
+        public MainForm(Tekla.Technology.Akit.IScript akit_in)
+		{
+            kk();
+            m_ShowMessageBoxDelegate = new ShowMessageBoxDelegate(ShowMessageBox);
+            ac = new TSManager(this, akit_in);
+		}
+
+		#endregion
+		//////////////////////////////////////////////////////////////////////////////////////
+
+		#region Public Properties
+        public ButtonClickedOptions ActualClickedButton
+        {
+            get { return ag; }
+        }
+        #endregion
+
+        #region Public Functions
+		public void ShowMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon)
+        {
+            MessageBox.Show(this, text, this.Text, buttons, icon);
+        }
+		#endregion
+
+        #region Private Functions
+
+        private bool IsValidText(string strValue)
+        {
+            int i = 0;
+            while (i < strValue.Length)
+            {
+                if ((char.IsDigit(strValue[i])) || (strValue[i].Equals(' ')))
+                {
+                    i = i + 1;
+                }
+                else
+                {
+                    return (false);
+                }
+            }
+            return (true);
+        }
+
+        private ArrayList SplitStringToInt(string strValue)
+        {
+            int numValue;
+            string[] arrayList;
+            ArrayList  IntValues = new ArrayList();
+            string orgString = strValue.Trim();
+            arrayList = orgString.Split(' ');
+            for (int i = 0; i < arrayList.Length; ++i)
+            {
+                if (arrayList[i] != string.Empty)
+                {
+                    if (Int32.TryParse(arrayList[i], out numValue))
+                    {
+                        IntValues.Add(numValue);
+                    }
+                }
+            }
+            return IntValues;
+        }
+
+        private bool Add(string strClassLists, int memberType, 
+                           List<MyBaseObject.RebarClassInfo> SettingsList)
+        {
+            if (!IsValidText(strClassLists))
+            {
+                return (false);
+            }
+            ArrayList Values = SplitStringToInt(strClassLists);
+            MyBaseObject.RebarClassInfo copyData;
+            foreach (int Value in Values)
+            {
+                copyData.RebarClass = Value;
+                copyData.SettingsIndex = memberType;
+                SettingsList.Add(copyData);
+            }
+            return (true);
+        }
+
+		#endregion
+	}
+
+}
