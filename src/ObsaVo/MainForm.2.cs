@@ -40,92 +40,92 @@ namespace ObsaVo
 			//Read away
 			int i;
 			bool tmp_textsOK = true;
-			if ( !kn( co.Text, 0, ad.RebarClasses ) ) tmp_textsOK = false;
-			if ( !kn( cn.Text, 1, ad.RebarClasses ) ) tmp_textsOK = false;
-			if ( !kn( cm.Text, 2, ad.RebarClasses ) ) tmp_textsOK = false;
-			if ( !kn( cl.Text, 3, ad.RebarClasses ) ) tmp_textsOK = false;
+			if ( !Add( textBox4.Text, 0, mySymbol.RebarClasses ) ) tmp_textsOK = false;
+			if ( !Add( textBox3.Text, 1, mySymbol.RebarClasses ) ) tmp_textsOK = false;
+			if ( !Add( textBox2.Text, 2, mySymbol.RebarClasses ) ) tmp_textsOK = false;
+			if ( !Add( textBox1.Text, 3, mySymbol.RebarClasses ) ) tmp_textsOK = false;
 			if ( !tmp_textsOK )
 			{
 				ShowMessageBox( t.t_error_invalidRebarClasses, MessageBoxButtons.OK, MessageBoxIcon.Warning );
 				return false;
 			}
 			
-			if ( ad.SymbolCreateOptions == MySymbol.SymbolCreateOptionsEnum.OnlySymbols_NoRealShape || ad.SymbolCreateOptions == MySymbol.SymbolCreateOptionsEnum.Symbols_RealShape )
+			if ( mySymbol.SymbolCreateOptions == MySymbol.SymbolCreateOptionsEnum.OnlySymbols_NoRealShape || mySymbol.SymbolCreateOptions == MySymbol.SymbolCreateOptionsEnum.Symbols_RealShape )
 			{
 				//Symbols
-				ad.SymbolFiles[ 0 ] = cb.Text;
-				ad.SymbolFiles[ 1 ] = ca.Text;
-				ad.SymbolFiles[ 2 ] = bz.Text;
-				ad.SymbolFiles[ 3 ] = bx.Text;
+				mySymbol.SymbolFiles[ 0 ] = comboBox12.Text;
+				mySymbol.SymbolFiles[ 1 ] = comboBox11.Text;
+				mySymbol.SymbolFiles[ 2 ] = comboBox10.Text;
+				mySymbol.SymbolFiles[ 3 ] = comboBox9.Text;
 				//Symbol index
-				int.TryParse( bs.Text, NumberStyles.Integer, null, out ad.SymbolIndexes[ 0 ] );
-				int.TryParse( bp.Text, NumberStyles.Integer, null, out ad.SymbolIndexes[ 1 ] );
-				int.TryParse( bn.Text, NumberStyles.Integer, null, out ad.SymbolIndexes[ 2 ] );
-				int.TryParse( bl.Text, NumberStyles.Integer, null, out ad.SymbolIndexes[ 3 ] );
+				int.TryParse( comboBox8.Text, NumberStyles.Integer, null, out mySymbol.SymbolIndexes[ 0 ] );
+				int.TryParse( comboBox6.Text, NumberStyles.Integer, null, out mySymbol.SymbolIndexes[ 1 ] );
+				int.TryParse( comboBox4.Text, NumberStyles.Integer, null, out mySymbol.SymbolIndexes[ 2 ] );
+				int.TryParse( comboBox2.Text, NumberStyles.Integer, null, out mySymbol.SymbolIndexes[ 3 ] );
 				//Symbol color
 				int[] tmpSymbolColorInts = new int[]
 				            {
-				            	ct.SelectedIndex,
-				            	cs.SelectedIndex,
-				            	cr.SelectedIndex,
-				            	cq.SelectedIndex
+				            	comboBox20.SelectedIndex,
+				            	comboBox19.SelectedIndex,
+				            	comboBox18.SelectedIndex,
+				            	comboBox17.SelectedIndex
 				            };
 				Array tmpColorValues = Enum.GetValues( typeof( DrawingColors ) );
 				string[] tmpColorNames = Enum.GetNames( typeof( DrawingColors ) );
 				for ( i = 0; i < tmpSymbolColorInts.Length; i++ )
 				{
-					int tmpColorIndex = Array.FindIndex( tmpColorNames, name => name == mySymbolColorNames[ tmpSymbolColorInts[ i ] ] );
-					if ( Enum.IsDefined( typeof( DrawingColors ), ( DrawingColors ) tmpColorValues.GetValue( tmpColorIndex ) ) ) ad.SymbolColors[ i ] = ( DrawingColors ) tmpColorValues.GetValue( tmpColorIndex );
+					int tmpColorIndex = Array.FindIndex( tmpColorNames, name => name == colorNames[ tmpSymbolColorInts[ i ] ] );
+					if ( Enum.IsDefined( typeof( DrawingColors ), ( DrawingColors ) tmpColorValues.GetValue( tmpColorIndex ) ) ) mySymbol.SymbolColors[ i ] = ( DrawingColors ) tmpColorValues.GetValue( tmpColorIndex );
 				}
 				//Symbol height
 				string[] tmpSymbolHeightTexts = new string[]
 				            {
-				            	hj.Text,
-				            	hi.Text,
-				            	hh.Text,
-				            	hl.Text
+				            	textBox27.Text,
+				            	textBox26.Text,
+				            	textBox25.Text,
+				            	textBox28.Text
 				            };
 				for ( i = 0; i < tmpSymbolHeightTexts.Length; i++ )
 				{
-					if ( ad.ContainsRebarClassWithGivenSettingsIndex( i ) && !CheckDouble( tmpSymbolHeightTexts[ i ], out ad.SymbolHeights[ i ] ) ) return false;
+					if ( mySymbol.ContainsRebarClassWithGivenSettingsIndex( i ) && !CheckDouble( tmpSymbolHeightTexts[ i ], out mySymbol.SymbolHeights[ i ] ) ) return false;
 				}
 				//Symbol pos
 				int[] tmpSymbolPositionInts = new int[]
 				            {
-				            	bq.SelectedIndex,
-				            	bo.SelectedIndex,
-				            	bm.SelectedIndex,
-				            	bk.SelectedIndex
+				            	comboBox7.SelectedIndex,
+				            	comboBox5.SelectedIndex,
+				            	comboBox3.SelectedIndex,
+				            	comboBox1.SelectedIndex
 				            };
 				for ( i = 0; i < tmpSymbolPositionInts.Length; i++ )
 				{
-					if ( Enum.IsDefined( typeof( MySymbol.SymbolPositionOptions ), tmpSymbolPositionInts[ i ] ) ) ad.SymbolPositions[ i ] = ( MySymbol.SymbolPositionOptions ) tmpSymbolPositionInts[ i ]; else ad.SymbolPositions[ i ] = MySymbol.SymbolPositionOptions.SYM_POS_CENTRE_MIDDLE;
+					if ( Enum.IsDefined( typeof( MySymbol.SymbolPositionOptions ), tmpSymbolPositionInts[ i ] ) ) mySymbol.SymbolPositions[ i ] = ( MySymbol.SymbolPositionOptions ) tmpSymbolPositionInts[ i ]; else mySymbol.SymbolPositions[ i ] = MySymbol.SymbolPositionOptions.SYM_POS_CENTRE_MIDDLE;
 				}
-				ad.SymbolRotations[ 0 ] = ax[ ck.SelectedIndex ];
-				ad.SymbolRotations[ 1 ] = ax[ cj.SelectedIndex ];
-				ad.SymbolRotations[ 2 ] = ax[ ci.SelectedIndex ];
-				ad.SymbolRotations[ 3 ] = ax[ ch.SelectedIndex ];
+				mySymbol.SymbolRotations[ 0 ] = numericValues[ comboBox16.SelectedIndex ];
+				mySymbol.SymbolRotations[ 1 ] = numericValues[ comboBox15.SelectedIndex ];
+				mySymbol.SymbolRotations[ 2 ] = numericValues[ comboBox14.SelectedIndex ];
+				mySymbol.SymbolRotations[ 3 ] = numericValues[ comboBox13.SelectedIndex ];
 			}
 			//All
 			int[] tmpInts = new int[]
 			                {
-			                	db.SelectedIndex,
-			                	da.SelectedIndex,
-			                	de.SelectedIndex,
-			                	dd.SelectedIndex
+			                	comboBox22.SelectedIndex,
+			                	comboBox21.SelectedIndex,
+			                	comboBox24.SelectedIndex,
+			                	comboBox23.SelectedIndex
 			                };
 			for ( i = 0; i < tmpInts.Length; i++ )
 			{
-				if ( Enum.IsDefined( typeof( MySymbol.SymbolDirectionOptions ), tmpInts[ i ] ) ) ad.SymbolDirections[ i ] = ( MySymbol.SymbolDirectionOptions ) tmpInts[ i ]; else ad.SymbolDirections[ i ] = MySymbol.SymbolDirectionOptions.SYM_DIR_UP_RIGHT;
+				if ( Enum.IsDefined( typeof( MySymbol.SymbolDirectionOptions ), tmpInts[ i ] ) ) mySymbol.SymbolDirections[ i ] = ( MySymbol.SymbolDirectionOptions ) tmpInts[ i ]; else mySymbol.SymbolDirections[ i ] = MySymbol.SymbolDirectionOptions.SYM_DIR_UP_RIGHT;
 			}
-			ad.RebarsAttributeFiles[ 0 ] = hz.Text;
-			ad.RebarsAttributeFiles[ 1 ] = hy.Text;
-			ad.RebarsAttributeFiles[ 2 ] = hx.Text;
-			ad.RebarsAttributeFiles[ 3 ] = hw.Text;
-			ad.MeshesAttributeFiles[ 0 ] = ih.Text;
-			ad.MeshesAttributeFiles[ 1 ] = ig.Text;
-			ad.MeshesAttributeFiles[ 2 ] = ie.Text;
-			ad.MeshesAttributeFiles[ 3 ] = ic.Text;
+			mySymbol.RebarsAttributeFiles[ 0 ] = comboBox85.Text;
+			mySymbol.RebarsAttributeFiles[ 1 ] = comboBox84.Text;
+			mySymbol.RebarsAttributeFiles[ 2 ] = comboBox83.Text;
+			mySymbol.RebarsAttributeFiles[ 3 ] = comboBox82.Text;
+			mySymbol.MeshesAttributeFiles[ 0 ] = comboBox89.Text;
+			mySymbol.MeshesAttributeFiles[ 1 ] = comboBox88.Text;
+			mySymbol.MeshesAttributeFiles[ 2 ] = comboBox87.Text;
+			mySymbol.MeshesAttributeFiles[ 3 ] = comboBox86.Text;
 			return true;
 		}
 
@@ -140,137 +140,137 @@ namespace ObsaVo
 			//First number
 			string[] tmpLayerTexts = new string[]
 			                {
-			                	es.Text,
-			                	er.Text,
-			                	eq.Text,
-			                	ep.Text,
-			                	gl.Text,
-			                	gk.Text,
-			                	gj.Text,
-			                	gi.Text
+			                	textBox20.Text,
+			                	textBox19.Text,
+			                	textBox18.Text,
+			                	textBox17.Text,
+			                	textBox24.Text,
+			                	textBox23.Text,
+			                	textBox22.Text,
+			                	textBox21.Text
 			                };
 			for ( i = 0; i < tmpLayerTexts.Length; i++ )
 			{
 				string s = tmpLayerTexts[ i ];
-				if ( s != String.Empty && !Double.TryParse( s, NumberStyles.AllowLeadingWhite | NumberStyles.AllowTrailingWhite | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, null, out ad.RebarLayers[ i ] ) )
+				if ( s != String.Empty && !Double.TryParse( s, NumberStyles.AllowLeadingWhite | NumberStyles.AllowTrailingWhite | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, null, out mySymbol.RebarLayers[ i ] ) )
 				{
 					ShowMessageBox( t.t_error_triedToConvertStringToInt, MessageBoxButtons.OK, MessageBoxIcon.Warning );
 					return false;
 				}
 			}
 
-			if ( ad.SymbolCreateOptions == MySymbol.SymbolCreateOptionsEnum.OnlySymbols_NoRealShape || ad.SymbolCreateOptions == MySymbol.SymbolCreateOptionsEnum.Symbols_RealShape )
+			if ( mySymbol.SymbolCreateOptions == MySymbol.SymbolCreateOptionsEnum.OnlySymbols_NoRealShape || mySymbol.SymbolCreateOptions == MySymbol.SymbolCreateOptionsEnum.Symbols_RealShape )
 			{
 				//Symbols
-				ad.SymbolFiles[ 0 ] = fc.Text;
-				ad.SymbolFiles[ 1 ] = fb.Text;
-				ad.SymbolFiles[ 2 ] = fa.Text;
-				ad.SymbolFiles[ 3 ] = ez.Text;
-				ad.SymbolFiles[ 4 ] = gv.Text;
-				ad.SymbolFiles[ 5 ] = gu.Text;
-				ad.SymbolFiles[ 6 ] = gt.Text;
-				ad.SymbolFiles[ 7 ] = gs.Text;
+				mySymbol.SymbolFiles[ 0 ] = comboBox48.Text;
+				mySymbol.SymbolFiles[ 1 ] = comboBox47.Text;
+				mySymbol.SymbolFiles[ 2 ] = comboBox46.Text;
+				mySymbol.SymbolFiles[ 3 ] = comboBox45.Text;
+				mySymbol.SymbolFiles[ 4 ] = comboBox73.Text;
+				mySymbol.SymbolFiles[ 5 ] = comboBox72.Text;
+				mySymbol.SymbolFiles[ 6 ] = comboBox71.Text;
+				mySymbol.SymbolFiles[ 7 ] = comboBox70.Text;
 				//Symbol index
-				int.TryParse( fl.Text, NumberStyles.Integer, null, out ad.SymbolIndexes[ 0 ] );
-				int.TryParse( fi.Text, NumberStyles.Integer, null, out ad.SymbolIndexes[ 1 ] );
-				int.TryParse( fg.Text, NumberStyles.Integer, null, out ad.SymbolIndexes[ 2 ] );
-				int.TryParse( fe.Text, NumberStyles.Integer, null, out ad.SymbolIndexes[ 3 ] );
-				int.TryParse( he.Text, NumberStyles.Integer, null, out ad.SymbolIndexes[ 4 ] );
-				int.TryParse( hb.Text, NumberStyles.Integer, null, out ad.SymbolIndexes[ 5 ] );
-				int.TryParse( gz.Text, NumberStyles.Integer, null, out ad.SymbolIndexes[ 6 ] );
-				int.TryParse( gx.Text, NumberStyles.Integer, null, out ad.SymbolIndexes[ 7 ] );
+				int.TryParse( comboBox56.Text, NumberStyles.Integer, null, out mySymbol.SymbolIndexes[ 0 ] );
+				int.TryParse( comboBox54.Text, NumberStyles.Integer, null, out mySymbol.SymbolIndexes[ 1 ] );
+				int.TryParse( comboBox52.Text, NumberStyles.Integer, null, out mySymbol.SymbolIndexes[ 2 ] );
+				int.TryParse( comboBox50.Text, NumberStyles.Integer, null, out mySymbol.SymbolIndexes[ 3 ] );
+				int.TryParse( comboBox81.Text, NumberStyles.Integer, null, out mySymbol.SymbolIndexes[ 4 ] );
+				int.TryParse( comboBox79.Text, NumberStyles.Integer, null, out mySymbol.SymbolIndexes[ 5 ] );
+				int.TryParse( comboBox77.Text, NumberStyles.Integer, null, out mySymbol.SymbolIndexes[ 6 ] );
+				int.TryParse( comboBox75.Text, NumberStyles.Integer, null, out mySymbol.SymbolIndexes[ 7 ] );
 				//Symbol color
 				int[] tmpSymbolColorInts = new int[]
 				            {
-				            	eo.SelectedIndex,
-				            	en.SelectedIndex,
-				            	em.SelectedIndex,
-				            	el.SelectedIndex,
-				            	gh.SelectedIndex,
-				            	gg.SelectedIndex,
-				            	gf.SelectedIndex,
-				            	ge.SelectedIndex
+				            	comboBox40.SelectedIndex,
+				            	comboBox39.SelectedIndex,
+				            	comboBox38.SelectedIndex,
+				            	comboBox37.SelectedIndex,
+				            	comboBox65.SelectedIndex,
+				            	comboBox64.SelectedIndex,
+				            	comboBox63.SelectedIndex,
+				            	comboBox62.SelectedIndex
 				            };
 				Array tmpColorValues = Enum.GetValues( typeof( DrawingColors ) );
 				string[] tmpColorNames = Enum.GetNames( typeof( DrawingColors ) );
 				for ( i = 0; i < tmpSymbolColorInts.Length; i++ )
 				{
-					int tmpColorIndex = Array.FindIndex( tmpColorNames, name => name == mySymbolColorNames[ tmpSymbolColorInts[ i ] ] );
-					if ( Enum.IsDefined( typeof( DrawingColors ), ( DrawingColors ) tmpColorValues.GetValue( tmpColorIndex ) ) ) ad.SymbolColors[ i ] = ( DrawingColors ) tmpColorValues.GetValue( tmpColorIndex );
+					int tmpColorIndex = Array.FindIndex( tmpColorNames, name => name == colorNames[ tmpSymbolColorInts[ i ] ] );
+					if ( Enum.IsDefined( typeof( DrawingColors ), ( DrawingColors ) tmpColorValues.GetValue( tmpColorIndex ) ) ) mySymbol.SymbolColors[ i ] = ( DrawingColors ) tmpColorValues.GetValue( tmpColorIndex );
 				}
 				//Symbol height
 				string[] tmpSymbolHeightTexts = new string[]
 				            {
-				            	hv.Text,
-				            	hu.Text,
-				            	ht.Text,
-				            	hs.Text,
-				            	hq.Text,
-				            	hp.Text,
-				            	ho.Text,
-				            	hn.Text
+				            	textBox36.Text,
+				            	textBox35.Text,
+				            	textBox34.Text,
+				            	textBox33.Text,
+				            	textBox32.Text,
+				            	textBox31.Text,
+				            	textBox30.Text,
+				            	textBox29.Text
 				            };
 				for ( i = 0; i < tmpSymbolHeightTexts.Length; i++ )
 				{
-					if ( ad.RebarLayers[ i ] >= 0.0001 && !CheckDouble( tmpSymbolHeightTexts[ i ], out ad.SymbolHeights[ i ] ) ) return false;
+					if ( mySymbol.RebarLayers[ i ] >= 0.0001 && !CheckDouble( tmpSymbolHeightTexts[ i ], out mySymbol.SymbolHeights[ i ] ) ) return false;
 				}
 				//Symbol pos
 				int[] tmpSymbolPositionInts = new int[]
 				            {
-				            	fj.SelectedIndex,
-				            	fh.SelectedIndex,
-				            	ff.SelectedIndex,
-				            	fd.SelectedIndex,
-				            	hc.SelectedIndex,
-				            	ha.SelectedIndex,
-				            	gy.SelectedIndex,
-				            	gw.SelectedIndex
+				            	comboBox55.SelectedIndex,
+				            	comboBox53.SelectedIndex,
+				            	comboBox51.SelectedIndex,
+				            	comboBox49.SelectedIndex,
+				            	comboBox80.SelectedIndex,
+				            	comboBox78.SelectedIndex,
+				            	comboBox76.SelectedIndex,
+				            	comboBox74.SelectedIndex
 				            };
 				for ( i = 0; i < tmpSymbolPositionInts.Length; i++ )
 				{
-					if ( Enum.IsDefined( typeof( MySymbol.SymbolPositionOptions ), tmpSymbolPositionInts[ i ] ) ) ad.SymbolPositions[ i ] = ( MySymbol.SymbolPositionOptions ) tmpSymbolPositionInts[ i ]; else ad.SymbolPositions[ i ] = MySymbol.SymbolPositionOptions.SYM_POS_CENTRE_MIDDLE;
+					if ( Enum.IsDefined( typeof( MySymbol.SymbolPositionOptions ), tmpSymbolPositionInts[ i ] ) ) mySymbol.SymbolPositions[ i ] = ( MySymbol.SymbolPositionOptions ) tmpSymbolPositionInts[ i ]; else mySymbol.SymbolPositions[ i ] = MySymbol.SymbolPositionOptions.SYM_POS_CENTRE_MIDDLE;
 				}
-				ad.SymbolRotations[ 0 ] = ax[ ex.SelectedIndex ];
-				ad.SymbolRotations[ 1 ] = ax[ ew.SelectedIndex ];
-				ad.SymbolRotations[ 2 ] = ax[ ev.SelectedIndex ];
-				ad.SymbolRotations[ 3 ] = ax[ eu.SelectedIndex ];
-				ad.SymbolRotations[ 4 ] = ax[ gq.SelectedIndex ];
-				ad.SymbolRotations[ 5 ] = ax[ gp.SelectedIndex ];
-				ad.SymbolRotations[ 6 ] = ax[ go.SelectedIndex ];
-				ad.SymbolRotations[ 7 ] = ax[ gn.SelectedIndex ];
+				mySymbol.SymbolRotations[ 0 ] = numericValues[ comboBox44.SelectedIndex ];
+				mySymbol.SymbolRotations[ 1 ] = numericValues[ comboBox43.SelectedIndex ];
+				mySymbol.SymbolRotations[ 2 ] = numericValues[ comboBox42.SelectedIndex ];
+				mySymbol.SymbolRotations[ 3 ] = numericValues[ comboBox41.SelectedIndex ];
+				mySymbol.SymbolRotations[ 4 ] = numericValues[ comboBox69.SelectedIndex ];
+				mySymbol.SymbolRotations[ 5 ] = numericValues[ comboBox68.SelectedIndex ];
+				mySymbol.SymbolRotations[ 6 ] = numericValues[ comboBox67.SelectedIndex ];
+				mySymbol.SymbolRotations[ 7 ] = numericValues[ comboBox66.SelectedIndex ];
 			}
 			//All
 			int[] tmpInts = new int[]
 			                {
-			                	ei.SelectedIndex,
-			                	eh.SelectedIndex,
-			                	eg.SelectedIndex,
-			                	ef.SelectedIndex,
-			                	gb.SelectedIndex,
-			                	ga.SelectedIndex,
-			                	fz.SelectedIndex,
-			                	fy.SelectedIndex
+			                	comboBox36.SelectedIndex,
+			                	comboBox35.SelectedIndex,
+			                	comboBox34.SelectedIndex,
+			                	comboBox33.SelectedIndex,
+			                	comboBox61.SelectedIndex,
+			                	comboBox60.SelectedIndex,
+			                	comboBox59.SelectedIndex,
+			                	comboBox58.SelectedIndex
 			                };
 			for ( i = 0; i < tmpInts.Length; i++ )
 			{
-				if ( Enum.IsDefined( typeof( MySymbol.SymbolDirectionOptions ), tmpInts[ i ] ) ) ad.SymbolDirections[ i ] = ( MySymbol.SymbolDirectionOptions ) tmpInts[ i ]; else ad.SymbolDirections[ i ] = MySymbol.SymbolDirectionOptions.SYM_DIR_UP_RIGHT;
+				if ( Enum.IsDefined( typeof( MySymbol.SymbolDirectionOptions ), tmpInts[ i ] ) ) mySymbol.SymbolDirections[ i ] = ( MySymbol.SymbolDirectionOptions ) tmpInts[ i ]; else mySymbol.SymbolDirections[ i ] = MySymbol.SymbolDirectionOptions.SYM_DIR_UP_RIGHT;
 			}
-			ad.RebarsAttributeFiles[ 0 ] = ip.Text;
-			ad.RebarsAttributeFiles[ 1 ] = io.Text;
-			ad.RebarsAttributeFiles[ 2 ] = im.Text;
-			ad.RebarsAttributeFiles[ 3 ] = il.Text;
-			ad.RebarsAttributeFiles[ 4 ] = ik.Text;
-			ad.RebarsAttributeFiles[ 5 ] = ij.Text;
-			ad.RebarsAttributeFiles[ 6 ] = ir.Text;
-			ad.RebarsAttributeFiles[ 7 ] = iq.Text;
-			ad.MeshesAttributeFiles[ 0 ] = ja.Text;
-			ad.MeshesAttributeFiles[ 1 ] = iz.Text;
-			ad.MeshesAttributeFiles[ 2 ] = iy.Text;
-			ad.MeshesAttributeFiles[ 3 ] = ix.Text;
-			ad.MeshesAttributeFiles[ 4 ] = iw.Text;
-			ad.MeshesAttributeFiles[ 5 ] = iv.Text;
-			ad.MeshesAttributeFiles[ 6 ] = iu.Text;
-			ad.MeshesAttributeFiles[ 7 ] = it.Text;
+			mySymbol.RebarsAttributeFiles[ 0 ] = comboBox95.Text;
+			mySymbol.RebarsAttributeFiles[ 1 ] = comboBox94.Text;
+			mySymbol.RebarsAttributeFiles[ 2 ] = comboBox93.Text;
+			mySymbol.RebarsAttributeFiles[ 3 ] = comboBox92.Text;
+			mySymbol.RebarsAttributeFiles[ 4 ] = comboBox91.Text;
+			mySymbol.RebarsAttributeFiles[ 5 ] = comboBox90.Text;
+			mySymbol.RebarsAttributeFiles[ 6 ] = comboBox97.Text;
+			mySymbol.RebarsAttributeFiles[ 7 ] = comboBox96.Text;
+			mySymbol.MeshesAttributeFiles[ 0 ] = comboBox105.Text;
+			mySymbol.MeshesAttributeFiles[ 1 ] = comboBox104.Text;
+			mySymbol.MeshesAttributeFiles[ 2 ] = comboBox103.Text;
+			mySymbol.MeshesAttributeFiles[ 3 ] = comboBox102.Text;
+			mySymbol.MeshesAttributeFiles[ 4 ] = comboBox101.Text;
+			mySymbol.MeshesAttributeFiles[ 5 ] = comboBox100.Text;
+			mySymbol.MeshesAttributeFiles[ 6 ] = comboBox99.Text;
+			mySymbol.MeshesAttributeFiles[ 7 ] = comboBox98.Text;
 			return true;
 		}
 
@@ -281,29 +281,29 @@ namespace ObsaVo
 		private bool ReadDimensionLineSettings()
 		{
 			//Read away
-			if ( Enum.IsDefined( typeof( MyDimensionLine.CreateDimensionLinesOptions ), jn.SelectedIndex ) )
-				ad.DimensionLines.CreateDimensionLines = ( MyDimensionLine.CreateDimensionLinesOptions ) jn.SelectedIndex; 
+			if ( Enum.IsDefined( typeof( MyDimensionLine.CreateDimensionLinesOptions ), comboBox109.SelectedIndex ) )
+				mySymbol.DimensionLines.CreateDimensionLines = ( MyDimensionLine.CreateDimensionLinesOptions ) comboBox109.SelectedIndex; 
 			else 
-				ad.DimensionLines.CreateDimensionLines = MyDimensionLine.CreateDimensionLinesOptions.NO;
-			ad.DimensionLines.DimensionLinesAttributeFile = jl.Text;
-			ad.DimensionLines.AuxiliaryDimensionLinesAttributeFile = js.Text;
-			if ( jq.Text == String.Empty ) jq.Text = "0.0";
+				mySymbol.DimensionLines.CreateDimensionLines = MyDimensionLine.CreateDimensionLinesOptions.NO;
+			mySymbol.DimensionLines.DimensionLinesAttributeFile = comboBox108.Text;
+			mySymbol.DimensionLines.AuxiliaryDimensionLinesAttributeFile = comboBox110.Text;
+			if ( textBox37.Text == String.Empty ) textBox37.Text = "0.0";
 			double tmp;
-			if ( Double.TryParse( jq.Text, NumberStyles.AllowLeadingWhite | NumberStyles.AllowTrailingWhite | NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, new CultureInfo( t.t_compare ).NumberFormat, out tmp ) ) ad.DimensionLines.AuxiliaryDimensionLinesOffset = tmp;
+			if ( Double.TryParse( textBox37.Text, NumberStyles.AllowLeadingWhite | NumberStyles.AllowTrailingWhite | NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, new CultureInfo( t.t_compare ).NumberFormat, out tmp ) ) mySymbol.DimensionLines.AuxiliaryDimensionLinesOffset = tmp;
 			else
 			{
 				ShowMessageBox( t.t_error_triedToConvertStringToDouble, MessageBoxButtons.OK, MessageBoxIcon.Error );
 				return false;
 			}
-			if ( ad.DimensionLines.CreateDimensionLines != MyDimensionLine.CreateDimensionLinesOptions.NO && ad.DimensionLines.CreateDimensionLines != MyDimensionLine.CreateDimensionLinesOptions.ONLY_DISTRIBUTION_LINES )
+			if ( mySymbol.DimensionLines.CreateDimensionLines != MyDimensionLine.CreateDimensionLinesOptions.NO && mySymbol.DimensionLines.CreateDimensionLines != MyDimensionLine.CreateDimensionLinesOptions.ONLY_DISTRIBUTION_LINES )
 			{
-				if ( ju.Text == String.Empty )
+				if ( textBox38.Text == String.Empty )
 				{
 					ShowMessageBox( t.t_error_emptyString, MessageBoxButtons.OK, MessageBoxIcon.Warning );
 					return false;
 				}
-				if ( Double.TryParse( ju.Text, NumberStyles.AllowLeadingWhite | NumberStyles.AllowTrailingWhite | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, new CultureInfo( t.t_compare ).NumberFormat, out tmp ) )
-					ad.DimensionLines.AuxiliaryDimensionLinesMinimumDistance = tmp;
+				if ( Double.TryParse( textBox38.Text, NumberStyles.AllowLeadingWhite | NumberStyles.AllowTrailingWhite | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, new CultureInfo( t.t_compare ).NumberFormat, out tmp ) )
+					mySymbol.DimensionLines.AuxiliaryDimensionLinesMinimumDistance = tmp;
 				else
 				{
 					ShowMessageBox( t.t_error_triedToConvertStringToDouble, MessageBoxButtons.OK, MessageBoxIcon.Error );
@@ -320,19 +320,19 @@ namespace ObsaVo
 		private bool ReadAndCheckAll()
 		{
 			//Read away
-			if ( Enum.IsDefined( typeof( MyBaseObject.ApplyToObjectsOptions ), jh.SelectedIndex + 1 ) ) ad.ApplyToObjects = ( MyBaseObject.ApplyToObjectsOptions ) ( jh.SelectedIndex + 1 ); else ad.ApplyToObjects = MyBaseObject.ApplyToObjectsOptions.REBARS_ONLY;
-			if ( Enum.IsDefined( typeof( MySymbol.SymbolCreateOptionsEnum ), jw.SelectedIndex ) ) ad.SymbolCreateOptions = ( MySymbol.SymbolCreateOptionsEnum ) jw.SelectedIndex; else ad.SymbolCreateOptions = MySymbol.SymbolCreateOptionsEnum.NoSymbols_NoRealShape;
-			if ( ( string ) ka.SelectedItem == t.t_general_delete ) ad.DeleteSymbols = true; else ad.DeleteSymbols = false;
-			if ( ( string ) kf.SelectedItem == t.t_general_delete ) ad.DeleteDimensionLines = true; else ad.DeleteDimensionLines = false;
-			if ( ( string ) kc.SelectedItem == t.t_general_delete ) ad.DeleteGeometryLines = true; else ad.DeleteGeometryLines = false;
+			if ( Enum.IsDefined( typeof( MyBaseObject.ApplyToObjectsOptions ), comboBox106.SelectedIndex + 1 ) ) mySymbol.ApplyToObjects = ( MyBaseObject.ApplyToObjectsOptions ) ( comboBox106.SelectedIndex + 1 ); else mySymbol.ApplyToObjects = MyBaseObject.ApplyToObjectsOptions.REBARS_ONLY;
+			if ( Enum.IsDefined( typeof( MySymbol.SymbolCreateOptionsEnum ), comboBox111.SelectedIndex ) ) mySymbol.SymbolCreateOptions = ( MySymbol.SymbolCreateOptionsEnum ) comboBox111.SelectedIndex; else mySymbol.SymbolCreateOptions = MySymbol.SymbolCreateOptionsEnum.NoSymbols_NoRealShape;
+			if ( ( string ) comboBox112.SelectedItem == t.t_general_delete ) mySymbol.DeleteSymbols = true; else mySymbol.DeleteSymbols = false;
+			if ( ( string ) comboBox115.SelectedItem == t.t_general_delete ) mySymbol.DeleteDimensionLines = true; else mySymbol.DeleteDimensionLines = false;
+			if ( ( string ) comboBox113.SelectedItem == t.t_general_delete ) mySymbol.DeleteGeometryLines = true; else mySymbol.DeleteGeometryLines = false;
 			bool tmp_sanityCheckOK = false;
 			//Rest
-			if ( Enum.IsDefined( typeof( MySymbol.SymbolDependsOnEnum ), fp.SelectedIndex ) ) ad.SymbolDependsOn = ( MySymbol.SymbolDependsOnEnum ) fp.SelectedIndex; else ad.SymbolDependsOn = MySymbol.SymbolDependsOnEnum.Class;
-			if ( ad.SymbolDependsOn == MySymbol.SymbolDependsOnEnum.Class )
+			if ( Enum.IsDefined( typeof( MySymbol.SymbolDependsOnEnum ), comboBox57.SelectedIndex ) ) mySymbol.SymbolDependsOn = ( MySymbol.SymbolDependsOnEnum ) comboBox57.SelectedIndex; else mySymbol.SymbolDependsOn = MySymbol.SymbolDependsOnEnum.Class;
+			if ( mySymbol.SymbolDependsOn == MySymbol.SymbolDependsOnEnum.Class )
 			{
 				tmp_sanityCheckOK = ReadClassSettings();
 			}
-			else if ( ad.SymbolDependsOn == MySymbol.SymbolDependsOnEnum.Layer )
+			else if ( mySymbol.SymbolDependsOn == MySymbol.SymbolDependsOnEnum.Layer )
 			{
 				tmp_sanityCheckOK = ReadLayerSettings();
 			}

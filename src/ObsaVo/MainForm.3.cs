@@ -13,38 +13,38 @@ namespace ObsaVo
         {
             #region GENERAL
 
-            if ((string)cbxPropertiesType.SelectedItem == m.GetValue("", 61594))
+            if ((string)comboBox114.SelectedItem == m.GetValue("", 61594))
             {
-                anAssociativeNoteObject.DeleteAssociativeNotes = true;
+                myAssociativeNote.DeleteAssociativeNotes = true;
             }
             else
             {
-                anAssociativeNoteObject.DeleteAssociativeNotes = false;
+                myAssociativeNote.DeleteAssociativeNotes = false;
             }
 
-            if (Enum.IsDefined(typeof(MyBaseObject.ApplyToObjectsOptions), (MyBaseObject.ApplyToObjectsOptions)cbxApplyToObjects.SelectedIndex))
+            if (Enum.IsDefined(typeof(MyBaseObject.ApplyToObjectsOptions), (MyBaseObject.ApplyToObjectsOptions)comboBox107.SelectedIndex))
             {
-                anAssociativeNoteObject.ApplyToObjects = (MyBaseObject.ApplyToObjectsOptions)cbxApplyToObjects.SelectedIndex;
+                myAssociativeNote.ApplyToObjects = (MyBaseObject.ApplyToObjectsOptions)comboBox107.SelectedIndex;
             }
             else
             {
-                anAssociativeNoteObject.ApplyToObjects = MyBaseObject.ApplyToObjectsOptions.NOTHING;
+                myAssociativeNote.ApplyToObjects = MyBaseObject.ApplyToObjectsOptions.NOTHING;
             }
 
-            if (anAssociativeNoteObject.ApplyToObjects == MyBaseObject.ApplyToObjectsOptions.NOTHING)
+            if (myAssociativeNote.ApplyToObjects == MyBaseObject.ApplyToObjectsOptions.NOTHING)
             {
                 return true; // Ne keys to be saved
             }
 
             // RebarClasses
             bool rebarClassIsValid = true;
-            if (!TestInputField(txtRebarClass1.Text, 0, anAssociativeNoteObject.RebarClasses))
+            if (!Add(textBox5.Text, 0, myAssociativeNote.RebarClasses))
                 rebarClassIsValid = false;
-            if (!TestInputField(txtRebarClass2.Text, 1, anAssociativeNoteObject.RebarClasses))
+            if (!Add(textBox6.Text, 1, myAssociativeNote.RebarClasses))
                 rebarClassIsValid = false;
-            if (!TestInputField(txtRebarClass3.Text, 2, anAssociativeNoteObject.RebarClasses))
+            if (!Add(textBox7.Text, 2, myAssociativeNote.RebarClasses))
                 rebarClassIsValid = false;
-            if (!TestInputField(txtRebarClass4.Text, 3, anAssociativeNoteObject.RebarClasses))
+            if (!Add(textBox8.Text, 3, myAssociativeNote.RebarClasses))
                 rebarClassIsValid = false;
             if (!rebarClassIsValid)
             {
@@ -55,104 +55,104 @@ namespace ObsaVo
             }
 
             // NoteStartPositions, NoteStartConfigurations
-            if (Enum.IsDefined(typeof(MyAssociativeNote.NotePositions), (MyAssociativeNote.NotePositions)cbxStartRebarNoteTxtPositioning.SelectedIndex))
+            if (Enum.IsDefined(typeof(MyAssociativeNote.NotePositions), (MyAssociativeNote.NotePositions)comboBox25.SelectedIndex))
             {
-                anAssociativeNoteObject.NoteStartPositions[0] = (MyAssociativeNote.NotePositions)cbxStartRebarNoteTxtPositioning.SelectedIndex;
+                myAssociativeNote.NoteStartPositions[0] = (MyAssociativeNote.NotePositions)comboBox25.SelectedIndex;
             }
             else
             {
-                anAssociativeNoteObject.NoteStartPositions[0] = MyAssociativeNote.NotePositions.NOTHING;
+                myAssociativeNote.NoteStartPositions[0] = MyAssociativeNote.NotePositions.NOTHING;
             }
-            if (Enum.IsDefined(typeof(MyAssociativeNote.NotePositions), (MyAssociativeNote.NotePositions)cbxStartPadTxtPositioning.SelectedIndex))
+            if (Enum.IsDefined(typeof(MyAssociativeNote.NotePositions), (MyAssociativeNote.NotePositions)comboBox26.SelectedIndex))
             {
-                anAssociativeNoteObject.NoteStartPositions[1] = (MyAssociativeNote.NotePositions)cbxStartPadTxtPositioning.SelectedIndex;
-            }
-            else
-            {
-                anAssociativeNoteObject.NoteStartPositions[1] = MyAssociativeNote.NotePositions.NOTHING;
-            }
-            if (Enum.IsDefined(typeof(MyAssociativeNote.NotePositions), (MyAssociativeNote.NotePositions)cbxStartStripTxtPositioning.SelectedIndex))
-            {
-                anAssociativeNoteObject.NoteStartPositions[2] = (MyAssociativeNote.NotePositions)cbxStartStripTxtPositioning.SelectedIndex;
+                myAssociativeNote.NoteStartPositions[1] = (MyAssociativeNote.NotePositions)comboBox26.SelectedIndex;
             }
             else
             {
-                anAssociativeNoteObject.NoteStartPositions[2] = MyAssociativeNote.NotePositions.NOTHING;
+                myAssociativeNote.NoteStartPositions[1] = MyAssociativeNote.NotePositions.NOTHING;
             }
-            if (Enum.IsDefined(typeof(MyAssociativeNote.NotePositions), (MyAssociativeNote.NotePositions)cbxStartSlabTxtPositioning.SelectedIndex))
+            if (Enum.IsDefined(typeof(MyAssociativeNote.NotePositions), (MyAssociativeNote.NotePositions)comboBox27.SelectedIndex))
             {
-                anAssociativeNoteObject.NoteStartPositions[3] = (MyAssociativeNote.NotePositions)cbxStartSlabTxtPositioning.SelectedIndex;
+                myAssociativeNote.NoteStartPositions[2] = (MyAssociativeNote.NotePositions)comboBox27.SelectedIndex;
             }
             else
             {
-                anAssociativeNoteObject.NoteStartPositions[3] = MyAssociativeNote.NotePositions.NOTHING;
+                myAssociativeNote.NoteStartPositions[2] = MyAssociativeNote.NotePositions.NOTHING;
+            }
+            if (Enum.IsDefined(typeof(MyAssociativeNote.NotePositions), (MyAssociativeNote.NotePositions)comboBox28.SelectedIndex))
+            {
+                myAssociativeNote.NoteStartPositions[3] = (MyAssociativeNote.NotePositions)comboBox28.SelectedIndex;
+            }
+            else
+            {
+                myAssociativeNote.NoteStartPositions[3] = MyAssociativeNote.NotePositions.NOTHING;
             }
 
             // NoteEndPositions, NoteEndConfigurations
-            if (Enum.IsDefined(typeof(MyAssociativeNote.NotePositions), (MyAssociativeNote.NotePositions)cbxEndRebarNoteTxtPositioning.SelectedIndex))
+            if (Enum.IsDefined(typeof(MyAssociativeNote.NotePositions), (MyAssociativeNote.NotePositions)comboBox29.SelectedIndex))
             {
-                anAssociativeNoteObject.NoteEndPositions[0] = (MyAssociativeNote.NotePositions)cbxEndRebarNoteTxtPositioning.SelectedIndex;
+                myAssociativeNote.NoteEndPositions[0] = (MyAssociativeNote.NotePositions)comboBox29.SelectedIndex;
             }
             else
             {
-                anAssociativeNoteObject.NoteEndPositions[0] = MyAssociativeNote.NotePositions.NOTHING;
+                myAssociativeNote.NoteEndPositions[0] = MyAssociativeNote.NotePositions.NOTHING;
             }
-            if (Enum.IsDefined(typeof(MyAssociativeNote.NotePositions), (MyAssociativeNote.NotePositions)cbxEndPadTxtPositioning.SelectedIndex))
+            if (Enum.IsDefined(typeof(MyAssociativeNote.NotePositions), (MyAssociativeNote.NotePositions)comboBox30.SelectedIndex))
             {
-                anAssociativeNoteObject.NoteEndPositions[1] = (MyAssociativeNote.NotePositions)cbxEndPadTxtPositioning.SelectedIndex;
-            }
-            else
-            {
-                anAssociativeNoteObject.NoteEndPositions[1] = MyAssociativeNote.NotePositions.NOTHING;
-            }
-            if (Enum.IsDefined(typeof(MyAssociativeNote.NotePositions), (MyAssociativeNote.NotePositions)cbxEndStripTxtPositioning.SelectedIndex))
-            {
-                anAssociativeNoteObject.NoteEndPositions[2] = (MyAssociativeNote.NotePositions)cbxEndStripTxtPositioning.SelectedIndex;
+                myAssociativeNote.NoteEndPositions[1] = (MyAssociativeNote.NotePositions)comboBox30.SelectedIndex;
             }
             else
             {
-                anAssociativeNoteObject.NoteEndPositions[2] = MyAssociativeNote.NotePositions.NOTHING;
+                myAssociativeNote.NoteEndPositions[1] = MyAssociativeNote.NotePositions.NOTHING;
             }
-            if (Enum.IsDefined(typeof(MyAssociativeNote.NotePositions), (MyAssociativeNote.NotePositions)cbxEndSlabTxtPositioning.SelectedIndex))
+            if (Enum.IsDefined(typeof(MyAssociativeNote.NotePositions), (MyAssociativeNote.NotePositions)comboBox31.SelectedIndex))
             {
-                anAssociativeNoteObject.NoteEndPositions[3] = (MyAssociativeNote.NotePositions)cbxEndSlabTxtPositioning.SelectedIndex;
+                myAssociativeNote.NoteEndPositions[2] = (MyAssociativeNote.NotePositions)comboBox31.SelectedIndex;
             }
             else
             {
-                anAssociativeNoteObject.NoteEndPositions[3] = MyAssociativeNote.NotePositions.NOTHING;
+                myAssociativeNote.NoteEndPositions[2] = MyAssociativeNote.NotePositions.NOTHING;
+            }
+            if (Enum.IsDefined(typeof(MyAssociativeNote.NotePositions), (MyAssociativeNote.NotePositions)comboBox32.SelectedIndex))
+            {
+                myAssociativeNote.NoteEndPositions[3] = (MyAssociativeNote.NotePositions)comboBox32.SelectedIndex;
+            }
+            else
+            {
+                myAssociativeNote.NoteEndPositions[3] = MyAssociativeNote.NotePositions.NOTHING;
             }
 
-            string[] startConfigurations = new string[] { txtStartRebarNoteTextConfiguration.Text,
-                                                               txtStartPadTextConfiguration.Text,
-                                                               txtStartStripTextConfiguration.Text,
-                                                               txtStartSlabTextConfiguration.Text };
+            string[] startConfigurations = new string[] { textBox9.Text,
+                                                               textBox10.Text,
+                                                               textBox11.Text,
+                                                               textBox12.Text };
 
             for (int i = 0; i < startConfigurations.Length; i++)
             {
                 if (startConfigurations[i] != string.Empty)
                 {
-                    anAssociativeNoteObject.NoteStartConfigurations.Add(startConfigurations[i]);
+                    myAssociativeNote.NoteStartConfigurations.Add(startConfigurations[i]);
                 }
                 else
                 {
-                    anAssociativeNoteObject.NoteStartConfigurations.Add(m.GetValue("", 57935));
+                    myAssociativeNote.NoteStartConfigurations.Add(m.GetValue("", 57935));
                 }
             }
 
-            string[] endConfigurations = new string[] { txtEndRebarNoteTextConfiguration.Text,
-                                                             txtEndPadTextConfiguration.Text,
-                                                             txtEndStripTextConfiguration.Text,
-                                                             txtEndSlabTextConfiguration.Text };
+            string[] endConfigurations = new string[] { textBox13.Text,
+                                                             textBox14.Text,
+                                                             textBox15.Text,
+                                                             textBox16.Text };
 
             for (int i = 0; i < endConfigurations.Length; i++)
             {
                 if (endConfigurations[i] != string.Empty)
                 {
-                    anAssociativeNoteObject.NoteEndConfigurations.Add(endConfigurations[i]);
+                    myAssociativeNote.NoteEndConfigurations.Add(endConfigurations[i]);
                 }
                 else
                 {
-                    anAssociativeNoteObject.NoteEndConfigurations.Add(m.GetValue("", 57935));
+                    myAssociativeNote.NoteEndConfigurations.Add(m.GetValue("", 57935));
                 }
             }
 
@@ -191,7 +191,7 @@ namespace ObsaVo
 
         private void ShowApplicationIcon()
         {
-            string aPath = myModel.GetPathToTeklaBitmapsDirectory();
+            string aPath = tsManager.GetPathToTeklaBitmapsDirectory();
             if (aPath == null)
             {
                 return;
@@ -200,19 +200,19 @@ namespace ObsaVo
             try
             {
                 Bitmap bitmap = LoadBitmap(aPath, m.GetValue("", 60768));
-                picApplicationIcon.Image = bitmap;
-                picApplicationIcon.Visible = true;
+                pictureBox1.Image = bitmap;
+                pictureBox1.Visible = true;
             }
             catch (Exception)
             {
-                picApplicationIcon.Visible = false;
-                picApplicationIcon.Image = null;
+                pictureBox1.Visible = false;
+                pictureBox1.Image = null;
             }
         }
 
         private Bitmap[] GetSymbols(string[] aSymbolNameArray, System.Drawing.Size size, string[] aString)
         {
-            string aPath = myModel.GetPathToTeklaBitmapsDirectory();
+            string aPath = tsManager.GetPathToTeklaBitmapsDirectory();
             if (string.IsNullOrEmpty(aPath))
             {
                 MessageBox.Show(m.GetValue("", 61640), Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -250,7 +250,7 @@ namespace ObsaVo
 
         private bool ConnectToTeklaAndLoadInitialValues()
         {
-            if (myModel.CreateAndCheckConnectionToTS())// Connection to a running Tekla Structures and a loaded model.
+            if (tsManager.CreateAndCheckConnectionToTS())// Connection to a running Tekla Structures and a loaded model.
             {
                 bool aFlag = LoadInitialValuesPage0();
                 if (!aFlag)
@@ -267,17 +267,17 @@ namespace ObsaVo
                 ShowApplicationIcon();
                 AddHelp();
                 string aLang = TeklaControls.Language.GetTeklaStructuresLanguage();
-                fileIOControl = new TeklaControls.TeklaSaveLoadControl(m.GetValue("", 63537), aLang)
+                saveLoadControl = new TeklaControls.TeklaSaveLoadControl(m.GetValue("", 63537), aLang)
                 {
                     Dock = DockStyle.Top,
                     Name = m.GetValue("", 58892),
                     TabIndex = 1,
-                    PathToHelpFile = help.HelpNamespace,
+                    PathToHelpFile = helpProvider1.HelpNamespace,
                 };
 
-                this.Controls.Add(fileIOControl);
-                fileIOControl.InitializeFileList();
-                btnLoad.Text = m.GetValue("", 61593);
+                this.Controls.Add(saveLoadControl);
+                saveLoadControl.InitializeFileList();
+                button5.Text = m.GetValue("", 61593);
             }
             else
             {
@@ -307,30 +307,30 @@ namespace ObsaVo
 
             if (System.IO.File.Exists(aFilePath))
             {
-                help.HelpNamespace = aFilePath;
-                help.SetHelpNavigator(this, HelpNavigator.Topic);
-                help.SetHelpKeyword(this, m.GetValue("", 57705));
-                help.SetShowHelp(this, true);
+                helpProvider1.HelpNamespace = aFilePath;
+                helpProvider1.SetHelpNavigator(this, HelpNavigator.Topic);
+                helpProvider1.SetHelpKeyword(this, m.GetValue("", 57705));
+                helpProvider1.SetShowHelp(this, true);
             }
         }
 
         private bool LoadInitialValuesPage0() // First tab page.
         {
-            panelRebarClasses.Hide();
-            panelRebarNoteTxtPos.Hide();
+            panel1.Hide();
+            panel2.Hide();
 
-            txtRebarNoteText1.Text = string.Empty;
-            txtRebarNoteText2.Text = string.Empty;
-            txtRebarNoteText3.Text = string.Empty;
-            txtRebarNoteText4.Text = string.Empty;
-            txtStartNoteText1.Text = string.Empty;
-            txtStartNoteText2.Text = string.Empty;
-            txtStartNoteText3.Text = string.Empty;
-            txtStartNoteText4.Text = string.Empty;
-            txtEndNoteText1.Text = string.Empty;
-            txtEndNoteText2.Text = string.Empty;
-            txtEndNoteText3.Text = string.Empty;
-            txtEndNoteText4.Text = string.Empty;
+            textBox4.Text = string.Empty;
+            textBox3.Text = string.Empty;
+            textBox2.Text = string.Empty;
+            textBox1.Text = string.Empty;
+            textBox20.Text = string.Empty;
+            textBox19.Text = string.Empty;
+            textBox18.Text = string.Empty;
+            textBox17.Text = string.Empty;
+            textBox24.Text = string.Empty;
+            textBox23.Text = string.Empty;
+            textBox22.Text = string.Empty;
+            textBox21.Text = string.Empty;
 
             #region Position positionControls
 
@@ -340,85 +340,85 @@ namespace ObsaVo
                 aObjectArray[i] = i;
             }
 
-            cbxClassIconPositioningRB.Items.AddRange(aObjectArray);
-            cbxClassIconPositioningPB.Items.AddRange(aObjectArray);
-            cbxClassIconPositioningSFB.Items.AddRange(aObjectArray);
-            cbxClassIconPositioningSB.Items.AddRange(aObjectArray);
-            cbxClassIconPositioningRB.SelectedIndex = 84;
-            cbxClassIconPositioningPB.SelectedIndex = 0;
-            cbxClassIconPositioningSFB.SelectedIndex = 0;
-            cbxClassIconPositioningSB.SelectedIndex = 0;
+            comboBox8.Items.AddRange(aObjectArray);
+            comboBox6.Items.AddRange(aObjectArray);
+            comboBox4.Items.AddRange(aObjectArray);
+            comboBox2.Items.AddRange(aObjectArray);
+            comboBox8.SelectedIndex = 84;
+            comboBox6.SelectedIndex = 0;
+            comboBox4.SelectedIndex = 0;
+            comboBox2.SelectedIndex = 0;
 
-            cbxStartSymbolPositioningRB.Items.AddRange(aObjectArray);
-            cbxStartSymbolPositioningPB.Items.AddRange(aObjectArray);
-            cbxStartSymbolPositioningSFB.Items.AddRange(aObjectArray);
-            cbxStartSymbolPositioningSB.Items.AddRange(aObjectArray);
-            cbxEndSymbolPositioningRB.Items.AddRange(aObjectArray);
-            cbxEndSymbolPositioningPB.Items.AddRange(aObjectArray);
-            cbxEndSymbolPositioningSFB.Items.AddRange(aObjectArray);
-            cbxEndSymbolPositioningSB.Items.AddRange(aObjectArray);
-            cbxStartSymbolPositioningRB.SelectedIndex = 84;
-            cbxStartSymbolPositioningPB.SelectedIndex = 0;
-            cbxStartSymbolPositioningSFB.SelectedIndex = 0;
-            cbxStartSymbolPositioningSB.SelectedIndex = 0;
-            cbxEndSymbolPositioningRB.SelectedIndex = 84;
-            cbxEndSymbolPositioningPB.SelectedIndex = 0;
-            cbxEndSymbolPositioningSFB.SelectedIndex = 0;
-            cbxEndSymbolPositioningSB.SelectedIndex = 0;
+            comboBox56.Items.AddRange(aObjectArray);
+            comboBox54.Items.AddRange(aObjectArray);
+            comboBox52.Items.AddRange(aObjectArray);
+            comboBox50.Items.AddRange(aObjectArray);
+            comboBox81.Items.AddRange(aObjectArray);
+            comboBox79.Items.AddRange(aObjectArray);
+            comboBox77.Items.AddRange(aObjectArray);
+            comboBox75.Items.AddRange(aObjectArray);
+            comboBox56.SelectedIndex = 84;
+            comboBox54.SelectedIndex = 0;
+            comboBox52.SelectedIndex = 0;
+            comboBox50.SelectedIndex = 0;
+            comboBox81.SelectedIndex = 84;
+            comboBox79.SelectedIndex = 0;
+            comboBox77.SelectedIndex = 0;
+            comboBox75.SelectedIndex = 0;
 
             #endregion
 
-            ShowRebarClass();
+            FillStyleComboBoxes();
 
             #region Rebar Class Text - Inputed Values
 
             string[] aArray = new String[4];
-            aArray[0] = rebarClasses[0].ToString() + m.GetValue("", 58495);
-            aArray[1] = rebarClasses[1].ToString() + m.GetValue("", 58495);
-            aArray[2] = rebarClasses[2].ToString() + m.GetValue("", 58495);
-            aArray[3] = rebarClasses[3].ToString() + m.GetValue("", 58495);
-            cbxTextClass.Items.AddRange(aArray);
-            cbxTextHeight.Items.AddRange(aArray);
-            cbxTextWidth.Items.AddRange(aArray);
-            cbxTextThickness.Items.AddRange(aArray);
-            cbxTextClass.SelectedIndex = 0;
-            cbxTextHeight.SelectedIndex = 0;
-            cbxTextWidth.SelectedIndex = 0;
-            cbxTextThickness.SelectedIndex = 0;
+            aArray[0] = numericValues[0].ToString() + m.GetValue("", 58495);
+            aArray[1] = numericValues[1].ToString() + m.GetValue("", 58495);
+            aArray[2] = numericValues[2].ToString() + m.GetValue("", 58495);
+            aArray[3] = numericValues[3].ToString() + m.GetValue("", 58495);
+            comboBox16.Items.AddRange(aArray);
+            comboBox15.Items.AddRange(aArray);
+            comboBox14.Items.AddRange(aArray);
+            comboBox13.Items.AddRange(aArray);
+            comboBox16.SelectedIndex = 0;
+            comboBox15.SelectedIndex = 0;
+            comboBox14.SelectedIndex = 0;
+            comboBox13.SelectedIndex = 0;
 
-            cbxStartTextClass.Items.AddRange(aArray);
-            cbxStartTextHeight.Items.AddRange(aArray);
-            cbxStartTextWidth.Items.AddRange(aArray);
-            cbxStartTextThickness.Items.AddRange(aArray);
-            cbxEndTextClass.Items.AddRange(aArray);
-            cbxEndTextHeight.Items.AddRange(aArray);
-            cbxEndTextWidth.Items.AddRange(aArray);
-            cbxEndTextThickness.Items.AddRange(aArray);
-            cbxStartTextClass.SelectedIndex = 0;
-            cbxStartTextHeight.SelectedIndex = 0;
-            cbxStartTextWidth.SelectedIndex = 0;
-            cbxStartTextThickness.SelectedIndex = 0;
-            cbxEndTextClass.SelectedIndex = 0;
-            cbxEndTextHeight.SelectedIndex = 0;
-            cbxEndTextWidth.SelectedIndex = 0;
-            cbxEndTextThickness.SelectedIndex = 0;
+            comboBox44.Items.AddRange(aArray);
+            comboBox43.Items.AddRange(aArray);
+            comboBox42.Items.AddRange(aArray);
+            comboBox41.Items.AddRange(aArray);
+            comboBox69.Items.AddRange(aArray);
+            comboBox68.Items.AddRange(aArray);
+            comboBox67.Items.AddRange(aArray);
+            comboBox66.Items.AddRange(aArray);
+            comboBox44.SelectedIndex = 0;
+            comboBox43.SelectedIndex = 0;
+            comboBox42.SelectedIndex = 0;
+            comboBox41.SelectedIndex = 0;
+            comboBox69.SelectedIndex = 0;
+            comboBox68.SelectedIndex = 0;
+            comboBox67.SelectedIndex = 0;
+            comboBox66.SelectedIndex = 0;
 
             #endregion
 
             #region Text sizes
 
-            txtRebarTextSize1.Text = 8d.ToString(m.GetValue("", 62409), new CultureInfo(m.GetValue("", 60662)).NumberFormat);
-            txtRebarTextSize2.Text = 8d.ToString(m.GetValue("", 62409), new CultureInfo(m.GetValue("", 60662)).NumberFormat);
-            txtRebarTextSize3.Text = 8d.ToString(m.GetValue("", 62409), new CultureInfo(m.GetValue("", 60662)).NumberFormat);
-            txtRebarTextSize4.Text = 8d.ToString(m.GetValue("", 62409), new CultureInfo(m.GetValue("", 60662)).NumberFormat);
-            txtStartTextSize1.Text = 8d.ToString(m.GetValue("", 62409), new CultureInfo(m.GetValue("", 60662)).NumberFormat);
-            txtStartTextSize2.Text = 8d.ToString(m.GetValue("", 62409), new CultureInfo(m.GetValue("", 60662)).NumberFormat);
-            txtStartTextSize3.Text = 8d.ToString(m.GetValue("", 62409), new CultureInfo(m.GetValue("", 60662)).NumberFormat);
-            txtStartTextSize4.Text = 8d.ToString(m.GetValue("", 62409), new CultureInfo(m.GetValue("", 60662)).NumberFormat);
-            txtEndTextSize1.Text = 8d.ToString(m.GetValue("", 62409), new CultureInfo(m.GetValue("", 60662)).NumberFormat);
-            txtEndTextSize2.Text = 8d.ToString(m.GetValue("", 62409), new CultureInfo(m.GetValue("", 60662)).NumberFormat);
-            txtEndTextSize3.Text = 8d.ToString(m.GetValue("", 62409), new CultureInfo(m.GetValue("", 60662)).NumberFormat);
-            txtEndTextSize4.Text = 8d.ToString(m.GetValue("", 62409), new CultureInfo(m.GetValue("", 60662)).NumberFormat);
+            textBox27.Text = 8d.ToString(m.GetValue("", 62409), new CultureInfo(m.GetValue("", 60662)).NumberFormat);
+            textBox26.Text = 8d.ToString(m.GetValue("", 62409), new CultureInfo(m.GetValue("", 60662)).NumberFormat);
+            textBox25.Text = 8d.ToString(m.GetValue("", 62409), new CultureInfo(m.GetValue("", 60662)).NumberFormat);
+            textBox28.Text = 8d.ToString(m.GetValue("", 62409), new CultureInfo(m.GetValue("", 60662)).NumberFormat);
+            textBox36.Text = 8d.ToString(m.GetValue("", 62409), new CultureInfo(m.GetValue("", 60662)).NumberFormat);
+            textBox35.Text = 8d.ToString(m.GetValue("", 62409), new CultureInfo(m.GetValue("", 60662)).NumberFormat);
+            textBox34.Text = 8d.ToString(m.GetValue("", 62409), new CultureInfo(m.GetValue("", 60662)).NumberFormat);
+            textBox33.Text = 8d.ToString(m.GetValue("", 62409), new CultureInfo(m.GetValue("", 60662)).NumberFormat);
+            textBox32.Text = 8d.ToString(m.GetValue("", 62409), new CultureInfo(m.GetValue("", 60662)).NumberFormat);
+            textBox31.Text = 8d.ToString(m.GetValue("", 62409), new CultureInfo(m.GetValue("", 60662)).NumberFormat);
+            textBox30.Text = 8d.ToString(m.GetValue("", 62409), new CultureInfo(m.GetValue("", 60662)).NumberFormat);
+            textBox29.Text = 8d.ToString(m.GetValue("", 62409), new CultureInfo(m.GetValue("", 60662)).NumberFormat);
 
             #endregion
 
@@ -436,100 +436,100 @@ namespace ObsaVo
             #region Symbol Libraries
 
             object[] objectArray = stringArray.ToArray();
-            cbxSymbolLibraries.Items.AddRange(objectArray);
-            cbxSymbolLibraries1.Items.AddRange(objectArray);
-            cbxSymbolLibraries2.Items.AddRange(objectArray);
-            cbxSymbolLibraries3.Items.AddRange(objectArray);
-            cbxStartSymbolLibraries.Items.AddRange(objectArray);
-            cbxStartSymbolLibraries1.Items.AddRange(objectArray);
-            cbxStartSymbolLibraries2.Items.AddRange(objectArray);
-            cbxStartSymbolLibraries3.Items.AddRange(objectArray);
-            cbxEndSymbolLibraries.Items.AddRange(objectArray);
-            cbxEndSymbolLibraries1.Items.AddRange(objectArray);
-            cbxEndSymbolLibraries2.Items.AddRange(objectArray);
-            cbxEndSymbolLibraries3.Items.AddRange(objectArray);
+            comboBox12.Items.AddRange(objectArray);
+            comboBox11.Items.AddRange(objectArray);
+            comboBox10.Items.AddRange(objectArray);
+            comboBox9.Items.AddRange(objectArray);
+            comboBox48.Items.AddRange(objectArray);
+            comboBox47.Items.AddRange(objectArray);
+            comboBox46.Items.AddRange(objectArray);
+            comboBox45.Items.AddRange(objectArray);
+            comboBox73.Items.AddRange(objectArray);
+            comboBox72.Items.AddRange(objectArray);
+            comboBox71.Items.AddRange(objectArray);
+            comboBox70.Items.AddRange(objectArray);
 
             int aSelectedIndex = stringArray.Contains("Standard") ? stringArray.IndexOf("Standard") : 0;
-            cbxSymbolLibraries.SelectedIndex = aSelectedIndex;
-            cbxSymbolLibraries1.SelectedIndex = aSelectedIndex;
-            cbxSymbolLibraries2.SelectedIndex = aSelectedIndex;
-            cbxSymbolLibraries3.SelectedIndex = aSelectedIndex;
-            cbxStartSymbolLibraries.SelectedIndex = aSelectedIndex;
-            cbxStartSymbolLibraries1.SelectedIndex = aSelectedIndex;
-            cbxStartSymbolLibraries2.SelectedIndex = aSelectedIndex;
-            cbxStartSymbolLibraries3.SelectedIndex = aSelectedIndex;
-            cbxEndSymbolLibraries.SelectedIndex = aSelectedIndex;
-            cbxEndSymbolLibraries1.SelectedIndex = aSelectedIndex;
-            cbxEndSymbolLibraries2.SelectedIndex = aSelectedIndex;
-            cbxEndSymbolLibraries3.SelectedIndex = aSelectedIndex;
+            comboBox12.SelectedIndex = aSelectedIndex;
+            comboBox11.SelectedIndex = aSelectedIndex;
+            comboBox10.SelectedIndex = aSelectedIndex;
+            comboBox9.SelectedIndex = aSelectedIndex;
+            comboBox48.SelectedIndex = aSelectedIndex;
+            comboBox47.SelectedIndex = aSelectedIndex;
+            comboBox46.SelectedIndex = aSelectedIndex;
+            comboBox45.SelectedIndex = aSelectedIndex;
+            comboBox73.SelectedIndex = aSelectedIndex;
+            comboBox72.SelectedIndex = aSelectedIndex;
+            comboBox71.SelectedIndex = aSelectedIndex;
+            comboBox70.SelectedIndex = aSelectedIndex;
 
             #endregion
 
             #region REBAR
 
-            if (!InitializeStartRebarSymbolLibrariesCategoryField())
+            if (!FillMarkerComboBox())
             {
                 return false;
             }
-            if (!InitializeStartRebarSymbolLibrariesSymbolField())
+            if (!FillSymbolTypeComboBoxes())
             {
                 return false;
             }
-            if (!InitializeStartRebarSymbolLibrariesMainSymbolField())
+            if (!FillShapeComboBoxes())
             {
                 return false;
             }
-            if (!InitializeStartRebarSymbolLibrariesAndMainSymbolField())
+            if (!FillAttributeComboBoxes())
             {
                 return false;
             }
-            if (!InitializeStartRebarSymbolUserDefinedDataField())
+            if (!FillNumberingSeriesComboBoxes())
             {
                 return false;
             }
 
             // Symbol libraries initialization
-            cbxStartRebarSymbolManage.SelectedIndex = 0;
-            cbxEndRebarSymbolManage.SelectedIndex = 0;
-            cbxSymbolCategory.SelectedIndex = 0;
-            txtEndSourceFile.Text = m.GetValue("", 59275);
-            txtEndSymbolName.Text = m.GetValue("", 62362);
-            cbxStartSymbolLibrary.SelectedIndex = 0;
-            cbxEndSymbolLibrary.SelectedIndex = 0;
+            comboBox106.SelectedIndex = 0;
+            comboBox109.SelectedIndex = 0;
+            comboBox57.SelectedIndex = 0;
+            textBox37.Text = m.GetValue("", 59275);
+            textBox38.Text = m.GetValue("", 62362);
+            comboBox112.SelectedIndex = 0;
+            comboBox113.SelectedIndex = 0;
 
             #endregion
 
-            cbxSymbolLibraries0.SelectedIndex = 0;
+            comboBox115.SelectedIndex = 0;
 
             return true;
         }
 
         private bool LoadInitialValuesPage1() // Second tab page.
         {
-            txtRebarClass1.Text = string.Empty;
-            txtRebarClass2.Text = string.Empty;
-            txtRebarClass3.Text = string.Empty;
-            txtRebarClass4.Text = string.Empty;
-            txtStartRebarNoteTextConfiguration.Text = string.Empty;
-            txtStartPadTextConfiguration.Text = string.Empty;
-            txtStartStripTextConfiguration.Text = string.Empty;
-            txtStartSlabTextConfiguration.Text = string.Empty;
-            txtEndRebarNoteTextConfiguration.Text = string.Empty;
-            txtEndPadTextConfiguration.Text = string.Empty;
-            txtEndStripTextConfiguration.Text = string.Empty;
-            txtEndSlabTextConfiguration.Text = string.Empty;
+            textBox5.Text = string.Empty;
+            textBox6.Text = string.Empty;
+            textBox7.Text = string.Empty;
+            textBox8.Text = string.Empty;
+            textBox9.Text = string.Empty;
+            textBox10.Text = string.Empty;
+            textBox11.Text = string.Empty;
+            textBox12.Text = string.Empty;
+            textBox13.Text = string.Empty;
+            textBox14.Text = string.Empty;
+            textBox15.Text = string.Empty;
+            textBox16.Text = string.Empty;
 
-            if (!InitializeRebarNoteStartFields())
+            if (!FillFirstIconComboBoxes())
             {
                 return false;
             }
-            if (!InitializeRebarNoteEndFields())
+            if (!FillSecondIconComboBoxes())
             {
                 return false;
             }
 
-            cbxApplyToObjects.SelectedIndex = 0;
-            cbxPropertiesType.SelectedIndex = 0;
+            comboBox107.SelectedIndex = 0;
+            comboBox114.SelectedIndex = 0;
 
             return true;
         }

@@ -14,139 +14,139 @@ namespace ObsaVo
         /// </summary>
         private void cb_C_Enable(Boolean stat)
         {
-            cb_C_Type.Enabled = stat;
-            cb_C_SectionType.Enabled = stat;
-            cb_C_BarSize.Enabled = stat;
-            cb_C_Name.Enabled = stat;
+            comboBox12.Enabled = stat;
+            comboBox11.Enabled = stat;
+            comboBox10.Enabled = stat;
+            comboBox9.Enabled = stat;
 
-            tb_C_Qty.Enabled = stat;
-            tb_C_LineWidth.Enabled = stat;
-            tb_C_Length.Enabled = stat;
-            tb_C_Extension1.Enabled = stat;
-            tb_C_Extension2.Enabled = stat;
-            tb_C_Factor1.Enabled = stat;
-            tb_C_Factor2.Enabled = stat;
-            tb_C_Height.Enabled = stat;
+            comboBox48.Enabled = stat;
+            comboBox47.Enabled = stat;
+            comboBox46.Enabled = stat;
+            comboBox45.Enabled = stat;
+            comboBox73.Enabled = stat;
+            comboBox72.Enabled = stat;
+            comboBox71.Enabled = stat;
+            comboBox70.Enabled = stat;
 
-            cb_T_Name.Enabled = stat;
+            comboBox8.Enabled = stat;
 
-            tb_T_Text.Enabled = stat;
-            tb_T_Offset.Enabled = stat;
-            tb_T_Angle.Enabled = stat;
-            tb_T_Height.Enabled = stat;
-            tb_T_Width.Enabled = stat;
+            comboBox6.Enabled = stat;
+            comboBox4.Enabled = stat;
+            comboBox2.Enabled = stat;
+            comboBox56.Enabled = stat;
+            comboBox54.Enabled = stat;
 
-            cb_P_Type.Enabled = stat;
-            cb_P_Attrib.Enabled = stat;
-            cb_P_HoriJust.Enabled = stat;
-            cb_P_VertDir.Enabled = stat;
-            cb_P_VertJust.Enabled = stat;
-            cb_P_HoriDir.Enabled = stat;
-            cb_P_HoriAlign.Enabled = stat;
-            cb_P_VertAlign.Enabled = stat;
+            comboBox52.Enabled = stat;
+            comboBox50.Enabled = stat;
+            comboBox81.Enabled = stat;
+            comboBox79.Enabled = stat;
+            comboBox77.Enabled = stat;
+            comboBox75.Enabled = stat;
+            comboBox20.Enabled = stat;
+            comboBox19.Enabled = stat;
 
-            tb_P_Order.Enabled = stat;
-            tb_P_Height.Enabled = stat;
-            tb_P_Offset.Enabled = stat;
-            tb_P_Angle.Enabled = stat;
-            tb_P_Length.Enabled = stat;
-            tb_P_MergeInt.Enabled = stat;
-            tb_P_LeaderLenght.Enabled = stat;
+            comboBox18.Enabled = stat;
+            comboBox17.Enabled = stat;
+            comboBox40.Enabled = stat;
+            comboBox39.Enabled = stat;
+            comboBox38.Enabled = stat;
+            comboBox37.Enabled = stat;
+            comboBox65.Enabled = stat;
 
-            cb_S_StandB.Enabled = stat;
-            cb_S_Symbol.Enabled = stat;
+            comboBox64.Enabled = stat;
+            comboBox63.Enabled = stat;
 
-            tb_S_Size.Enabled = stat;
-            tb_S_Angle.Enabled = stat;
-            tb_S_Distance.Enabled = stat;
-            tb_S_Symbol.Enabled = stat;
+            comboBox62.Enabled = stat;
+            textBox27.Enabled = stat;
+            textBox26.Enabled = stat;
+            textBox25.Enabled = stat;
 
-            cb_R_Type.Enabled = stat;
-            cb_R_Name.Enabled = stat;
-            cb_R_HoriDir.Enabled = stat;
-            cb_R_VertDir.Enabled = stat;
+            textBox28.Enabled = stat;
+            textBox36.Enabled = stat;
+            textBox35.Enabled = stat;
+            textBox34.Enabled = stat;
 
-            tb_R_Angle.Enabled = stat;
-            tb_R_Height.Enabled = stat;
-            tb_R_LineWidth.Enabled = stat;
-            tb_R_Length.Enabled = stat;
-            tb_R_LeaderLenght.Enabled = stat;
-            tb_R_Distance.Enabled = stat;
-            tb_R_Offset.Enabled = stat;
+            textBox33.Enabled = stat;
+            textBox32.Enabled = stat;
+            textBox31.Enabled = stat;
+            textBox30.Enabled = stat;
+            textBox29.Enabled = stat;
+            comboBox7.Enabled = stat;
+            comboBox5.Enabled = stat;
 
-            cb_T_Type.Enabled = stat;
-            cb_T_SectionType.Enabled = stat;
-            cb_T_BarSize.Enabled = stat;
-            cb_T_Symbol.Enabled = stat;
-            cb_T_StandB.Enabled = stat;
-            cb_P_SectionType.Enabled = stat;
-            cb_P_BarSize.Enabled = stat;
-            cb_P_Symbol.Enabled = stat;
-            cb_P_StandB.Enabled = stat;
-            cb_R_SectionType.Enabled = stat;
-            cb_R_BarSize.Enabled = stat;
-            cb_R_Symbol.Enabled = stat;
-            cb_R_StandB.Enabled = stat;
-            cb_C_Symbol.Enabled = stat;
-            cb_C_StandB.Enabled = stat;
-            cb_C_Color.Enabled = stat;
-            cb_T_Color.Enabled = stat;
-            cb_P_Color.Enabled = stat;
-            cb_R_Color.Enabled = stat;
-            tb_T_Order.Enabled = stat;
-            tb_C_Order.Enabled = stat;
-            tb_S_Height.Enabled = stat;
+            comboBox3.Enabled = stat;
+            comboBox1.Enabled = stat;
+            comboBox55.Enabled = stat;
+            comboBox53.Enabled = stat;
+            comboBox51.Enabled = stat;
+            comboBox49.Enabled = stat;
+            comboBox80.Enabled = stat;
+            comboBox78.Enabled = stat;
+            comboBox76.Enabled = stat;
+            comboBox74.Enabled = stat;
+            comboBox16.Enabled = stat;
+            comboBox15.Enabled = stat;
+            comboBox14.Enabled = stat;
+            comboBox13.Enabled = stat;
+            comboBox44.Enabled = stat;
+            comboBox43.Enabled = stat;
+            comboBox42.Enabled = stat;
+            comboBox41.Enabled = stat;
+            comboBox69.Enabled = stat;
+            comboBox68.Enabled = stat;
+            comboBox67.Enabled = stat;
+            comboBox66.Enabled = stat;
         }
 
         private void cb_L_Enable(Boolean stat)
         {
-            cb_Ldr_Type.Enabled = stat;
-            cb_Ldr_Attrib.Enabled = stat;
-            cb_Ldr_HoriJust.Enabled = stat;
-            cb_Ldr_VertDir.Enabled = stat;
-            cb_Ldr_VertJust.Enabled = stat;
-            cb_Ldr_HoriDir.Enabled = stat;
-            cb_Ldr_HoriAlign.Enabled = stat;
-            cb_Ldr_VertAlign.Enabled = stat;
+            comboBox22.Enabled = stat;
+            comboBox21.Enabled = stat;
+            comboBox24.Enabled = stat;
+            comboBox23.Enabled = stat;
+            comboBox36.Enabled = stat;
+            comboBox35.Enabled = stat;
+            comboBox34.Enabled = stat;
+            comboBox33.Enabled = stat;
 
-            tb_Ldr_Order.Enabled = stat;
-            tb_Ldr_Height.Enabled = stat;
-            tb_Ldr_Offset.Enabled = stat;
-            tb_Ldr_Angle.Enabled = stat;
+            comboBox61.Enabled = stat;
+            comboBox60.Enabled = stat;
+            comboBox59.Enabled = stat;
+            comboBox58.Enabled = stat;
         }
 
         private void cb_M_Enable(Boolean stat)
         {
-            cb_Mtl_Type.Enabled = stat;
-            cb_Mtl_Attrib.Enabled = stat;
-            cb_Mtl_HoriJust.Enabled = stat;
-            cb_Mtl_VertDir.Enabled = stat;
-            cb_Mtl_VertJust.Enabled = stat;
-            cb_Mtl_HoriDir.Enabled = stat;
-            cb_Mtl_HoriAlign.Enabled = stat;
-            cb_Mtl_VertAlign.Enabled = stat;
+            comboBox85.Enabled = stat;
+            comboBox84.Enabled = stat;
+            comboBox83.Enabled = stat;
+            comboBox82.Enabled = stat;
+            comboBox95.Enabled = stat;
+            comboBox94.Enabled = stat;
+            comboBox93.Enabled = stat;
+            comboBox92.Enabled = stat;
 
-            tb_Mtl_Order.Enabled = stat;
-            tb_Mtl_Height.Enabled = stat;
-            tb_Mtl_Offset.Enabled = stat;
-            tb_Mtl_Angle.Enabled = stat;
+            comboBox91.Enabled = stat;
+            comboBox90.Enabled = stat;
+            comboBox97.Enabled = stat;
+            comboBox96.Enabled = stat;
         }
 
         private void cb_G_Enable(Boolean stat)
         {
-            cb_Grade.Enabled = stat;
-            cb_Grd_Attrib.Enabled = stat;
-            cb_Grd_HoriJust.Enabled = stat;
-            cb_Grd_VertDir.Enabled = stat;
-            cb_Grd_VertJust.Enabled = stat;
-            cb_Grd_HoriDir.Enabled = stat;
-            cb_Grd_HoriAlign.Enabled = stat;
-            cb_Grd_VertAlign.Enabled = stat;
+            comboBox89.Enabled = stat;
+            comboBox88.Enabled = stat;
+            comboBox87.Enabled = stat;
+            comboBox86.Enabled = stat;
+            comboBox105.Enabled = stat;
+            comboBox104.Enabled = stat;
+            comboBox103.Enabled = stat;
+            comboBox102.Enabled = stat;
 
-            tb_Grd_Order.Enabled = stat;
-            tb_Grd_Height.Enabled = stat;
-            tb_Grd_Offset.Enabled = stat;
-            tb_Grd_Angle.Enabled = stat;
+            comboBox101.Enabled = stat;
+            comboBox100.Enabled = stat;
+            comboBox99.Enabled = stat;
+            comboBox98.Enabled = stat;
         }
 
         /// <summary>
@@ -155,26 +155,26 @@ namespace ObsaVo
         /// </summary>
         private void tb_Enable(Boolean stat)
         {
-            tb_Ldr_Length.Enabled = stat;
-            tb_Ldr_MergeInt.Enabled = stat;
-            tb_Ldr_LeaderLenght.Enabled = stat;
-            tb_Ldr_Dist.Enabled = stat;
-            tb_Ldr_Embeded.Enabled = stat;
-            tb_Ldr_Length2.Enabled = stat;
-            tb_Ldr_Width.Enabled = stat;
-            tb_Ldr_Width2.Enabled = stat;
-            tb_Ldr_Set.Enabled = stat;
-            tb_Ldr_Xscale.Enabled = stat;
-            tb_Ldr_Siz2.Enabled = stat;
-            tb_Ldr_Size4.Enabled = stat;
-            tb_Ldr_Size5.Enabled = stat;
-            tb_Ldr_LineWidth.Enabled = stat;
-            tb_Ldr_Flat.Enabled = stat;
-            tb_Ldr_Spacer.Enabled = stat;
-            tb_Ldr_Top.Enabled = stat;
-            tb_Ldr_Thick.Enabled = stat;
-            tb_Ldr_Thick2.Enabled = stat;
-            tb_Ldr_Centre.Enabled = stat;
+            textBox5.Enabled = stat;
+            textBox6.Enabled = stat;
+            textBox7.Enabled = stat;
+            textBox8.Enabled = stat;
+            comboBox25.Enabled = stat;
+            comboBox26.Enabled = stat;
+            comboBox27.Enabled = stat;
+            comboBox28.Enabled = stat;
+            textBox9.Enabled = stat;
+            textBox10.Enabled = stat;
+            textBox11.Enabled = stat;
+            textBox12.Enabled = stat;
+            textBox13.Enabled = stat;
+            textBox14.Enabled = stat;
+            textBox15.Enabled = stat;
+            textBox16.Enabled = stat;
+            comboBox29.Enabled = stat;
+            comboBox30.Enabled = stat;
+            comboBox31.Enabled = stat;
+            comboBox32.Enabled = stat;
         }
         #endregion
 
@@ -183,22 +183,22 @@ namespace ObsaVo
         {
             // All four selection buttons route through ox; only the ButtonClickedOptions value
             // differs.
-            ox(ButtonClickedOptions.SELECTED_PARTS);
+            StartMacro(ButtonClickedOptions.SELECTED_PARTS);
         }
 
         private void cmdSelectView_Click(object sender, EventArgs e)
         {
-            ox(ButtonClickedOptions.SELECTED_VIEWS);
+            StartMacro(ButtonClickedOptions.SELECTED_VIEWS);
         }
 
         private void cmdSelectAll_Click(object sender, EventArgs e)
         {
-            ox(ButtonClickedOptions.SELECTED_DRAWINGS);
+            StartMacro(ButtonClickedOptions.SELECTED_DRAWINGS);
         }
 
         private void cmdSelectRebar_Click(object sender, EventArgs e)
         {
-            ox(ButtonClickedOptions.SELECTED_REBARS);
+            StartMacro(ButtonClickedOptions.SELECTED_REBARS);
         }
 
         /// <summary>
@@ -227,22 +227,22 @@ namespace ObsaVo
         {
             // All symbol and standard-bend boxes share the Symbol bitmap array, so their item
             // lists have to stay in the same order as that array.
-            cb_SymbolDraw(e, Symbol);
+            cb_SymbolDraw(e, imageSet2Bitmaps);
         }
 
         private void cb_StandB_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
-            cb_SymbolDraw(e, Symbol);
+            cb_SymbolDraw(e, imageSet2Bitmaps);
         }
 
         private void cb_S_Symbol_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
-            cb_SymbolDraw(e, Symbol);
+            cb_SymbolDraw(e, imageSet2Bitmaps);
         }
 
         private void cb_S_StandB_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
-            cb_SymbolDraw(e, Symbol);
+            cb_SymbolDraw(e, imageSet2Bitmaps);
         }
 
         private void cb_SymbolDraw(System.Windows.Forms.DrawItemEventArgs e, Bitmap[] Map)
@@ -302,7 +302,7 @@ namespace ObsaVo
             // Items are checked against Dimension.Length but coloured from
             // cb_DimensionColor[index], so every combo box using this method needs no more items
             // than Dimension has entries, and cb_DimensionColor needs at least that many.
-            if (index < 0 || index >= Dimension.Length)
+            if (index < 0 || index >= colorNames.Length)
             {
                 return;
             }
@@ -313,10 +313,10 @@ namespace ObsaVo
                 rect.X = e.Bounds.X + 5;
                 // The swatch is indented 5 px and centred vertically. For example, a 16 px item
                 // with a 10 px swatch gets a 3 px top margin.
-                rect.Y = e.Bounds.Y + (e.Bounds.Height - cb_DimensionSize.Height) / 2;
-                rect.Size = cb_DimensionSize;
+                rect.Y = e.Bounds.Y + (e.Bounds.Height - colorItemSize.Height) / 2;
+                rect.Size = colorItemSize;
 
-                e.Graphics.FillRectangle(new System.Drawing.SolidBrush((Color)cb_DimensionColor[index]), rect);
+                e.Graphics.FillRectangle(new System.Drawing.SolidBrush((Color)colorValues[index]), rect);
 
                 // Item 0 gets a dotted black outline drawn one pixel outside the swatch on the top
                 // and left edges and on its Right and Bottom edges. A dash pattern of 1 on and 3
@@ -347,10 +347,10 @@ namespace ObsaVo
             {
                 Rectangle rect = new Rectangle();
                 rect.X = e.Bounds.X + 5;
-                rect.Y = e.Bounds.Y + (e.Bounds.Height - cb_DimensionSize.Height) / 2;
-                rect.Size = cb_DimensionSize;
+                rect.Y = e.Bounds.Y + (e.Bounds.Height - colorItemSize.Height) / 2;
+                rect.Size = colorItemSize;
 
-                e.Graphics.FillRectangle(new System.Drawing.SolidBrush((Color)cb_DimensionColor[index]), rect);
+                e.Graphics.FillRectangle(new System.Drawing.SolidBrush((Color)colorValues[index]), rect);
                 e.Graphics.DrawRectangle(new Pen(e.BackColor), e.Bounds.X, e.Bounds.Y, e.Bounds.Width - 1, e.Bounds.Height - 1);
 
                 if (index == 0)
@@ -376,15 +376,15 @@ namespace ObsaVo
         {
             // Index 0 shows the compact position panel and index 1 the taller leader panel. Any
             // other index only runs the on-screen check below, with no layout change.
-            if (cb_PosType.SelectedIndex == 0)
+            if (comboBox57.SelectedIndex == 0)
             {
                 // Both panels are hidden before they are resized, so only the panel matching the
                 // selection is shown again and the form does not repaint at the intermediate size.
-                PosTypePos.Hide();
-                PosTypeLeader.Hide();
+                panel1.Hide();
+                panel2.Hide();
 
-                PosTypePos.Size = new Size(PosTypePos.Size.Width, 232);
-                PosTypeLeader.Size = new Size(PosTypeLeader.Size.Width, 232);
+                panel1.Size = new Size(panel1.Size.Width, 232);
+                panel2.Size = new Size(panel2.Size.Width, 232);
 
                 // Minimum, Size and Maximum are all set to the same height, which locks the form's
                 // height to the chosen layout while keeping its current width. MinimumSize is
@@ -394,26 +394,26 @@ namespace ObsaVo
                 this.Size = new Size(this.Size.Width, 540);
                 this.MaximumSize = new Size(this.Size.Width, 540);
 
-                PosTypePos.Show();
+                panel1.Show();
             }
             else
             {
-                if (cb_PosType.SelectedIndex == 1)
+                if (comboBox57.SelectedIndex == 1)
                 {
-                    PosTypePos.Hide();
-                    PosTypeLeader.Hide();
+                    panel1.Hide();
+                    panel2.Hide();
 
-                    PosTypePos.Size = new Size(PosTypePos.Size.Width, 232);
+                    panel1.Size = new Size(panel1.Size.Width, 232);
                     // The leader panel's 456 high plus the form's 766 matches the compact pair of
                     // 232 and 540. Both pairs differ by the same amount, 224, so a height change
                     // made to one pair needs the same change made to the other.
-                    PosTypeLeader.Size = new Size(PosTypeLeader.Size.Width, 456);
+                    panel2.Size = new Size(panel2.Size.Width, 456);
 
                     this.MinimumSize = new Size(this.Size.Width, 766);
                     this.Size = new Size(this.Size.Width, 766);
                     this.MaximumSize = new Size(this.Size.Width, 766);
 
-                    PosTypeLeader.Show();
+                    panel2.Show();
                 }
             }
             Screen sc = Screen.FromControl(this);
@@ -501,12 +501,12 @@ namespace ObsaVo
         {
             // Type boxes index into T15 and section-type or name boxes into S01. Each item index
             // must line up with its bitmap in that array.
-            cb_SymbolDraw(e, T15);
+            cb_SymbolDraw(e, imageSet4Bitmaps);
         }
 
         private void cb_C_SectionType_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
-            cb_SymbolDraw(e, S01);
+            cb_SymbolDraw(e, imageSet5Bitmaps);
         }
 
         private void cb_C_BarSize_DrawItem(object sender, DrawItemEventArgs e)
@@ -516,32 +516,32 @@ namespace ObsaVo
 
         private void cb_R_Type_DrawItem(object sender, DrawItemEventArgs e)
         {
-            cb_SymbolDraw(e, T15);
+            cb_SymbolDraw(e, imageSet4Bitmaps);
         }
 
         private void cb_R_Name_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
-            cb_SymbolDraw(e, S01);
+            cb_SymbolDraw(e, imageSet5Bitmaps);
         }
 
         private void cb_T_Type_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
-            cb_SymbolDraw(e, T15);
+            cb_SymbolDraw(e, imageSet4Bitmaps);
         }
 
         private void cb_P_Type_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
-            cb_SymbolDraw(e, T15);
+            cb_SymbolDraw(e, imageSet4Bitmaps);
         }
 
         private void cb_T_SectionType_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
-            cb_SymbolDraw(e, S01);
+            cb_SymbolDraw(e, imageSet5Bitmaps);
         }
 
         private void cb_P_SectionType_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
-            cb_SymbolDraw(e, S01);
+            cb_SymbolDraw(e, imageSet5Bitmaps);
         }
 
         private void cb_T_BarSize_DrawItem(object sender, DrawItemEventArgs e)
@@ -581,42 +581,42 @@ namespace ObsaVo
 
         private void cb_C_Symbol_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
-            cb_SymbolDraw(e, Symbol);
+            cb_SymbolDraw(e, imageSet2Bitmaps);
         }
 
         private void cb_T_Symbol_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
-            cb_SymbolDraw(e, Symbol);
+            cb_SymbolDraw(e, imageSet2Bitmaps);
         }
 
         private void cb_P_Symbol_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
-            cb_SymbolDraw(e, Symbol);
+            cb_SymbolDraw(e, imageSet2Bitmaps);
         }
 
         private void cb_R_Symbol_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
-            cb_SymbolDraw(e, Symbol);
+            cb_SymbolDraw(e, imageSet2Bitmaps);
         }
 
         private void cb_C_StandB_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
-            cb_SymbolDraw(e, Symbol);
+            cb_SymbolDraw(e, imageSet2Bitmaps);
         }
 
         private void cb_T_StandB_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
-            cb_SymbolDraw(e, Symbol);
+            cb_SymbolDraw(e, imageSet2Bitmaps);
         }
 
         private void cb_P_StandB_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
-            cb_SymbolDraw(e, Symbol);
+            cb_SymbolDraw(e, imageSet2Bitmaps);
         }
 
         private void cb_R_StandB_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
-            cb_SymbolDraw(e, Symbol);
+            cb_SymbolDraw(e, imageSet2Bitmaps);
         }
 
         private void cb_Ldr_Attrib_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)

@@ -116,26 +116,26 @@ namespace ObsaVo
 
         private void OnOptionComboBoxSelectedIndexChanged(object sender, EventArgs e)
         {
-            jl.Enabled = false;
-            js.Enabled = false;
-            jq.Enabled = false;
-            ju.Enabled = false;
-            if (jn.SelectedIndex == 1)
+            comboBox108.Enabled = false;
+            comboBox110.Enabled = false;
+            textBox37.Enabled = false;
+            textBox38.Enabled = false;
+            if (comboBox109.SelectedIndex == 1)
             {
-                jl.Enabled = true;
+                comboBox108.Enabled = true;
             }
-            else if (jn.SelectedIndex == 2 || jn.SelectedIndex == 3)
+            else if (comboBox109.SelectedIndex == 2 || comboBox109.SelectedIndex == 3)
             {
-                jl.Enabled = true;
-                js.Enabled = true;
-                jq.Enabled = true;
-                ju.Enabled = true;
+                comboBox108.Enabled = true;
+                comboBox110.Enabled = true;
+                textBox37.Enabled = true;
+                textBox38.Enabled = true;
             }
-            else if (jn.SelectedIndex == 4 || jn.SelectedIndex == 5)
+            else if (comboBox109.SelectedIndex == 4 || comboBox109.SelectedIndex == 5)
             {
-                js.Enabled = true;
-                jq.Enabled = true;
-                ju.Enabled = true;
+                comboBox110.Enabled = true;
+                textBox37.Enabled = true;
+                textBox38.Enabled = true;
             }
         }
 
@@ -253,32 +253,32 @@ namespace ObsaVo
 
         private void cbxSymbolDrawingOptions_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (System.Enum.IsDefined(typeof(MySymbol.SymbolCreateOptionsEnum), (MySymbol.SymbolCreateOptionsEnum)jw.SelectedIndex))
+            if (System.Enum.IsDefined(typeof(MySymbol.SymbolCreateOptionsEnum), (MySymbol.SymbolCreateOptionsEnum)comboBox111.SelectedIndex))
             {
-                switch ((MySymbol.SymbolCreateOptionsEnum)jw.SelectedIndex)
+                switch ((MySymbol.SymbolCreateOptionsEnum)comboBox111.SelectedIndex)
                 {
                     case MySymbol.SymbolCreateOptionsEnum.NoSymbols_NoRealShape:
                         {
-                            lm(false);
-                            ln(false);
+                            cb_C_Enable(false);
+                            cb_L_Enable(false);
                         }
                         break;
                     case MySymbol.SymbolCreateOptionsEnum.OnlySymbols_NoRealShape:
                         {
-                            lm(true);
-                            ln(true);
+                            cb_C_Enable(true);
+                            cb_L_Enable(true);
                         }
                         break;
                     case MySymbol.SymbolCreateOptionsEnum.NoSymbols_OnlyRealShape:
                         {
-                            lm(false);
-                            ln(true);
+                            cb_C_Enable(false);
+                            cb_L_Enable(true);
                         }
                         break;
                     case MySymbol.SymbolCreateOptionsEnum.Symbols_RealShape:
                         {
-                            lm(true);
-                            ln(true);
+                            cb_C_Enable(true);
+                            cb_L_Enable(true);
                         }
                         break;
                 }
@@ -287,26 +287,26 @@ namespace ObsaVo
 
         private void cbxFirstLine_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (System.Enum.IsDefined(typeof(MyBaseObject.ApplyToObjectsOptions), (MyBaseObject.ApplyToObjectsOptions)(jh.SelectedIndex + 1)))
+            if (System.Enum.IsDefined(typeof(MyBaseObject.ApplyToObjectsOptions), (MyBaseObject.ApplyToObjectsOptions)(comboBox106.SelectedIndex + 1)))
             {
-                switch ((MyBaseObject.ApplyToObjectsOptions)(jh.SelectedIndex + 1))
+                switch ((MyBaseObject.ApplyToObjectsOptions)(comboBox106.SelectedIndex + 1))
                 {
                     case MyBaseObject.ApplyToObjectsOptions.REBARS_ONLY:
                         {
-                            lo(true);
-                            lp(false);
+                            cb_M_Enable(true);
+                            cb_G_Enable(false);
                         }
                         break;
                     case MyBaseObject.ApplyToObjectsOptions.MESHES_ONLY:
                         {
-                            lo(false);
-                            lp(true);
+                            cb_M_Enable(false);
+                            cb_G_Enable(true);
                         }
                         break;
                     case MyBaseObject.ApplyToObjectsOptions.REBARS_AND_MESHES:
                         {
-                            lo(true);
-                            lp(true);
+                            cb_M_Enable(true);
+                            cb_G_Enable(true);
                         }
                         break;
                 }
@@ -315,12 +315,12 @@ namespace ObsaVo
 
         private void cbxAssociativeNote_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (System.Enum.IsDefined(typeof(MyBaseObject.ApplyToObjectsOptions), (MyBaseObject.ApplyToObjectsOptions)jj.SelectedIndex))
+            if (System.Enum.IsDefined(typeof(MyBaseObject.ApplyToObjectsOptions), (MyBaseObject.ApplyToObjectsOptions)comboBox107.SelectedIndex))
             {
-                if ((MyBaseObject.ApplyToObjectsOptions)jj.SelectedIndex != MyBaseObject.ApplyToObjectsOptions.NOTHING)
-                    lq(true);
+                if ((MyBaseObject.ApplyToObjectsOptions)comboBox107.SelectedIndex != MyBaseObject.ApplyToObjectsOptions.NOTHING)
+                    tb_Enable(true);
                 else
-                    lq(false);
+                    tb_Enable(false);
             }
         }
 
@@ -331,7 +331,7 @@ namespace ObsaVo
         /// <param name="e"></param>
         private void OnStartButtonDrawItem(object sender, DrawItemEventArgs e)
         {
-            lk(e, ap);
+            cb_SymbolDraw(e, imageSet3Bitmaps);
         }
         /// <summary>
         /// Function to draw the ownerdrawn buttons of the form
@@ -340,7 +340,7 @@ namespace ObsaVo
         /// <param name="e"></param>
         private void OnPartButtonDrawItem(object sender, DrawItemEventArgs e)
         {
-            lk(e, ap);
+            cb_SymbolDraw(e, imageSet3Bitmaps);
         }
         /// <summary>
         /// Function to draw the ownerdrawn buttons of the form
@@ -349,7 +349,7 @@ namespace ObsaVo
         /// <param name="e"></param>
         private void OnViewButtonDrawItem(object sender, DrawItemEventArgs e)
         {
-            lk(e, ap);
+            cb_SymbolDraw(e, imageSet3Bitmaps);
         }
         /// <summary>
         /// Function to draw the ownerdrawn buttons of the form
@@ -358,7 +358,7 @@ namespace ObsaVo
         /// <param name="e"></param>
         private void OnDrawingButtonDrawItem(object sender, DrawItemEventArgs e)
         {
-            lk(e, ap);
+            cb_SymbolDraw(e, imageSet3Bitmaps);
         }
         /// <summary>
         /// Function to draw the ownerdrawn buttons of the form
@@ -367,7 +367,7 @@ namespace ObsaVo
         /// <param name="e"></param>
         private void OnRebarButtonDrawItem(object sender, DrawItemEventArgs e)
         {
-            lk(e, ap);
+            cb_SymbolDraw(e, imageSet3Bitmaps);
         }
         /// <summary>
         /// Function to draw the ownerdrawn buttons of the form
@@ -376,7 +376,7 @@ namespace ObsaVo
         /// <param name="e"></param>
         private void OnBackButtonDrawItem(object sender, DrawItemEventArgs e)
         {
-            lk(e, ap);
+            cb_SymbolDraw(e, imageSet3Bitmaps);
         }
         /// <summary>
         /// Function to draw the ownerdrawn buttons of the form
@@ -385,7 +385,7 @@ namespace ObsaVo
         /// <param name="e"></param>
         private void OnButton7DrawItem(object sender, DrawItemEventArgs e)
         {
-            lk(e, ap);
+            cb_SymbolDraw(e, imageSet3Bitmaps);
         }
         /// <summary>
         /// Function to draw the ownerdrawn buttons of the form
@@ -394,7 +394,7 @@ namespace ObsaVo
         /// <param name="e"></param>
         private void OnButton8DrawItem(object sender, DrawItemEventArgs e)
         {
-            lk(e, ap);
+            cb_SymbolDraw(e, imageSet3Bitmaps);
         }
         /// <summary>
         /// Function to draw the ownerdrawn buttons of the form
@@ -403,7 +403,7 @@ namespace ObsaVo
         /// <param name="e"></param>
         private void OnButton9DrawItem(object sender, DrawItemEventArgs e)
         {
-            lk(e, ap);
+            cb_SymbolDraw(e, imageSet3Bitmaps);
         }
         /// <summary>
         /// Function to draw the ownerdrawn buttons of the form
@@ -412,7 +412,7 @@ namespace ObsaVo
         /// <param name="e"></param>
         private void OnButton10DrawItem(object sender, DrawItemEventArgs e)
         {
-            lk(e, ap);
+            cb_SymbolDraw(e, imageSet3Bitmaps);
         }
         /// <summary>
         /// Function to draw the ownerdrawn buttons of the form
@@ -421,7 +421,7 @@ namespace ObsaVo
         /// <param name="e"></param>
         private void OnButton11DrawItem(object sender, DrawItemEventArgs e)
         {
-            lk(e, ap);
+            cb_SymbolDraw(e, imageSet3Bitmaps);
         }
         /// <summary>
         /// Function to draw the ownerdrawn buttons of the form
@@ -430,7 +430,7 @@ namespace ObsaVo
         /// <param name="e"></param>
         private void OnButton12DrawItem(object sender, DrawItemEventArgs e)
         {
-            lk(e, ap);
+            cb_SymbolDraw(e, imageSet3Bitmaps);
         }
         /// <summary>
         /// Function to draw the ownerdrawn button of the form that uses its own bitmaps
@@ -439,7 +439,7 @@ namespace ObsaVo
         /// <param name="e"></param>
         private void OnSpecialButtonDrawItem(object sender, DrawItemEventArgs e)
         {
-            lk(e, ah);
+            cb_SymbolDraw(e, imageSet1Bitmaps);
         }
 
         #region Button Events of the Main Form
@@ -451,25 +451,25 @@ namespace ObsaVo
         /// <param name="button_click_option">Button Click Identifier: (int)SELECTED_PARTS           , (int)SELECTED_VIEWS </param>
         private void StartMacro(ButtonClickedOptions button_click_option)
         {
-            if (ac.CreateAndCheckConnectionToTS())
+            if (tsManager.CreateAndCheckConnectionToTS())
             {
                 #region Initialize Main Classes and Start the Macro
-                ad = new MySymbol(this, ac);
-                ae = new MyAssociativeNote(this, ac);
+                mySymbol = new MySymbol(this, tsManager);
+                myAssociativeNote = new MyAssociativeNote(this, tsManager);
                 #endregion
 
                 #region Set button, mouse and other important variables
-                bv.Enabled = false;
-                bu.Enabled = false;
-                bt.Enabled = false;
-                dq.Enabled = false;
-                cf.Enabled = false;
+                button3.Enabled = false;
+                button2.Enabled = false;
+                button1.Enabled = false;
+                button5.Enabled = false;
+                button4.Enabled = false;
                 this.Cursor = Cursors.WaitCursor;
-                ag = button_click_option;
+                buttonClicked = button_click_option;
                 #endregion
 
                 #region Start the macro according to the button that was clicked: PART or VIEW
-                if (ks() && kt())
+                if (ReadAndCheckAll() && SaveSetupToAssociativeNoteObject())
                 {
                     if (button_click_option == ButtonClickedOptions.SELECTED_PARTS)//now start the macro
                     {
@@ -491,11 +491,11 @@ namespace ObsaVo
                 #endregion
 
                 #region Reset button and mouse
-                bv.Enabled = true;
-                bu.Enabled = true;
-                bt.Enabled = true;
-                dq.Enabled = true;
-                cf.Enabled = true;
+                button3.Enabled = true;
+                button2.Enabled = true;
+                button1.Enabled = true;
+                button5.Enabled = true;
+                button4.Enabled = true;
                 #endregion
             }
             else
@@ -513,11 +513,11 @@ namespace ObsaVo
         private void MakeSymbolsWithSelectedParts()//FUNCTION1
         {
             List<Part> selectedParts = null;
-            if (ac.GetAllSelectedObjectsWithTypeFromActiveDrawing<Part>(out selectedParts))
+            if (tsManager.GetAllSelectedObjectsWithTypeFromActiveDrawing<Part>(out selectedParts))
             {
                 if (selectedParts.Count >= 1)
                 {
-                    ac.SelectedParts = selectedParts;
+                    tsManager.SelectedParts = selectedParts;
                     MakeSymbolsWithSelectedParts_Main();
                 }
                 else this.Invoke(m_ShowMessageBoxDelegate, Tekla.Structures.Language.LONG_STRING_268,
@@ -531,7 +531,7 @@ namespace ObsaVo
         private void MakeSymbolsWithSelectedViews()//FUNCTION2
         {
             List<Tekla.Structures.Drawing.View> selectedViews = null;
-            if (ac.GetAllSelectedObjectsWithTypeFromActiveDrawing<Tekla.Structures.Drawing.View>(out selectedViews))
+            if (tsManager.GetAllSelectedObjectsWithTypeFromActiveDrawing<Tekla.Structures.Drawing.View>(out selectedViews))
             {
                 if (selectedViews.Count == 0)//No selected views
                 {
@@ -539,14 +539,14 @@ namespace ObsaVo
                         MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
                 }
-                ac.SelectedViews = selectedViews;
-                ac.SelectedParts = new List<Part>();
-                for (int i = 0; i < ac.SelectedViews.Count; ++i)
+                tsManager.SelectedViews = selectedViews;
+                tsManager.SelectedParts = new List<Part>();
+                for (int i = 0; i < tsManager.SelectedViews.Count; ++i)
                 {
-                    List<Part> partsFromView = ac.GetAllObjectsWithTypeFromView<Part>(ac.SelectedViews[i]);
-                    ac.SelectedParts.AddRange(partsFromView);
+                    List<Part> partsFromView = tsManager.GetAllObjectsWithTypeFromView<Part>(tsManager.SelectedViews[i]);
+                    tsManager.SelectedParts.AddRange(partsFromView);
                 }
-                if (ac.SelectedParts.Count >= 1)
+                if (tsManager.SelectedParts.Count >= 1)
                     MakeSymbolsWithSelectedParts_Main();
                 else this.Invoke(m_ShowMessageBoxDelegate, Tekla.Structures.Language.LONG_STRING_278,
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -558,39 +558,39 @@ namespace ObsaVo
         /// </summary>
         private void MakeSymbolsWithSelectedDrawings()//FUNCTION3
         {
-            ac.GetSelectedDrawings();
-            if (ac.SelectedDrawings.Count >= 1)//drawings are selected
+            tsManager.GetSelectedDrawings();
+            if (tsManager.SelectedDrawings.Count >= 1)//drawings are selected
             {
-                Drawing drawing = ac.DrawingHandler.GetActiveDrawing();
+                Drawing drawing = tsManager.DrawingHandler.GetActiveDrawing();
                 Drawing activeDrawing;
-                for (int i = 0; i < ac.SelectedDrawings.Count; ++i)
+                for (int i = 0; i < tsManager.SelectedDrawings.Count; ++i)
                 {
-                    activeDrawing = ac.DrawingHandler.GetActiveDrawing();
-                    if (activeDrawing != null && !activeDrawing.IsSameDatabaseObject(ac.SelectedDrawings[i]))
+                    activeDrawing = tsManager.DrawingHandler.GetActiveDrawing();
+                    if (activeDrawing != null && !activeDrawing.IsSameDatabaseObject(tsManager.SelectedDrawings[i]))
                     {
-                        ac.DrawingHandler.CloseActiveDrawing(true);
-                        ac.DrawingHandler.SetActiveDrawing(ac.SelectedDrawings[i], true);
+                        tsManager.DrawingHandler.CloseActiveDrawing(true);
+                        tsManager.DrawingHandler.SetActiveDrawing(tsManager.SelectedDrawings[i], true);
                     }
                     else
                         if (activeDrawing == null)
-                        ac.DrawingHandler.SetActiveDrawing(ac.SelectedDrawings[i], true);
+                        tsManager.DrawingHandler.SetActiveDrawing(tsManager.SelectedDrawings[i], true);
 
                     List<Part> parts = null;
-                    if (ac.GetAllObjectsWithTypeFromActiveDrawing<Part>(out parts) && parts.Count >= 1)
+                    if (tsManager.GetAllObjectsWithTypeFromActiveDrawing<Part>(out parts) && parts.Count >= 1)
                     {
-                        ac.SelectedParts = parts;
+                        tsManager.SelectedParts = parts;
                         MakeSymbolsWithSelectedParts_Main();
                     }
                 }
-                activeDrawing = ac.DrawingHandler.GetActiveDrawing();
+                activeDrawing = tsManager.DrawingHandler.GetActiveDrawing();
                 if (drawing == null && activeDrawing != null)
-                    ac.DrawingHandler.CloseActiveDrawing(true);
+                    tsManager.DrawingHandler.CloseActiveDrawing(true);
                 else if (drawing == null || activeDrawing == null)
                     return;
                 else if (!drawing.IsSameDatabaseObject(activeDrawing))
                 {
-                    ac.DrawingHandler.CloseActiveDrawing(true);
-                    ac.DrawingHandler.SetActiveDrawing(drawing, true);
+                    tsManager.DrawingHandler.CloseActiveDrawing(true);
+                    tsManager.DrawingHandler.SetActiveDrawing(drawing, true);
                 }
             }
             else
@@ -607,15 +607,15 @@ namespace ObsaVo
         private void MakeSymbolsWithSelectedRebars()
         {
             List<Part> parts = null;
-            if (ac.GetAllObjectsWithTypeFromActiveDrawing<Part>(out parts))
+            if (tsManager.GetAllObjectsWithTypeFromActiveDrawing<Part>(out parts))
             {
                 if (parts.Count < 1)
                     return;
-                ac.SelectedParts = parts;
+                tsManager.SelectedParts = parts;
                 List<ReinforcementBase> selectedReinforcements = null;
-                ac.GetAllSelectedObjectsWithTypeFromActiveDrawing<ReinforcementBase>(out selectedReinforcements);
-                ac.SelectedReinforcements = selectedReinforcements;
-                if (ac.SelectedReinforcements.Count >= 1)//rebars are selected
+                tsManager.GetAllSelectedObjectsWithTypeFromActiveDrawing<ReinforcementBase>(out selectedReinforcements);
+                tsManager.SelectedReinforcements = selectedReinforcements;
+                if (tsManager.SelectedReinforcements.Count >= 1)//rebars are selected
                     MakeSymbolsWithSelectedParts_Main();
                 else this.Invoke(m_ShowMessageBoxDelegate, Tekla.Structures.Language.LONG_STRING_266,
                     MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -627,19 +627,19 @@ namespace ObsaVo
         /// </summary>
         private void MakeSymbolsWithSelectedParts_Main()
         {
-            if (ad != null && ad.DeleteSymbols)
-                ac.DeleteObjectsCreatedByThisMacro<Symbol>();
-            if (ad != null && ad.DeleteDimensionLines)
-                ac.DeleteObjectsCreatedByThisMacro<StraightDimension>();
-            if (ad != null && ad.DeleteGeometryLines)
-                ac.DeleteObjectsCreatedByThisMacro<Line>();
-            if (ae != null && ae.DeleteAssociativeNotes)
-                ac.DeleteObjectsCreatedByThisMacro<Mark>();
+            if (mySymbol != null && mySymbol.DeleteSymbols)
+                tsManager.DeleteObjectsCreatedByThisMacro<Symbol>();
+            if (mySymbol != null && mySymbol.DeleteDimensionLines)
+                tsManager.DeleteObjectsCreatedByThisMacro<StraightDimension>();
+            if (mySymbol != null && mySymbol.DeleteGeometryLines)
+                tsManager.DeleteObjectsCreatedByThisMacro<Line>();
+            if (myAssociativeNote != null && myAssociativeNote.DeleteAssociativeNotes)
+                tsManager.DeleteObjectsCreatedByThisMacro<Mark>();
 
-            if (ad != null)
-                ad.SymbolMain();
-            if (ae != null)
-                ae.AssociativeNoteMain();
+            if (mySymbol != null)
+                mySymbol.SymbolMain();
+            if (myAssociativeNote != null)
+                myAssociativeNote.AssociativeNoteMain();
         }
         #endregion
     }

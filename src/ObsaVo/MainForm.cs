@@ -15,9 +15,9 @@ namespace ObsaVo
         #region Constructors
         public MainForm(Tekla.Technology.Akit.IScript akit_in)
 		{
-            kk();
+            InitializeComponent();
             m_ShowMessageBoxDelegate = new ShowMessageBoxDelegate(ShowMessageBox);
-            ac = new TSManager(this, akit_in);
+            tsManager = new TSManager(this, akit_in);
 		}
 
 		#endregion
@@ -26,7 +26,7 @@ namespace ObsaVo
 		#region Public Properties
         public ButtonClickedOptions ActualClickedButton
         {
-            get { return ag; }
+            get { return buttonClicked; }
         }
         #endregion
 
