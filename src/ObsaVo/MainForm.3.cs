@@ -248,6 +248,14 @@ namespace ObsaVo
             return aBitmapArray;
         }
 
+        private void MainForm_Load(object sender, EventArgs e)
+        {
+            if (!ConnectToTeklaAndLoadInitialValues())
+            {
+                this.Close();
+            }
+        }
+
         private bool ConnectToTeklaAndLoadInitialValues()
         {
             if (tsManager.CreateAndCheckConnectionToTS())// Connection to a running Tekla Structures and a loaded model.

@@ -210,6 +210,14 @@ namespace ObsaVo
             System.Windows.Forms.Application.Exit();
         }
 
+        /// <summary>
+        /// True while the macro is running: StartMacro shows the wait cursor for that time.
+        /// </summary>
+        private bool st_getInputState()
+        {
+            return this.Cursor == Cursors.WaitCursor;
+        }
+
         private void cmdCancel_Click(object sender, System.EventArgs e)
         {
             // Cancel does not exit while st_getInputState() reports true, so Cancel has no effect

@@ -4,9 +4,7 @@ using System.Windows.Forms;
 using Tekla.Structures.Drawing;
 
 //----DEPENDS ON--------------------------------
-using MyLibrary;
 using Tekla.Structures;
-using LanguageHandler.TEKLA;
 //----------------------------------------------
 
 namespace ObsaVo

@@ -85,7 +85,7 @@ namespace ObsaVo
 
         private bool FillMarkerComboBox()
         {
-            this.imageSet1Bitmaps = this.CreateItemBitmaps(this.imageSet1Labels, this.imageSet1Size, this.imageSet1Values);
+            this.imageSet1Bitmaps = this.GetSymbols(this.imageSet1Values, this.imageSet1Size, this.imageSet1Labels);
 
 
             if (this.imageSet1Bitmaps == null)
@@ -110,7 +110,7 @@ namespace ObsaVo
 
         private bool FillSymbolTypeComboBoxes()
         {
-            this.imageSet2Bitmaps = this.CreateItemBitmaps(this.imageSet2Labels, this.imageSet2Size, this.imageSet2Values);
+            this.imageSet2Bitmaps = this.GetSymbols(this.imageSet2Values, this.imageSet2Size, this.imageSet2Labels);
 
 
             if (this.imageSet2Bitmaps == null)
@@ -219,7 +219,7 @@ namespace ObsaVo
 
         private bool FillShapeComboBoxes()
         {
-            this.imageSet3Bitmaps = this.CreateItemBitmaps(this.imageSet3Labels, this.imageSet3Size, this.imageSet3Values);
+            this.imageSet3Bitmaps = this.GetSymbols(this.imageSet3Values, this.imageSet3Size, this.imageSet3Labels);
 
 
             if (this.imageSet3Bitmaps == null)
@@ -329,11 +329,11 @@ namespace ObsaVo
         private bool FillAttributeComboBoxes()
         {
             List<string> generalAttributes = new List<string>();
-            var generalFound = this.tsManager.GetAttributeFilesNames("General", generalAttributes);
+            var generalFound = this.tsManager.GetAttributeFilesNames(TSManager.DrawingRebarAttributeFileExtension, generalAttributes);
 
 
             List<string> symbolAttributes = new List<string>();
-            var symbolFound = this.tsManager.GetAttributeFilesNames("Symbol Level", symbolAttributes);
+            var symbolFound = this.tsManager.GetAttributeFilesNames(TSManager.DrawingMeshAttributeFileExtension, symbolAttributes);
 
 
             if (generalFound == false || symbolFound == false)
@@ -422,7 +422,7 @@ namespace ObsaVo
         private bool FillNumberingSeriesComboBoxes()
         {
             List<string> numberingSeries = new List<string>();
-            var result = this.tsManager.GetAttributeFilesNames("Part Mark Numbering Series", numberingSeries);
+            var result = this.tsManager.GetAttributeFilesNames(TSManager.DrawingDimensionAttributeFileExtension, numberingSeries);
 
 
             if (result == false)
@@ -455,7 +455,7 @@ namespace ObsaVo
 
         private bool FillFirstIconComboBoxes()
         {
-            this.imageSet4Bitmaps = this.CreateItemBitmaps(this.imageSet4Labels, this.imageSet4Size, this.imageSet4Values);
+            this.imageSet4Bitmaps = this.GetSymbols(this.imageSet4Values, this.imageSet4Size, this.imageSet4Labels);
 
 
             if (this.imageSet4Bitmaps == null)
@@ -500,7 +500,7 @@ namespace ObsaVo
 
         private bool FillSecondIconComboBoxes()
         {
-            this.imageSet5Bitmaps = this.CreateItemBitmaps(this.imageSet5Labels, this.imageSet4Size, this.imageSet5Values);
+            this.imageSet5Bitmaps = this.GetSymbols(this.imageSet5Values, this.imageSet4Size, this.imageSet5Labels);
 
 
             if (this.imageSet5Bitmaps == null)

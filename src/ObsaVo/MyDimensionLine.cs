@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using Akit5;
 using Tekla.Structures.Drawing;
 using Tekla.Structures.Model;
 using Tekla.Structures.Geometry3d;

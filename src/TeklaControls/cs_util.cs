@@ -198,7 +198,7 @@ namespace TeklaControls
 		public static List<string> GetMultiDirectoryFileList(List<string> searchDirectories, string fileExtension)
 		{
 			List<string> FoundList = new List<string>();
-			fileExtension = "." + fileExtension;
+			if (fileExtension.Length > 0) fileExtension = "." + fileExtension;
 			//loops through all directories
 			foreach (string directory in searchDirectories)
 			{
@@ -247,9 +247,9 @@ namespace TeklaControls
 			{
 				foreach (string directory in searchDirectories)
 				{
-					if (File.Exists(directory + fileName))
+					if (File.Exists(Path.Combine(directory, fileName)))
 					{
-						return new FileInfo(directory + fileName);
+						return new FileInfo(Path.Combine(directory, fileName));
 					}
 				}
 			}
