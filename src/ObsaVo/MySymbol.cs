@@ -1093,7 +1093,7 @@ namespace ObsaVo
                 currentRebarPoints));
 
             // create display coordinate system in the start point of the longest rebar part
-            Point temp = new Point(currentRebarPoints[currentRebarStartIndex]);
+            Point temp = new Point(originalCurrentRebarPoints[currentRebarStartIndex]);
             Vector xAxis = new Vector(view.DisplayCoordinateSystem.AxisX.X, view.DisplayCoordinateSystem.AxisX.Y, view.DisplayCoordinateSystem.AxisX.Z);
             Vector yAxis = new Vector(view.DisplayCoordinateSystem.AxisY.X, view.DisplayCoordinateSystem.AxisY.Y, view.DisplayCoordinateSystem.AxisY.Z);
             CoordinateSystem origin = new CoordinateSystem(temp, xAxis, yAxis);
