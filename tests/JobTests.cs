@@ -1,0 +1,244 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml.Linq;
+
+using ObsaVo;
+using Tekla.Structures.Drawing;
+using Xunit;
+
+namespace DR002.Tests
+{
+    /// <summary>
+    /// Each drawing job of the dialog run as a user runs it on the sample model (stubs/Host.cs format):
+    /// beam 1 (0..4000 x 0..500 x -150..150) with stirrup group 11 (class 2, five bars at x = 200..3800),
+    /// bottom bar 12 (class 3, y = 60, ends bent towards the front view's viewer) and top mesh 13 (class 4).
+    /// Expected values are worked out by hand from the model and the macro's rules (comments).
+    /// </summary>
+    public class JobTests
+    {
+        internal static T F<T>(MainForm form, string name) where T : Control
+        {
+            return Sample.Field<T>(form, name);
+        }
+
+        /// <summary>Class row 1 = class 2 (stirrups), class row 2 = class 3 (bottom bar).</summary>
+        internal static void Classes(MainForm form)
+        {
+            F<TextBox>(form, "textBox4").Text = "2";
+            F<TextBox>(form, "textBox3").Text = "3";
+        }
+
+        internal static double[] P(XElement o)
+        {
+            return Sample.Xyz(o);
+        }
+
+        internal static int Rebar(XElement o)
+        {
+            return (int)o.Elements("uda").Single(u => (string)u.Attribute("name") == TSManager.RebarIDUDAPropertyName).Attribute("value");
+        }
+
+        [Fact]
+        public void PartsJobDrawsEachClassRowSymbolOnTheLongestSegmentOfItsBars()
+        {
+            string model;
+            int boxes = Sample.Job(m => Sample.Select(m, 101, "part", 1), f =>
+            {
+                Classes(f);
+                F<ComboBox>(f, "comboBox6").SelectedIndex = 7;     // row 2: number 7, red, height 5
+                F<ComboBox>(f, "comboBox19").SelectedIndex = 2;
+                F<TextBox>(f, "textBox26").Text = "5";
+            }, "button1", out model);
+
+            var symbols = Sample.Drawn(model, "C1", "Symbol");
+            Assert.Equal(0, boxes);
+            Assert.Equal(6, symbols.Count);                       // 5 stirrups (all visible) + bar 12; mesh not (Apply to = Rebars)
+            XElement bar = symbols.Single(s => Rebar(s) == 12);
+            // longest segment (150,60)-(3850,60); right top: x = 150 + 0.75 * 3700, y = 60 + 5/2 * 20 + 16/2
+            Assert.Equal(new[] { 2925.0, 118, 0 }, P(bar));
+            Assert.Equal(new[] { "Standard", "7", "0", "5", "Red" }, new[] { "file", "index", "angle", "height", "color" }.Select(a => (string)bar.Attribute(a)));
+            // stirrups: longest segment (x,460)-(x,40), down: x + 8/2 * 20 + 10/2, y = 460 - 0.75 * 420, angle 270
+            Assert.Equal(new[] { 285.0, 1185, 2085, 2985, 3885 }, symbols.Where(s => Rebar(s) == 11).Select(s => P(s)[0]));
+            Assert.All(symbols.Where(s => Rebar(s) == 11), s => Assert.Equal(new[] { "145", "270", "84", "Green" },
+                new[] { P(s)[1].ToString(), (string)s.Attribute("angle"), (string)s.Attribute("index"), (string)s.Attribute("color") }));
+        }
+
+        [Fact]
+        public void ViewsJobDrawsSymbolsForEveryPartOfTheSelectedViews()
+        {
+            string model;
+            Assert.Equal(0, Sample.Job(m => Sample.Id(m, 101).SetAttributeValue("selected", 1), f =>
+            {
+                Classes(f);
+                F<TextBox>(f, "textBox2").Text = "4";
+                F<ComboBox>(f, "comboBox106").SelectedIndex = 2;  // rebars and meshes
+            }, "button2", out model));
+
+            var symbols = Sample.Drawn(model, "C1", "Symbol");
+            Assert.Equal(new[] { 5, 1, 6 }, new[] { 11, 12, 13 }.Select(id => symbols.Count(s => Rebar(s) == id)));
+            // mesh: one symbol for the three coinciding long wires, one per cross wire (seen end-on)
+            Assert.Equal(new[] { 2950.0, 554, 0 }, P(symbols.First(s => Rebar(s) == 13)));
+        }
+
+        [Fact]
+        public void DrawingsJobDrawsInTheOpenAndListSelectedDrawingsAndReopensTheOpenOne()
+        {
+            string model;
+            Assert.Equal(0, Sample.Job(m => Sample.Id(m, 200).SetAttributeValue("listSelected", 1), Classes, "button3", out model));
+
+            Assert.Equal("C1", new DrawingHandler().GetActiveDrawing().Mark);
+            Assert.Equal(6, Sample.Drawn(model, "C1", "Symbol").Count);
+            var top = Sample.Drawn(model, "G1", "Symbol");
+            // top view (scale 25, rep 1): bar 12 at view y 0 -> (2925, 0 + 4 * 25); stirrups shown first only,
+            // their longest segment points out of the view -> beside its start (200, 110 + 100)
+            Assert.Equal(new[] { "2925 100 0", "200 210 0" }, top.Select(s => (string)s.Attribute("points")));
+        }
+
+        [Fact]
+        public void RebarsJobDrawsSymbolsOnlyForTheSelectedBars()
+        {
+            string model;
+            Assert.Equal(0, Sample.Job(m => Sample.Select(m, 101, "rebar", 12), Classes, "button4", out model));
+
+            XElement symbol = Sample.Drawn(model, "C1", "Symbol").Single();
+            Assert.Equal(12, Rebar(symbol));
+            Assert.Equal(new[] { 2925.0, 148, 0 }, P(symbol));
+        }
+
+        [Fact]
+        public void LayersJobMatchesBarsByTheirHeightInThePart()
+        {
+            string model;
+            Assert.Equal(0, Sample.Job(m =>
+            {
+                Sample.Id(m, 100).SetAttributeValue("open", null);
+                Sample.Id(m, 200).SetAttributeValue("open", 1);
+                Sample.Select(m, 201, "part", 1);
+            }, f =>
+            {
+                F<ComboBox>(f, "comboBox57").SelectedIndex = 1;
+                F<TextBox>(f, "textBox20").Text = "100";          // row 1: top 100 mm
+                F<TextBox>(f, "textBox24").Text = "100";          // row 5: bottom 100 mm
+                F<ComboBox>(f, "comboBox81").SelectedIndex = 5;   // row 5 symbol number
+            }, "button1", out model));
+
+            // top view: depth = model y - 250, part -250..250; bar 12 at -190 lies in row 5 (-250..-150),
+            // the stirrups' longest segment (-210..210 deep) in no layer
+            XElement symbol = Sample.Drawn(model, "G1", "Symbol").Single();
+            Assert.Equal(12, Rebar(symbol));
+            Assert.Equal("5", (string)symbol.Attribute("index"));
+            Assert.Equal(new[] { 2925.0, 100, 0 }, P(symbol));
+        }
+
+        [Fact]
+        public void RealShapeJobTurnsBendsPointingOutOfTheViewIntoTheDrawing()
+        {
+            string model;
+            Assert.Equal(0, Sample.Job(m => Sample.Select(m, 101, "part", 1), f =>
+            {
+                Classes(f);
+                F<ComboBox>(f, "comboBox111").SelectedIndex = 2;  // real shape only
+            }, "button1", out model));
+
+            Assert.Empty(Sample.Drawn(model, "C1", "Symbol"));
+            var lines = Sample.Drawn(model, "C1", "Line");
+            // bar 12: both 100 mm end bends turned down into the view, in its line colour (red)
+            Assert.Equal(new[] { "150 60 0; 150 -40 0", "3850 60 0; 3850 -40 0" },
+                lines.Where(l => Rebar(l) == 12).Select(l => (string)l.Attribute("points")));
+            Assert.All(lines.Where(l => Rebar(l) == 12), l => Assert.Equal("Red", (string)l.Attribute("color")));
+            // each stirrup: its 220 mm leg and far 420 mm leg turned to the left of the near leg
+            Assert.Equal(new[] { "200 40 0; -20 40 0", "-20 40 0; -20 460 0" },
+                lines.Where(l => Rebar(l) == 11).Take(2).Select(l => (string)l.Attribute("points")));
+            Assert.Equal(10, lines.Count(l => Rebar(l) == 11));
+        }
+
+        [Fact]
+        public void DimensionLinesJobDrawsDistributionAndAuxiliaryLinesToThePartEdges()
+        {
+            string model;
+            Assert.Equal(0, Sample.Job(m => Sample.Select(m, 101, "part", 1), f =>
+            {
+                Classes(f);
+                F<ComboBox>(f, "comboBox109").SelectedIndex = 3;  // distribution lines and 2 dimension lines
+                F<TextBox>(f, "textBox37").Text = "5";
+                F<TextBox>(f, "textBox38").Text = "10";
+            }, "button1", out model));
+
+            var dims = Sample.Drawn(model, "C1", "StraightDimension");
+            Assert.Equal(3, dims.Count);
+            Assert.Equal("200 250 0; 3800 250 0", (string)dims[0].Attribute("points"));
+            Assert.Equal("standard", (string)dims[0].Element("applied").Attribute("value"));
+            // first and last stirrup to the beam ends (200 > 10 mm), 5 mm offset, free placing, aux attribute file
+            Assert.Equal(new[] { "200 250 0; 0 250 0|5|standard|Free", "3800 250 0; 4000 250 0|5|standard|Free" },
+                dims.Skip(1).Select(d => string.Join("|", new[] { "points", "distance", "attributes", "placing" }.Select(a => (string)d.Attribute(a)))));
+            Assert.All(dims, d => Assert.Equal(11, Rebar(d)));
+        }
+
+        [Fact]
+        public void NotesJobPutsAssociativeNotesAtBarStartAndEnd()
+        {
+            string model;
+            Assert.Equal(0, Sample.Job(m => Sample.Select(m, 101, "part", 1), f =>
+            {
+                F<ComboBox>(f, "comboBox111").SelectedIndex = 0;  // no symbols
+                F<ComboBox>(f, "comboBox107").SelectedIndex = 1;  // notes for rebars
+                F<TextBox>(f, "textBox5").Text = "3";
+                F<ComboBox>(f, "comboBox25").SelectedIndex = 1;   // start: top, inside
+                F<ComboBox>(f, "comboBox29").SelectedIndex = 4;   // end: bottom, outside
+            }, "button1", out model));
+
+            var marks = Sample.Drawn(model, "C1", "Mark");
+            Assert.Equal(new[] { "12", "12" }, marks.Select(n => (string)n.Attribute("object")));
+            // end segments point out of the view: note beside the bar end, half the note (7 * 20 / 2)
+            // plus half the diameter and the diameter (rep 2) above the start and below the end
+            Assert.Equal(new[] { "150 154 0", "3850 -34 0" }, marks.Select(n => (string)n.Attribute("points")));
+        }
+
+        [Fact]
+        public void DeleteRemovesTheObjectsDrawnBeforeSoARepeatedRunDrawsThemOnce()
+        {
+            string model;
+            Assert.Equal(0, Sample.Job(m => Sample.Select(m, 101, "part", 1), f =>
+            {
+                Classes(f);
+                F<ComboBox>(f, "comboBox111").SelectedIndex = 3;  // symbols and real shape
+                F<ComboBox>(f, "comboBox109").SelectedIndex = 5;  // 2 auxiliary dimension lines
+                F<TextBox>(f, "textBox38").Text = "10";
+                F<ComboBox>(f, "comboBox107").SelectedIndex = 1;
+                F<TextBox>(f, "textBox5").Text = "3";
+                F<ComboBox>(f, "comboBox25").SelectedIndex = 3;
+                foreach (string keepOrDelete in new[] { "comboBox112", "comboBox113", "comboBox114", "comboBox115" })
+                    F<ComboBox>(f, keepOrDelete).SelectedIndex = 1;
+            }, "button1", out model, 2));
+
+            Assert.Equal(new[] { 6, 12, 2, 1 }, new[] { "Symbol", "Line", "StraightDimension", "Mark" }.Select(t => Sample.Drawn(model, "C1", t).Count));
+        }
+
+        [Fact]
+        public void WrongInputIsRefusedWithAMessageAndNothingIsDrawn()
+        {
+            Action<XElement> part = m => Sample.Select(m, 101, "part", 1);
+            var cases = new Tuple<Action<XElement>, Action<MainForm>, string>[]
+            {
+                Tuple.Create(part, (Action<MainForm>)(f => F<TextBox>(f, "textBox4").Text = "2a"), "button1"),
+                Tuple.Create(part, (Action<MainForm>)(f => { Classes(f); F<TextBox>(f, "textBox27").Text = "0.5"; }), "button1"),
+                Tuple.Create(part, (Action<MainForm>)(f => { F<ComboBox>(f, "comboBox57").SelectedIndex = 1; F<TextBox>(f, "textBox20").Text = "x"; }), "button1"),
+                Tuple.Create(part, (Action<MainForm>)(f => { Classes(f); F<ComboBox>(f, "comboBox109").SelectedIndex = 4; F<TextBox>(f, "textBox37").Text = "a"; F<TextBox>(f, "textBox38").Text = "1"; }), "button1"),
+                Tuple.Create(part, (Action<MainForm>)(f => { Classes(f); F<ComboBox>(f, "comboBox109").SelectedIndex = 4; F<TextBox>(f, "textBox38").Text = ""; }), "button1"),
+                Tuple.Create((Action<XElement>)(m => { }), (Action<MainForm>)Classes, "button1"),
+                Tuple.Create((Action<XElement>)(m => { }), (Action<MainForm>)Classes, "button2"),
+                Tuple.Create((Action<XElement>)(m => { }), (Action<MainForm>)Classes, "button4"),
+                Tuple.Create((Action<XElement>)(m => Sample.Id(m, 100).SetAttributeValue("open", null)), (Action<MainForm>)Classes, "button1"),
+                Tuple.Create((Action<XElement>)(m => Sample.Id(m, 100).SetAttributeValue("open", null)), (Action<MainForm>)Classes, "button3"),
+            };
+            foreach (var c in cases)
+            {
+                string model;
+                Assert.Equal(1, Sample.Job(c.Item1, c.Item2, c.Item3, out model));
+                Assert.False(Directory.Exists(Path.Combine(model, "drawings")));
+            }
+        }
+    }
+}
