@@ -42,8 +42,8 @@ namespace DR002.Tests
             {
                 var symbols = Run(PartSelected, f =>
                 {
-                    JobTests.F<ComboBox>(f, "comboBox7").SelectedIndex = position;
-                    JobTests.F<ComboBox>(f, "comboBox5").SelectedIndex = position;
+                    Sample.Field<ComboBox>(f, "comboBox7").SelectedIndex = position;
+                    Sample.Field<ComboBox>(f, "comboBox5").SelectedIndex = position;
                 });
                 Assert.Equal(bar[position], Xy(symbols.Single(s => JobTests.Rebar(s) == 12)));
                 Assert.Equal(stirrup[position], Xy(symbols.First(s => JobTests.Rebar(s) == 11)));
@@ -60,9 +60,9 @@ namespace DR002.Tests
             {
                 var symbols = Run(PartSelected, f =>
                 {
-                    JobTests.F<ComboBox>(f, "comboBox22").SelectedIndex = direction;
-                    JobTests.F<ComboBox>(f, "comboBox21").SelectedIndex = direction;
-                    JobTests.F<ComboBox>(f, "comboBox15").SelectedIndex = 1;
+                    Sample.Field<ComboBox>(f, "comboBox22").SelectedIndex = direction;
+                    Sample.Field<ComboBox>(f, "comboBox21").SelectedIndex = direction;
+                    Sample.Field<ComboBox>(f, "comboBox15").SelectedIndex = 1;
                 });
                 Assert.Equal(bar[direction], (string)symbols.Single(s => JobTests.Rebar(s) == 12).Attribute("angle"));
                 Assert.Equal(stirrup[direction], (string)symbols.First(s => JobTests.Rebar(s) == 11).Attribute("angle"));
@@ -82,12 +82,12 @@ namespace DR002.Tests
                 Sample.Select(m, 201, "part", 1);
             }, f =>
             {
-                JobTests.F<ComboBox>(f, "comboBox57").SelectedIndex = 1;
-                JobTests.F<ComboBox>(f, "comboBox106").SelectedIndex = 2;
+                Sample.Field<ComboBox>(f, "comboBox57").SelectedIndex = 1;
+                Sample.Field<ComboBox>(f, "comboBox106").SelectedIndex = 2;
                 string[] thickness = { "textBox20", "20", "textBox19", "80", "textBox24", "30", "textBox23", "50" };
-                for (int i = 0; i < thickness.Length; i += 2) JobTests.F<TextBox>(f, thickness[i]).Text = thickness[i + 1];
-                JobTests.F<ComboBox>(f, "comboBox54").SelectedIndex = 2;
-                JobTests.F<ComboBox>(f, "comboBox79").SelectedIndex = 6;
+                for (int i = 0; i < thickness.Length; i += 2) Sample.Field<TextBox>(f, thickness[i]).Text = thickness[i + 1];
+                Sample.Field<ComboBox>(f, "comboBox54").SelectedIndex = 2;
+                Sample.Field<ComboBox>(f, "comboBox79").SelectedIndex = 6;
             }, "Symbol", "G1");
 
             Assert.Equal(new[] { "6" }, symbols.Where(s => JobTests.Rebar(s) == 12).Select(s => (string)s.Attribute("index")));
@@ -99,7 +99,7 @@ namespace DR002.Tests
         [Fact]
         public void RealShapeLinesLieFlatInTheDrawingWithTheLengthsOfTheBendsTheyShow()
         {
-            foreach (XElement line in Run(PartSelected, f => JobTests.F<ComboBox>(f, "comboBox111").SelectedIndex = 2, "Line"))
+            foreach (XElement line in Run(PartSelected, f => Sample.Field<ComboBox>(f, "comboBox111").SelectedIndex = 2, "Line"))
             {
                 double[][] ends = ((string)line.Attribute("points")).Split(';').Select(p => p.Trim().Split(' ').Select(x => double.Parse(x, System.Globalization.CultureInfo.InvariantCulture)).ToArray()).ToArray();
                 Assert.Equal(0, ends[0][2]);
@@ -160,14 +160,14 @@ namespace DR002.Tests
                 using (MainForm form = Sample.Form(PartSelected, out model))
                 {
                     JobTests.Classes(form);
-                    JobTests.F<Button>(form, "button1").PerformClick();
+                    Sample.Field<Button>(form, "button1").PerformClick();
                     // the user then selects bar 12 only and runs the Rebars job
                     DrawingHandler handler = new DrawingHandler();
                     DrawingObjectEnumerator bars = handler.GetActiveDrawing().GetSheet().GetAllObjects(typeof(ReinforcementSingle));
                     bars.MoveNext();
                     handler.GetDrawingObjectSelector().SelectObjects(new ArrayList { bars.Current }, false);
-                    JobTests.F<ComboBox>(form, "comboBox112").SelectedIndex = keepOrDelete;
-                    JobTests.F<Button>(form, "button4").PerformClick();
+                    Sample.Field<ComboBox>(form, "comboBox112").SelectedIndex = keepOrDelete;
+                    Sample.Field<Button>(form, "button4").PerformClick();
                 }
                 var symbols = Sample.Drawn(model, "C1", "Symbol");
                 Assert.Equal(5, symbols.Count(s => JobTests.Rebar(s) == 11));
@@ -184,9 +184,9 @@ namespace DR002.Tests
             {
                 var dims = Run(PartSelected, f =>
                 {
-                    JobTests.F<ComboBox>(f, "comboBox109").SelectedIndex = 4;
-                    JobTests.F<TextBox>(f, "textBox37").Text = "-3";
-                    JobTests.F<TextBox>(f, "textBox38").Text = minimum;
+                    Sample.Field<ComboBox>(f, "comboBox109").SelectedIndex = 4;
+                    Sample.Field<TextBox>(f, "textBox37").Text = "-3";
+                    Sample.Field<TextBox>(f, "textBox38").Text = minimum;
                 }, "StraightDimension");
                 Assert.Equal(minimum == "150" ? new[] { "200 250 0; 0 250 0|-3" } : new string[0],
                     dims.Select(d => (string)d.Attribute("points") + "|" + (string)d.Attribute("distance")));

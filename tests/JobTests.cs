@@ -18,16 +18,11 @@ namespace DR002.Tests
     /// </summary>
     public class JobTests
     {
-        internal static T F<T>(MainForm form, string name) where T : Control
-        {
-            return Sample.Field<T>(form, name);
-        }
-
         /// <summary>Class row 1 = class 2 (stirrups), class row 2 = class 3 (bottom bar).</summary>
         internal static void Classes(MainForm form)
         {
-            F<TextBox>(form, "textBox4").Text = "2";
-            F<TextBox>(form, "textBox3").Text = "3";
+            Sample.Field<TextBox>(form, "textBox4").Text = "2";
+            Sample.Field<TextBox>(form, "textBox3").Text = "3";
         }
 
         internal static double[] P(XElement o)
@@ -47,9 +42,9 @@ namespace DR002.Tests
             int boxes = Sample.Job(m => Sample.Select(m, 101, "part", 1), f =>
             {
                 Classes(f);
-                F<ComboBox>(f, "comboBox6").SelectedIndex = 7;     // row 2: number 7, red, height 5
-                F<ComboBox>(f, "comboBox19").SelectedIndex = 2;
-                F<TextBox>(f, "textBox26").Text = "5";
+                Sample.Field<ComboBox>(f, "comboBox6").SelectedIndex = 7;     // row 2: number 7, red, height 5
+                Sample.Field<ComboBox>(f, "comboBox19").SelectedIndex = 2;
+                Sample.Field<TextBox>(f, "textBox26").Text = "5";
             }, "button1", out model);
 
             var symbols = Sample.Drawn(model, "C1", "Symbol");
@@ -72,8 +67,8 @@ namespace DR002.Tests
             Assert.Equal(0, Sample.Job(m => Sample.Id(m, 101).SetAttributeValue("selected", 1), f =>
             {
                 Classes(f);
-                F<TextBox>(f, "textBox2").Text = "4";
-                F<ComboBox>(f, "comboBox106").SelectedIndex = 2;  // rebars and meshes
+                Sample.Field<TextBox>(f, "textBox2").Text = "4";
+                Sample.Field<ComboBox>(f, "comboBox106").SelectedIndex = 2;  // rebars and meshes
             }, "button2", out model));
 
             var symbols = Sample.Drawn(model, "C1", "Symbol");
@@ -118,10 +113,10 @@ namespace DR002.Tests
                 Sample.Select(m, 201, "part", 1);
             }, f =>
             {
-                F<ComboBox>(f, "comboBox57").SelectedIndex = 1;
-                F<TextBox>(f, "textBox20").Text = "100";          // row 1: top 100 mm
-                F<TextBox>(f, "textBox24").Text = "100";          // row 5: bottom 100 mm
-                F<ComboBox>(f, "comboBox81").SelectedIndex = 5;   // row 5 symbol number
+                Sample.Field<ComboBox>(f, "comboBox57").SelectedIndex = 1;
+                Sample.Field<TextBox>(f, "textBox20").Text = "100";          // row 1: top 100 mm
+                Sample.Field<TextBox>(f, "textBox24").Text = "100";          // row 5: bottom 100 mm
+                Sample.Field<ComboBox>(f, "comboBox81").SelectedIndex = 5;   // row 5 symbol number
             }, "button1", out model));
 
             // top view: depth = model y - 250, part -250..250; bar 12 at -190 lies in row 5 (-250..-150),
@@ -139,7 +134,7 @@ namespace DR002.Tests
             Assert.Equal(0, Sample.Job(m => Sample.Select(m, 101, "part", 1), f =>
             {
                 Classes(f);
-                F<ComboBox>(f, "comboBox111").SelectedIndex = 2;  // real shape only
+                Sample.Field<ComboBox>(f, "comboBox111").SelectedIndex = 2;  // real shape only
             }, "button1", out model));
 
             Assert.Empty(Sample.Drawn(model, "C1", "Symbol"));
@@ -161,9 +156,9 @@ namespace DR002.Tests
             Assert.Equal(0, Sample.Job(m => Sample.Select(m, 101, "part", 1), f =>
             {
                 Classes(f);
-                F<ComboBox>(f, "comboBox109").SelectedIndex = 3;  // distribution lines and 2 dimension lines
-                F<TextBox>(f, "textBox37").Text = "5";
-                F<TextBox>(f, "textBox38").Text = "10";
+                Sample.Field<ComboBox>(f, "comboBox109").SelectedIndex = 3;  // distribution lines and 2 dimension lines
+                Sample.Field<TextBox>(f, "textBox37").Text = "5";
+                Sample.Field<TextBox>(f, "textBox38").Text = "10";
             }, "button1", out model));
 
             var dims = Sample.Drawn(model, "C1", "StraightDimension");
@@ -182,11 +177,11 @@ namespace DR002.Tests
             string model;
             Assert.Equal(0, Sample.Job(m => Sample.Select(m, 101, "part", 1), f =>
             {
-                F<ComboBox>(f, "comboBox111").SelectedIndex = 0;  // no symbols
-                F<ComboBox>(f, "comboBox107").SelectedIndex = 1;  // notes for rebars
-                F<TextBox>(f, "textBox5").Text = "3";
-                F<ComboBox>(f, "comboBox25").SelectedIndex = 1;   // start: top, inside
-                F<ComboBox>(f, "comboBox29").SelectedIndex = 4;   // end: bottom, outside
+                Sample.Field<ComboBox>(f, "comboBox111").SelectedIndex = 0;  // no symbols
+                Sample.Field<ComboBox>(f, "comboBox107").SelectedIndex = 1;  // notes for rebars
+                Sample.Field<TextBox>(f, "textBox5").Text = "3";
+                Sample.Field<ComboBox>(f, "comboBox25").SelectedIndex = 1;   // start: top, inside
+                Sample.Field<ComboBox>(f, "comboBox29").SelectedIndex = 4;   // end: bottom, outside
             }, "button1", out model));
 
             var marks = Sample.Drawn(model, "C1", "Mark");
@@ -203,14 +198,14 @@ namespace DR002.Tests
             Assert.Equal(0, Sample.Job(m => Sample.Select(m, 101, "part", 1), f =>
             {
                 Classes(f);
-                F<ComboBox>(f, "comboBox111").SelectedIndex = 3;  // symbols and real shape
-                F<ComboBox>(f, "comboBox109").SelectedIndex = 5;  // 2 auxiliary dimension lines
-                F<TextBox>(f, "textBox38").Text = "10";
-                F<ComboBox>(f, "comboBox107").SelectedIndex = 1;
-                F<TextBox>(f, "textBox5").Text = "3";
-                F<ComboBox>(f, "comboBox25").SelectedIndex = 3;
+                Sample.Field<ComboBox>(f, "comboBox111").SelectedIndex = 3;  // symbols and real shape
+                Sample.Field<ComboBox>(f, "comboBox109").SelectedIndex = 5;  // 2 auxiliary dimension lines
+                Sample.Field<TextBox>(f, "textBox38").Text = "10";
+                Sample.Field<ComboBox>(f, "comboBox107").SelectedIndex = 1;
+                Sample.Field<TextBox>(f, "textBox5").Text = "3";
+                Sample.Field<ComboBox>(f, "comboBox25").SelectedIndex = 3;
                 foreach (string keepOrDelete in new[] { "comboBox112", "comboBox113", "comboBox114", "comboBox115" })
-                    F<ComboBox>(f, keepOrDelete).SelectedIndex = 1;
+                    Sample.Field<ComboBox>(f, keepOrDelete).SelectedIndex = 1;
             }, "button1", out model, 2));
 
             Assert.Equal(new[] { 6, 12, 2, 1 }, new[] { "Symbol", "Line", "StraightDimension", "Mark" }.Select(t => Sample.Drawn(model, "C1", t).Count));
@@ -222,11 +217,11 @@ namespace DR002.Tests
             Action<XElement> part = m => Sample.Select(m, 101, "part", 1);
             var cases = new Tuple<Action<XElement>, Action<MainForm>, string>[]
             {
-                Tuple.Create(part, (Action<MainForm>)(f => F<TextBox>(f, "textBox4").Text = "2a"), "button1"),
-                Tuple.Create(part, (Action<MainForm>)(f => { Classes(f); F<TextBox>(f, "textBox27").Text = "0.5"; }), "button1"),
-                Tuple.Create(part, (Action<MainForm>)(f => { F<ComboBox>(f, "comboBox57").SelectedIndex = 1; F<TextBox>(f, "textBox20").Text = "x"; }), "button1"),
-                Tuple.Create(part, (Action<MainForm>)(f => { Classes(f); F<ComboBox>(f, "comboBox109").SelectedIndex = 4; F<TextBox>(f, "textBox37").Text = "a"; F<TextBox>(f, "textBox38").Text = "1"; }), "button1"),
-                Tuple.Create(part, (Action<MainForm>)(f => { Classes(f); F<ComboBox>(f, "comboBox109").SelectedIndex = 4; F<TextBox>(f, "textBox38").Text = ""; }), "button1"),
+                Tuple.Create(part, (Action<MainForm>)(f => Sample.Field<TextBox>(f, "textBox4").Text = "2a"), "button1"),
+                Tuple.Create(part, (Action<MainForm>)(f => { Classes(f); Sample.Field<TextBox>(f, "textBox27").Text = "0.5"; }), "button1"),
+                Tuple.Create(part, (Action<MainForm>)(f => { Sample.Field<ComboBox>(f, "comboBox57").SelectedIndex = 1; Sample.Field<TextBox>(f, "textBox20").Text = "x"; }), "button1"),
+                Tuple.Create(part, (Action<MainForm>)(f => { Classes(f); Sample.Field<ComboBox>(f, "comboBox109").SelectedIndex = 4; Sample.Field<TextBox>(f, "textBox37").Text = "a"; Sample.Field<TextBox>(f, "textBox38").Text = "1"; }), "button1"),
+                Tuple.Create(part, (Action<MainForm>)(f => { Classes(f); Sample.Field<ComboBox>(f, "comboBox109").SelectedIndex = 4; Sample.Field<TextBox>(f, "textBox38").Text = ""; }), "button1"),
                 Tuple.Create((Action<XElement>)(m => { }), (Action<MainForm>)Classes, "button1"),
                 Tuple.Create((Action<XElement>)(m => { }), (Action<MainForm>)Classes, "button2"),
                 Tuple.Create((Action<XElement>)(m => { }), (Action<MainForm>)Classes, "button4"),

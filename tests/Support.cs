@@ -46,11 +46,8 @@ namespace DR002.Tests
         /// <summary>Opens the sample model and shows the form, which loads its lists from it.</summary>
         public static MainForm Form()
         {
-            Open();
-            MainForm form = new MainForm(new AkitStandIn());
-            form.Show();
-            Application.DoEvents();
-            return form;
+            string model;
+            return Form(root => { }, out model);
         }
 
         /// <summary>Opens a copy of the sample model after <paramref name="edit"/> has changed its model.xml
