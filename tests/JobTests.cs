@@ -130,8 +130,15 @@ namespace DR002.Tests
         [Fact]
         public void RealShapeJobTurnsBendsPointingOutOfTheViewIntoTheDrawing()
         {
+            // the front view turned a quarter round, so its axes are not the model's: view point = (y, 4000 - x)
             string model;
-            Assert.Equal(0, Sample.Job(m => Sample.Select(m, 101, "part", 1), f =>
+            Assert.Equal(0, Sample.Job(m =>
+            {
+                Sample.Select(m, 101, "part", 1);
+                Sample.Id(m, 101).SetAttributeValue("csOrigin", "4000 0 0");
+                Sample.Id(m, 101).SetAttributeValue("axisX", "0 1 0");
+                Sample.Id(m, 101).SetAttributeValue("axisY", "-1 0 0");
+            }, f =>
             {
                 Classes(f);
                 Sample.Field<ComboBox>(f, "comboBox111").SelectedIndex = 2;  // real shape only
@@ -139,12 +146,12 @@ namespace DR002.Tests
 
             Assert.Empty(Sample.Drawn(model, "C1", "Symbol"));
             var lines = Sample.Drawn(model, "C1", "Line");
-            // bar 12: both 100 mm end bends turned down into the view, in its line colour (red)
-            Assert.Equal(new[] { "150 60 0; 150 -40 0", "3850 60 0; 3850 -40 0" },
+            // bar 12: both 100 mm end bends turned into the view plane, in its line colour (red)
+            Assert.Equal(new[] { "60 3850 0; -40 3850 0", "60 150 0; -40 150 0" },
                 lines.Where(l => Rebar(l) == 12).Select(l => (string)l.Attribute("points")));
             Assert.All(lines.Where(l => Rebar(l) == 12), l => Assert.Equal("Red", (string)l.Attribute("color")));
-            // each stirrup: its 220 mm leg and far 420 mm leg turned to the left of the near leg
-            Assert.Equal(new[] { "200 40 0; -20 40 0", "-20 40 0; -20 460 0" },
+            // each stirrup: its 220 mm leg and far 420 mm leg turned down from the near leg
+            Assert.Equal(new[] { "40 3800 0; 40 3580 0", "40 3580 0; 460 3580 0" },
                 lines.Where(l => Rebar(l) == 11).Take(2).Select(l => (string)l.Attribute("points")));
             Assert.Equal(10, lines.Count(l => Rebar(l) == 11));
         }

@@ -184,7 +184,7 @@ namespace ObsaVo
                 // Set new work plane at the start of the longest section of the rebar.
                 this.WorkPlaneHandler.SetCurrentTransformationPlane(tp);
                 List<Point> localRebarPoints = TransformPointsByGivenMatrix(tp.TransformationMatrixToLocal,
-                                                                                transformedRebarPoints);
+                                                                                rebarInfo.RebarPoints[currentBarIndex]);
 
                 this.WorkPlaneHandler.SetCurrentTransformationPlane(workPlane);
 
