@@ -160,7 +160,14 @@ namespace DR002.Tests
         public void DimensionLinesJobDrawsDistributionAndAuxiliaryLinesToThePartEdges()
         {
             string model;
-            Assert.Equal(0, Sample.Job(m => Sample.Select(m, 101, "part", 1), f =>
+            Assert.Equal(0, Sample.Job(m =>
+            {
+                // a second group in the view: class 3, two bars along the beam at y = 150 and 350
+                Sample.Select(m, 101, "part", 1);
+                m.Element("drawing").AddBeforeSelf(XElement.Parse("<rebar id='14' part='1' kind='group' class='3' size='12' name='SIDE' pos='R3' start='100 150 -50' end='100 350 -50'>" +
+                    "<bar>100 150 -50; 3900 150 -50</bar><bar>100 350 -50; 3900 350 -50</bar></rebar>"));
+                Sample.Id(m, 101).Add(XElement.Parse("<rebar ref='14' rep='2' vis='1' color='1' line='1'/>"));
+            }, f =>
             {
                 Classes(f);
                 Sample.Field<ComboBox>(f, "comboBox109").SelectedIndex = 3;  // distribution lines and 2 dimension lines
@@ -168,14 +175,14 @@ namespace DR002.Tests
                 Sample.Field<TextBox>(f, "textBox38").Text = "10";
             }, "button1", out model));
 
-            var dims = Sample.Drawn(model, "C1", "StraightDimension");
-            Assert.Equal(3, dims.Count);
-            Assert.Equal("200 250 0; 3800 250 0", (string)dims[0].Attribute("points"));
-            Assert.Equal("standard", (string)dims[0].Element("applied").Attribute("value"));
-            // first and last stirrup to the beam ends (200 > 10 mm), 5 mm offset, free placing, aux attribute file
-            Assert.Equal(new[] { "200 250 0; 0 250 0|5|standard|Free", "3800 250 0; 4000 250 0|5|standard|Free" },
-                dims.Skip(1).Select(d => string.Join("|", new[] { "points", "distance", "attributes", "placing" }.Select(a => (string)d.Attribute(a)))));
-            Assert.All(dims, d => Assert.Equal(11, Rebar(d)));
+            // each group: its distribution line with the chosen attribute file, then its first and last bar to the
+            // part edges (200 and 150 > 10 mm), 5 mm offset, free placing, aux attribute file; all with its rebar id
+            Assert.Equal(new[]
+            {
+                "11|200 250 0; 3800 250 0|standard|0||Fixed", "11|200 250 0; 0 250 0||5|standard|Free", "11|3800 250 0; 4000 250 0||5|standard|Free",
+                "14|2000 150 0; 2000 350 0|standard|0||Fixed", "14|2000 150 0; 2000 0 0||5|standard|Free", "14|2000 350 0; 2000 500 0||5|standard|Free",
+            }, Sample.Drawn(model, "C1", "StraightDimension").Select(d => Rebar(d) + "|" + (string)d.Attribute("points") + "|" + (string)d.Element("applied")?.Attribute("value") + "|" +
+                string.Join("|", new[] { "distance", "attributes", "placing" }.Select(a => (string)d.Attribute(a)))));
         }
 
         [Fact]

@@ -345,12 +345,12 @@ namespace ObsaVo
             if (err)
                 return;
 
-            List<StraightDimension> oldDimensions = TSManager.GetAllObjectsWithTypeFromView<StraightDimension>(partDrawingView);
-
             foreach (MyBaseObject.ModelRebarInfo rebar in rebars)
             {
                 List<MyBaseObject.ModelRebarInfo> rebarList = new List<MyBaseObject.ModelRebarInfo>();
                 rebarList.Add(rebar);
+
+                List<StraightDimension> oldDimensions = TSManager.GetAllObjectsWithTypeFromView<StraightDimension>(partDrawingView);
 
                 MyCreateAuxiliaryDimensionLines(rebarList, partDrawingView);
                 List<StraightDimension> newDimensions = TSManager.GetAllObjectsWithTypeFromView<StraightDimension>(partDrawingView);
