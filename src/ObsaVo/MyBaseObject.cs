@@ -167,8 +167,6 @@ namespace ObsaVo
 
                 // Get the current work plane and view coordinate system.
                 TransformationPlane workPlane = this.WorkPlaneHandler.GetCurrentTransformationPlane();
-                List<Point> transformedRebarPoints = TransformPointsByGivenMatrix(workPlane.TransformationMatrixToGlobal,
-                                                                                rebarInfo.RebarPoints[currentBarIndex]);
 
                 // Get the index of the longest part of the rebar point list.
                 int originalLongestIndex = this.TSManager.GetLongestRebarPartIndex(rebarInfo.RebarPoints[currentBarIndex]);
