@@ -115,7 +115,7 @@ namespace Tekla.Structures.StandIn
         {
             var target = Selected.FirstOrDefault();
             if (D == null || target == null || Host.WindowWidth <= 0 || Host.WindowHeight <= 0) return;
-            var s = new Point(pickX * D.SheetWidth / Host.WindowWidth, D.SheetHeight - pickY * D.SheetHeight / Host.WindowHeight, 0);
+            var s = new Point(D.WindowMin.X + pickX * (D.WindowMax.X - D.WindowMin.X) / Host.WindowWidth, D.WindowMax.Y - pickY * (D.WindowMax.Y - D.WindowMin.Y) / Host.WindowHeight, 0);
             var view = D.Objects.OfType<Drawing.View>().FirstOrDefault(v => v.Holds(s));
             var mark = new Mark { Owner = D, ViewId = view?.Id ?? 0, InsertionPoint = view?.ToView(s) ?? s, Scale = view?.Attributes.Scale ?? 1,
                 Associated = (target as Drawing.ModelObject)?.ModelIdentifier.ID ?? target.Id, Attributes = noteAttributes };

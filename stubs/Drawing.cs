@@ -89,6 +89,7 @@ namespace Tekla.Structures.Drawing
         public string Mark = "";
         internal string Type = "";
         internal double SheetWidth, SheetHeight;
+        internal Point WindowMin, WindowMax; // sheet area its window shows (lower left, upper right)
         internal ContainerView Sheet;
         internal List<DrawingObject> Objects = new List<DrawingObject>(); // views and everything in them
         internal List<int> Selected = new List<int>();

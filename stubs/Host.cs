@@ -9,7 +9,8 @@
 //            [longSize="8" crossSize="6"] [start="x y z" end="x y z"]>  (start/end: group/mesh; default first/last bar start)
 //       <bar>x y z; x y z; ...</bar> ...                               one per bar / wire (global coordinates)
 //     </rebar>
-//     <drawing id="100" mark="C1" type="castunit|ga|multi" sheet="w h" [open="1"] [listSelected="1"]>
+//     <drawing id="100" mark="C1" type="castunit|ga|multi" sheet="w h" [open="1"] [listSelected="1"]
+//              [windowMin="x y" windowMax="x y"]>                      sheet area its window shows (default: the sheet)
 //       <view id="101" name="Front" origin="x y" frame="x0 y0 x1 y1" scale="20"
 //             csOrigin="x y z" axisX="x y z" axisY="x y z" [selected="1"]>   origin/frame in sheet mm
 //         <part ref="1" [selected="1"]/>
@@ -156,6 +157,7 @@ namespace Tekla.Structures.StandIn
             dr.Id = I(d, "id", NewId()); dr.Mark = (string)d.Attribute("mark") ?? ""; dr.Type = type;
             var sheet = P(d, "sheet") ?? new Point(420, 297, 0);
             dr.SheetWidth = sheet.X; dr.SheetHeight = sheet.Y;
+            dr.WindowMin = P(d, "windowMin") ?? new Point(); dr.WindowMax = P(d, "windowMax") ?? new Point(sheet.X, sheet.Y, 0);
             dr.Sheet = new ContainerView { Id = NewId(), Owner = dr };
             dr.ListSelected = I(d, "listSelected") == 1;
             foreach (var ve in d.Elements("view"))

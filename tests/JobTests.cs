@@ -188,21 +188,30 @@ namespace DR002.Tests
         [Fact]
         public void NotesJobPutsAssociativeNotesAtBarStartAndEnd()
         {
-            string model;
-            Assert.Equal(0, Sample.Job(m => Sample.Select(m, 101, "part", 1), f =>
+            // the drawing window showing the whole sheet, and panned so that its edges lie at positive sheet coordinates
+            foreach (string[] window in new[] { new string[2], new[] { "30 110", "450 407" } })
             {
-                Sample.Field<ComboBox>(f, "comboBox111").SelectedIndex = 0;  // no symbols
-                Sample.Field<ComboBox>(f, "comboBox107").SelectedIndex = 1;  // notes for rebars
-                Sample.Field<TextBox>(f, "textBox5").Text = "3";
-                Sample.Field<ComboBox>(f, "comboBox25").SelectedIndex = 1;   // start: top, inside
-                Sample.Field<ComboBox>(f, "comboBox29").SelectedIndex = 4;   // end: bottom, outside
-            }, "button1", out model));
+                string model;
+                Assert.Equal(0, Sample.Job(m =>
+                {
+                    Sample.Select(m, 101, "part", 1);
+                    Sample.Id(m, 100).SetAttributeValue("windowMin", window[0]);
+                    Sample.Id(m, 100).SetAttributeValue("windowMax", window[1]);
+                }, f =>
+                {
+                    Sample.Field<ComboBox>(f, "comboBox111").SelectedIndex = 0;  // no symbols
+                    Sample.Field<ComboBox>(f, "comboBox107").SelectedIndex = 1;  // notes for rebars
+                    Sample.Field<TextBox>(f, "textBox5").Text = "3";
+                    Sample.Field<ComboBox>(f, "comboBox25").SelectedIndex = 1;   // start: top, inside
+                    Sample.Field<ComboBox>(f, "comboBox29").SelectedIndex = 4;   // end: bottom, outside
+                }, "button1", out model));
 
-            var marks = Sample.Drawn(model, "C1", "Mark");
-            Assert.Equal(new[] { "12", "12" }, marks.Select(n => (string)n.Attribute("object")));
-            // end segments point out of the view: note beside the bar end, half the note (7 * 20 / 2)
-            // plus half the diameter and the diameter (rep 2) above the start and below the end
-            Assert.Equal(new[] { "150 154 0", "3850 -34 0" }, marks.Select(n => (string)n.Attribute("points")));
+                var marks = Sample.Drawn(model, "C1", "Mark");
+                Assert.Equal(new[] { "12", "12" }, marks.Select(n => (string)n.Attribute("object")));
+                // end segments point out of the view: note beside the bar end, half the note (7 * 20 / 2)
+                // plus half the diameter and the diameter (rep 2) above the start and below the end
+                Assert.Equal(new[] { "150 154 0", "3850 -34 0" }, marks.Select(n => (string)n.Attribute("points")));
+            }
         }
 
         [Fact]

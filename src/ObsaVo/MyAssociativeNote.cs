@@ -156,12 +156,12 @@ namespace ObsaVo
         {
             System.Drawing.Point p = new System.Drawing.Point();
 
-            double x1 = Math.Abs(DrawingZeroX) + point.X;
+            double x1 = point.X - DrawingZeroX;
             double x2 = x1 / DrawingUnitX;
             x2 *= DrawingSize.Width;
             p.X = (int)Math.Round(x2);
 
-            double y1 = Math.Abs(DrawingLowestY) + point.Y;
+            double y1 = point.Y - DrawingLowestY;
             y1 = 1.0 - (y1 / DrawingUnitY);
             y1 *= DrawingSize.Height;
             p.Y = (int)Math.Round(y1);
@@ -267,8 +267,8 @@ namespace ObsaVo
 
             if (drawingMark1 != null && drawingMark2 != null && drawingMark3 != null)
             {
-                DrawingUnitX = Math.Abs(drawingMark1.InsertionPoint.X) + Math.Abs(drawingMark2.InsertionPoint.X);
-                DrawingUnitY = Math.Abs(drawingMark1.InsertionPoint.Y) + Math.Abs(drawingMark3.InsertionPoint.Y);
+                DrawingUnitX = drawingMark2.InsertionPoint.X - drawingMark1.InsertionPoint.X;
+                DrawingUnitY = drawingMark1.InsertionPoint.Y - drawingMark3.InsertionPoint.Y;
 
                 DrawingZeroX = drawingMark1.InsertionPoint.X;
                 DrawingRightmostX = drawingMark2.InsertionPoint.X;
