@@ -140,6 +140,7 @@ namespace ObsaVo
             {
                 Tekla.Structures.Drawing.Drawing drawing = TSManager.DrawingHandler.GetActiveDrawing();
                 CurrentDrawingMark = drawing.Mark;
+                DrawingSize = new System.Drawing.Size(0, 0);
 
                 EnumChildWindows(p[0].MainWindowHandle, enumWindowProcess, 0);
             }
