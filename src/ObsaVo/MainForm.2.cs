@@ -58,10 +58,16 @@ namespace ObsaVo
 				mySymbol.SymbolFiles[ 2 ] = comboBox10.Text;
 				mySymbol.SymbolFiles[ 3 ] = comboBox9.Text;
 				//Symbol index
-				int.TryParse( comboBox8.Text, NumberStyles.Integer, null, out mySymbol.SymbolIndexes[ 0 ] );
-				int.TryParse( comboBox6.Text, NumberStyles.Integer, null, out mySymbol.SymbolIndexes[ 1 ] );
-				int.TryParse( comboBox4.Text, NumberStyles.Integer, null, out mySymbol.SymbolIndexes[ 2 ] );
-				int.TryParse( comboBox2.Text, NumberStyles.Integer, null, out mySymbol.SymbolIndexes[ 3 ] );
+				bool tmp_indexesOK = true;
+				if ( !int.TryParse( comboBox8.Text, NumberStyles.Integer, null, out mySymbol.SymbolIndexes[ 0 ] ) && mySymbol.ContainsRebarClassWithGivenSettingsIndex( 0 ) ) tmp_indexesOK = false;
+				if ( !int.TryParse( comboBox6.Text, NumberStyles.Integer, null, out mySymbol.SymbolIndexes[ 1 ] ) && mySymbol.ContainsRebarClassWithGivenSettingsIndex( 1 ) ) tmp_indexesOK = false;
+				if ( !int.TryParse( comboBox4.Text, NumberStyles.Integer, null, out mySymbol.SymbolIndexes[ 2 ] ) && mySymbol.ContainsRebarClassWithGivenSettingsIndex( 2 ) ) tmp_indexesOK = false;
+				if ( !int.TryParse( comboBox2.Text, NumberStyles.Integer, null, out mySymbol.SymbolIndexes[ 3 ] ) && mySymbol.ContainsRebarClassWithGivenSettingsIndex( 3 ) ) tmp_indexesOK = false;
+				if ( !tmp_indexesOK )
+				{
+					ShowMessageBox( t.t_error_triedToConvertStringToInt, MessageBoxButtons.OK, MessageBoxIcon.Warning );
+					return false;
+				}
 				//Symbol color
 				int[] tmpSymbolColorInts = new int[]
 				            {
@@ -152,7 +158,7 @@ namespace ObsaVo
 			for ( i = 0; i < tmpLayerTexts.Length; i++ )
 			{
 				string s = tmpLayerTexts[ i ];
-				if ( s != String.Empty && !Double.TryParse( s, NumberStyles.AllowLeadingWhite | NumberStyles.AllowTrailingWhite | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, null, out mySymbol.RebarLayers[ i ] ) )
+				if ( s != String.Empty && !Double.TryParse( s, NumberStyles.AllowLeadingWhite | NumberStyles.AllowTrailingWhite | NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands, new CultureInfo( t.t_compare ).NumberFormat, out mySymbol.RebarLayers[ i ] ) )
 				{
 					ShowMessageBox( t.t_error_triedToConvertStringToInt, MessageBoxButtons.OK, MessageBoxIcon.Warning );
 					return false;
@@ -171,14 +177,20 @@ namespace ObsaVo
 				mySymbol.SymbolFiles[ 6 ] = comboBox71.Text;
 				mySymbol.SymbolFiles[ 7 ] = comboBox70.Text;
 				//Symbol index
-				int.TryParse( comboBox56.Text, NumberStyles.Integer, null, out mySymbol.SymbolIndexes[ 0 ] );
-				int.TryParse( comboBox54.Text, NumberStyles.Integer, null, out mySymbol.SymbolIndexes[ 1 ] );
-				int.TryParse( comboBox52.Text, NumberStyles.Integer, null, out mySymbol.SymbolIndexes[ 2 ] );
-				int.TryParse( comboBox50.Text, NumberStyles.Integer, null, out mySymbol.SymbolIndexes[ 3 ] );
-				int.TryParse( comboBox81.Text, NumberStyles.Integer, null, out mySymbol.SymbolIndexes[ 4 ] );
-				int.TryParse( comboBox79.Text, NumberStyles.Integer, null, out mySymbol.SymbolIndexes[ 5 ] );
-				int.TryParse( comboBox77.Text, NumberStyles.Integer, null, out mySymbol.SymbolIndexes[ 6 ] );
-				int.TryParse( comboBox75.Text, NumberStyles.Integer, null, out mySymbol.SymbolIndexes[ 7 ] );
+				bool tmp_indexesOK = true;
+				if ( !int.TryParse( comboBox56.Text, NumberStyles.Integer, null, out mySymbol.SymbolIndexes[ 0 ] ) && mySymbol.RebarLayers[ 0 ] >= 0.0001 ) tmp_indexesOK = false;
+				if ( !int.TryParse( comboBox54.Text, NumberStyles.Integer, null, out mySymbol.SymbolIndexes[ 1 ] ) && mySymbol.RebarLayers[ 1 ] >= 0.0001 ) tmp_indexesOK = false;
+				if ( !int.TryParse( comboBox52.Text, NumberStyles.Integer, null, out mySymbol.SymbolIndexes[ 2 ] ) && mySymbol.RebarLayers[ 2 ] >= 0.0001 ) tmp_indexesOK = false;
+				if ( !int.TryParse( comboBox50.Text, NumberStyles.Integer, null, out mySymbol.SymbolIndexes[ 3 ] ) && mySymbol.RebarLayers[ 3 ] >= 0.0001 ) tmp_indexesOK = false;
+				if ( !int.TryParse( comboBox81.Text, NumberStyles.Integer, null, out mySymbol.SymbolIndexes[ 4 ] ) && mySymbol.RebarLayers[ 4 ] >= 0.0001 ) tmp_indexesOK = false;
+				if ( !int.TryParse( comboBox79.Text, NumberStyles.Integer, null, out mySymbol.SymbolIndexes[ 5 ] ) && mySymbol.RebarLayers[ 5 ] >= 0.0001 ) tmp_indexesOK = false;
+				if ( !int.TryParse( comboBox77.Text, NumberStyles.Integer, null, out mySymbol.SymbolIndexes[ 6 ] ) && mySymbol.RebarLayers[ 6 ] >= 0.0001 ) tmp_indexesOK = false;
+				if ( !int.TryParse( comboBox75.Text, NumberStyles.Integer, null, out mySymbol.SymbolIndexes[ 7 ] ) && mySymbol.RebarLayers[ 7 ] >= 0.0001 ) tmp_indexesOK = false;
+				if ( !tmp_indexesOK )
+				{
+					ShowMessageBox( t.t_error_triedToConvertStringToInt, MessageBoxButtons.OK, MessageBoxIcon.Warning );
+					return false;
+				}
 				//Symbol color
 				int[] tmpSymbolColorInts = new int[]
 				            {
