@@ -395,9 +395,9 @@ namespace ObsaVo
                     }
                 }
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
-
+                this.MainForm.Invoke(this.MainForm.m_ShowMessageBoxDelegate, "Exception when restoring 'standard.sbl' file: " + ex.Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
