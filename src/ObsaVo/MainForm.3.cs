@@ -175,10 +175,11 @@ namespace ObsaVo
             try
             {
                 bitmap = new Bitmap(aSize.Width, aSize.Height, PixelFormat.Format24bppRgb);
-                Graphics gfx = Graphics.FromImage(bitmap);
-                gfx.FillRectangle(System.Drawing.Brushes.White, new System.Drawing.Rectangle(0, 0, bitmap.Size.Width, bitmap.Size.Height));
-                gfx.DrawString(aString, this.Font, new SolidBrush(Color.Black), new System.Drawing.Rectangle(0, 0, bitmap.Size.Width, bitmap.Size.Height));
-                gfx.Dispose();
+                using (Graphics gfx = Graphics.FromImage(bitmap))
+                {
+                    gfx.FillRectangle(System.Drawing.Brushes.White, new System.Drawing.Rectangle(0, 0, bitmap.Size.Width, bitmap.Size.Height));
+                    gfx.DrawString(aString, this.Font, System.Drawing.Brushes.Black, new System.Drawing.Rectangle(0, 0, bitmap.Size.Width, bitmap.Size.Height));
+                }
                 bitmap.MakeTransparent(bitmap.GetPixel(0, 0));
             }
             catch (Exception)

@@ -280,7 +280,8 @@ namespace ObsaVo
             else
             {
                 e.Graphics.DrawImageUnscaled(Map[e.Index], e.Bounds);
-                e.Graphics.DrawRectangle(new Pen(e.BackColor), e.Bounds.X, e.Bounds.Y, e.Bounds.Width - 1, e.Bounds.Height - 1);
+                using (Pen pen = new Pen(e.BackColor))
+                    e.Graphics.DrawRectangle(pen, e.Bounds.X, e.Bounds.Y, e.Bounds.Width - 1, e.Bounds.Height - 1);
             }
         }
 
@@ -324,7 +325,8 @@ namespace ObsaVo
                 rect.Y = e.Bounds.Y + (e.Bounds.Height - colorItemSize.Height) / 2;
                 rect.Size = colorItemSize;
 
-                e.Graphics.FillRectangle(new System.Drawing.SolidBrush((Color)colorValues[index]), rect);
+                using (System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush((Color)colorValues[index]))
+                    e.Graphics.FillRectangle(brush, rect);
 
                 // Item 0 gets a dotted black outline drawn one pixel outside the swatch on the top
                 // and left edges and on its Right and Bottom edges. A dash pattern of 1 on and 3
@@ -345,6 +347,7 @@ namespace ObsaVo
                     e.Graphics.DrawLine(penBlackDotted, points[1], points[2]);
                     e.Graphics.DrawLine(penBlackDotted, points[2], points[3]);
                     e.Graphics.DrawLine(penBlackDotted, points[3], points[0]);
+                    penBlackDotted.Dispose();
                 }
                 if ((e.State & DrawItemState.Focus) == DrawItemState.Focus)
                 {
@@ -358,8 +361,10 @@ namespace ObsaVo
                 rect.Y = e.Bounds.Y + (e.Bounds.Height - colorItemSize.Height) / 2;
                 rect.Size = colorItemSize;
 
-                e.Graphics.FillRectangle(new System.Drawing.SolidBrush((Color)colorValues[index]), rect);
-                e.Graphics.DrawRectangle(new Pen(e.BackColor), e.Bounds.X, e.Bounds.Y, e.Bounds.Width - 1, e.Bounds.Height - 1);
+                using (System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush((Color)colorValues[index]))
+                    e.Graphics.FillRectangle(brush, rect);
+                using (Pen pen = new Pen(e.BackColor))
+                    e.Graphics.DrawRectangle(pen, e.Bounds.X, e.Bounds.Y, e.Bounds.Width - 1, e.Bounds.Height - 1);
 
                 if (index == 0)
                 {
@@ -376,6 +381,7 @@ namespace ObsaVo
                     e.Graphics.DrawLine(penBlackDotted, points[1], points[2]);
                     e.Graphics.DrawLine(penBlackDotted, points[2], points[3]);
                     e.Graphics.DrawLine(penBlackDotted, points[3], points[0]);
+                    penBlackDotted.Dispose();
                 }
             }
         }
