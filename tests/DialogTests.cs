@@ -97,6 +97,7 @@ namespace DR002.Tests
                 names.Text = "walls";
                 Sample.Field<Button>(saveLoad, "saveButton").PerformClick();
                 Assert.Contains("walls", names.Items.Cast<string>());
+                Assert.Contains("firm", names.Items.Cast<string>());       // XS_CUSTOM_ENVIRONMENT1 of the firm's envvar.txt
 
                 Sample.Field<TextBox>(form, "textBox4").Text = "";
                 Sample.Field<ComboBox>(form, "comboBox57").SelectedIndex = 0;

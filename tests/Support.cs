@@ -21,6 +21,26 @@ namespace DR002.Tests
     {
         public static readonly string Root = FindRoot(AppDomain.CurrentDomain.BaseDirectory);
 
+        /// <summary>A firm folder (XS_FIRM) whose project's envvar.txt sets XS_CUSTOM_ENVIRONMENT10 before
+        /// XS_CUSTOM_ENVIRONMENT1; each names a folder holding one settings file, "firm10" and "firm".</summary>
+        private static readonly string Firm = MakeFirm();
+
+        private static string MakeFirm()
+        {
+            string firm = Path.Combine(Path.GetTempPath(), "dr002-firm-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(firm, "project"));
+            foreach (string name in new[] { "firm10", "firm" })
+            {
+                Directory.CreateDirectory(Path.Combine(firm, name));
+                File.WriteAllText(Path.Combine(firm, name, name), "<configuration/>");
+            }
+            File.WriteAllLines(Path.Combine(firm, "project", "envvar.txt"), new[]
+            {
+                "XS_CUSTOM_ENVIRONMENT10=" + Path.Combine(firm, "firm10"), "XS_CUSTOM_ENVIRONMENT1=" + Path.Combine(firm, "firm"),
+            });
+            return firm;
+        }
+
         private static string FindRoot(string dir)
         {
             return Directory.Exists(Path.Combine(dir, "example")) ? dir : FindRoot(Path.GetDirectoryName(dir.TrimEnd('/')));
@@ -32,6 +52,8 @@ namespace DR002.Tests
             Copy(Path.Combine(Root, "example", "SampleModel"), model);
             Environment.SetEnvironmentVariable("XSBITMAP", Path.Combine(Root, "src", "bitmaps") + "/");
             Environment.SetEnvironmentVariable("XS_SYMBOL_PATH", Path.Combine(Root, "example", "environment", "symbols"));
+            Environment.SetEnvironmentVariable("XS_FIRM", Firm);
+            Environment.SetEnvironmentVariable("XS_PROJECT", "project");
             Host.Open(model);
             return model;
         }

@@ -423,7 +423,7 @@ namespace TeklaControls
 						String line = rd.ReadLine();
 						while (line != null)
 						{
-							if (line.StartsWith(key))
+							if (line.StartsWith(key + "="))
 							{
 								val = line.Substring(line.IndexOf("=") + 1);
 								break;
@@ -441,7 +441,7 @@ namespace TeklaControls
 							String line = rd.ReadLine();
 							while (line != null)
 							{
-								if (line.StartsWith(key))
+								if (line.StartsWith(key + "="))
 								{
 									val = line.Substring(line.IndexOf("=") + 1);
 									break;
