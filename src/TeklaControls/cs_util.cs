@@ -214,7 +214,7 @@ namespace TeklaControls
 						foreach (FileInfo foundFile in foundFiles)
 						{
 							// add extensionless file name to the list of found names
-							if (foundFile != null && foundFile.Exists && foundFile.Extension == fileExtension)
+							if (foundFile != null && foundFile.Exists && string.Equals(foundFile.Extension, fileExtension, StringComparison.OrdinalIgnoreCase))
 							{
 								string foundFilename = foundFile.Name.Substring(0, foundFile.Name.Length - fileExtension.Length);
 
@@ -303,7 +303,7 @@ namespace TeklaControls
 				try { staticModel = new Tekla.Structures.Model.Model(); }
 				catch { ConnectedToModel = false; }
 			}
-			if (staticModel.GetConnectionStatus())
+			if (staticModel != null && staticModel.GetConnectionStatus())
 			{
 				if (staticModel.GetInfo().ModelName == "") ConnectedToModel = false;
 				else ConnectedToModel = true;
