@@ -31,6 +31,18 @@ namespace DR002.Tests
                 Assert.Equal(1, Sample.Field<ComboBox>(form, "comboBox111").SelectedIndex);
                 Assert.Equal(0, boxes.Count);
             }
+
+            // a model without any dimension attribute file: the dialog opens with empty dimension lists
+            string model = Sample.Open();
+            File.Delete(Path.Combine(model, "attributes", "standard.dim"));
+            Tekla.Structures.StandIn.Host.Open(model);
+            using (new Boxes())
+            using (MainForm form = new MainForm(new Tekla.Structures.StandIn.AkitStandIn()))
+            {
+                form.Show();
+                Assert.True(form.Visible);
+                Assert.Empty(Sample.Field<ComboBox>(form, "comboBox108").Items);
+            }
         }
 
         [Fact]

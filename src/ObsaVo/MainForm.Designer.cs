@@ -443,10 +443,12 @@ namespace ObsaVo
             string[] seriesItems = numberingSeries.ToArray();
 
             this.comboBox108.Items.AddRange(seriesItems);
-            this.comboBox108.SelectedIndex = 0;
+            if (seriesItems.Length > 0)
+                this.comboBox108.SelectedIndex = 0;
 
             this.comboBox110.Items.AddRange(seriesItems);
-            this.comboBox110.SelectedIndex = 0;
+            if (seriesItems.Length > 0)
+                this.comboBox110.SelectedIndex = 0;
 
             return true;
         }
