@@ -112,12 +112,12 @@ namespace DR002.Tests
         [Fact]
         public void RebarGroupGetsSymbolsOnTheBarsItsDrawingVisibilityShows()
         {
-            // 5 stirrups at x = 200, 1100, ... (symbol 85 mm right); middle = (5 - 1) * 0.35 -> bar 1;
+            // 5 stirrups at x = 200, 1100, ... (symbol 85 mm right); middle = (5 - 1) / 2 -> bar 2;
             // custom 0.3 of the 3600 mm spread from the first bar -> x = 1280
             var expected = new Dictionary<int, double[]>
             {
                 { 2, new[] { 285.0 } }, { 3, new[] { 3885.0 } }, { 4, new[] { 285.0, 3885 } },
-                { 5, new[] { 1185.0 } }, { 6, new[] { 1185.0, 2085 } }, { 7, new[] { 1365.0 } },
+                { 5, new[] { 2085.0 } }, { 6, new[] { 2085.0, 2985 } }, { 7, new[] { 1365.0 } },
             };
             foreach (var visibility in expected)
             {
@@ -130,6 +130,14 @@ namespace DR002.Tests
                 }, f => { });
                 Assert.Equal(visibility.Value, symbols.Where(s => JobTests.Rebar(s) == 11).Select(s => JobTests.P(s)[0]));
             }
+            // a group of one bar shown as its two middle bars: that bar
+            var single = Run(m =>
+            {
+                PartSelected(m);
+                Sample.Id(m, 11).Elements("bar").Skip(1).Remove();
+                Sample.Id(m, 101).Elements("rebar").First().SetAttributeValue("vis", 6);
+            }, f => { });
+            Assert.Equal(new[] { 285.0 }, single.Where(s => JobTests.Rebar(s) == 11).Select(s => JobTests.P(s)[0]));
         }
 
         [Fact]

@@ -976,7 +976,7 @@ namespace ObsaVo
                 ProcessRebar(view, TSManager.Reinforcements[modelRebarInfo.RebarIndex],
                     modelRebarInfo, middleIndex, diameter, representationIndex);
 
-                if (visibilityIndex == 6)
+                if (visibilityIndex == 6 && middleIndex + 1 < modelRebarInfo.RebarPoints.Count)
                 {
                     ProcessRebar(
                         view,
@@ -1087,7 +1087,7 @@ namespace ObsaVo
                     longStartIndex + middleIndex,
                     longitudinalDiameter, representationIndex);
 
-                if (longitudinalVisibilityIndex == 6)
+                if (longitudinalVisibilityIndex == 6 && middleIndex + 1 < longCount)
                 {
                     ProcessRebar(view,
                         TSManager.Reinforcements[modelRebarInfo.RebarIndex],
@@ -1155,7 +1155,7 @@ namespace ObsaVo
                     crossDiameter,
                     representationIndex);
 
-                if (crossVisibilityIndex == 6)
+                if (crossVisibilityIndex == 6 && middleIndex + 1 < crossCount)
                 {
                     ProcessRebar(view,
                         TSManager.Reinforcements[modelRebarInfo.RebarIndex],
@@ -1249,7 +1249,7 @@ namespace ObsaVo
                     diameter, 
                     representationIndex);
 
-                if (visibilityIndex == 6)
+                if (visibilityIndex == 6 && middleIndex + 1 < modelRebarInfo.RebarPoints.Count)
                 {
                     ProcessRebar(view,
                         TSManager.Reinforcements[modelRebarInfo.RebarIndex],

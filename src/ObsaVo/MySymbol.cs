@@ -1283,7 +1283,7 @@ namespace ObsaVo
                 CreateSymbolOnGivenRebarGeometricPoints(view, rebarInfo, index, rebarDiameter, representation);
                 CreateSymbolOnGivenRebarGeometricPoints(view, rebarInfo, index, color, type);
 
-                if (visibilityType == 6)
+                if (visibilityType == 6 && index + 1 < rebarInfo.RebarPoints.Count)
                 {
                     CreateSymbolOnGivenRebarGeometricPoints(view, rebarInfo, index + 1, rebarDiameter, representation);
                     CreateSymbolOnGivenRebarGeometricPoints(view, rebarInfo, index + 1, color, type);
@@ -1378,7 +1378,7 @@ namespace ObsaVo
                 // middle rebar can be applied in three cases - for even or odd rebar points count
                 int index = this.TSManager.GetIndexOfRebarInMiddleOfGroup(numberOfLongitudinalWires);
                 CreateSymbolOnGivenRebarGeometricPoints(view, rebarInfo, indexOfLongitudinalWire + index, wireLengthVisible, visibleWires);
-                if (visibilityType == 6)
+                if (visibilityType == 6 && index + 1 < numberOfLongitudinalWires)
                 {
                     CreateSymbolOnGivenRebarGeometricPoints(view, rebarInfo, indexOfLongitudinalWire + index + 1, wireLengthVisible, visibleWires);
                 }
@@ -1419,7 +1419,7 @@ namespace ObsaVo
             {
                 int index = this.TSManager.GetIndexOfRebarInMiddleOfGroup(endIndex);
                 CreateSymbolOnGivenRebarGeometricPoints(view, rebarInfo, startIndex + index, wireCrossVisible, visibleWires);
-                if (visibilitySymbol == 6)
+                if (visibilitySymbol == 6 && index + 1 < endIndex)
                 {
                     CreateSymbolOnGivenRebarGeometricPoints(view, rebarInfo, startIndex + index + 1, wireCrossVisible, visibleWires);
                 }
@@ -1500,7 +1500,7 @@ namespace ObsaVo
                 int index = this.TSManager.GetIndexOfRebarInMiddleOfGroup(rebarInfo.RebarPoints.Count);
                 CreateSymbolOnGivenRebarGeometricPoints(view, rebarInfo, index, rebarDiameter, representation);
 
-                if (visibilityType == 6)
+                if (visibilityType == 6 && index + 1 < rebarInfo.RebarPoints.Count)
                 {
                     CreateSymbolOnGivenRebarGeometricPoints(view, rebarInfo, index + 1, rebarDiameter, representation);
                 }

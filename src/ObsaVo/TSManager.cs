@@ -465,7 +465,7 @@ namespace ObsaVo
 
         public int GetIndexOfRebarInMiddleOfGroup(int numberOfRebars)
         {
-            int middleRebarIndex = (int)((numberOfRebars - 1) * 0.35);
+            int middleRebarIndex = (int)((numberOfRebars - 1) * 0.5);
             return (middleRebarIndex);
         }
 
