@@ -188,6 +188,14 @@ namespace DR002.Tests
         [Fact]
         public void NotesJobPutsAssociativeNotesAtBarStartAndEnd()
         {
+            Action<MainForm> notes = f =>
+            {
+                Sample.Field<ComboBox>(f, "comboBox111").SelectedIndex = 0;  // no symbols
+                Sample.Field<ComboBox>(f, "comboBox107").SelectedIndex = 1;  // notes for rebars
+                Sample.Field<TextBox>(f, "textBox5").Text = "3";
+                Sample.Field<ComboBox>(f, "comboBox25").SelectedIndex = 1;   // start: top, inside
+                Sample.Field<ComboBox>(f, "comboBox29").SelectedIndex = 4;   // end: bottom, outside
+            };
             // the drawing window showing the whole sheet, and panned so that its edges lie at positive sheet coordinates
             foreach (string[] window in new[] { new string[2], new[] { "30 110", "450 407" } })
             {
@@ -197,14 +205,7 @@ namespace DR002.Tests
                     Sample.Select(m, 101, "part", 1);
                     Sample.Id(m, 100).SetAttributeValue("windowMin", window[0]);
                     Sample.Id(m, 100).SetAttributeValue("windowMax", window[1]);
-                }, f =>
-                {
-                    Sample.Field<ComboBox>(f, "comboBox111").SelectedIndex = 0;  // no symbols
-                    Sample.Field<ComboBox>(f, "comboBox107").SelectedIndex = 1;  // notes for rebars
-                    Sample.Field<TextBox>(f, "textBox5").Text = "3";
-                    Sample.Field<ComboBox>(f, "comboBox25").SelectedIndex = 1;   // start: top, inside
-                    Sample.Field<ComboBox>(f, "comboBox29").SelectedIndex = 4;   // end: bottom, outside
-                }, "button1", out model));
+                }, notes, "button1", out model));
 
                 var marks = Sample.Drawn(model, "C1", "Mark");
                 Assert.Equal(new[] { "12", "12" }, marks.Select(n => (string)n.Attribute("object")));
@@ -212,6 +213,20 @@ namespace DR002.Tests
                 // plus half the diameter and the diameter (rep 2) above the start and below the end
                 Assert.Equal(new[] { "150 154 0", "3850 -34 0" }, marks.Select(n => (string)n.Attribute("points")));
             }
+
+            // a second drawing of the beam (C2, a copy of C1) selected in the drawing list: both get the notes
+            string both;
+            Assert.Equal(0, Sample.Job(m =>
+            {
+                XElement copy = new XElement(Sample.Id(m, 100));
+                copy.SetAttributeValue("id", 300);
+                copy.SetAttributeValue("mark", "C2");
+                copy.SetAttributeValue("open", null);
+                copy.SetAttributeValue("listSelected", 1);
+                copy.Element("view").SetAttributeValue("id", 301);
+                m.Add(copy);
+            }, notes, "button3", out both));
+            Assert.Equal(new[] { 2, 2 }, new[] { "C1", "C2" }.Select(d => Sample.Drawn(both, d, "Mark").Count));
         }
 
         [Fact]

@@ -1267,6 +1267,8 @@ namespace ObsaVo
             CurrentViewRebarGroups.Clear();
             CurrentViewRebarMeshes.Clear();
             CurrentViewRebarStrands.Clear();
+            CurrentRebarStartPoints.Clear();
+            CurrentRebarEndPoints.Clear();
 
             ModelObjectEnumerator rebarEnumerator = part.GetReinforcements();
 
