@@ -58,15 +58,20 @@ namespace ObsaVo
 				mySymbol.SymbolFiles[ 2 ] = comboBox10.Text;
 				mySymbol.SymbolFiles[ 3 ] = comboBox9.Text;
 				//Symbol index
-				bool tmp_indexesOK = true;
-				if ( !int.TryParse( comboBox8.Text, NumberStyles.Integer, null, out mySymbol.SymbolIndexes[ 0 ] ) && mySymbol.ContainsRebarClassWithGivenSettingsIndex( 0 ) ) tmp_indexesOK = false;
-				if ( !int.TryParse( comboBox6.Text, NumberStyles.Integer, null, out mySymbol.SymbolIndexes[ 1 ] ) && mySymbol.ContainsRebarClassWithGivenSettingsIndex( 1 ) ) tmp_indexesOK = false;
-				if ( !int.TryParse( comboBox4.Text, NumberStyles.Integer, null, out mySymbol.SymbolIndexes[ 2 ] ) && mySymbol.ContainsRebarClassWithGivenSettingsIndex( 2 ) ) tmp_indexesOK = false;
-				if ( !int.TryParse( comboBox2.Text, NumberStyles.Integer, null, out mySymbol.SymbolIndexes[ 3 ] ) && mySymbol.ContainsRebarClassWithGivenSettingsIndex( 3 ) ) tmp_indexesOK = false;
-				if ( !tmp_indexesOK )
+				string[] tmpSymbolIndexTexts = new string[]
+				            {
+				            	comboBox8.Text,
+				            	comboBox6.Text,
+				            	comboBox4.Text,
+				            	comboBox2.Text
+				            };
+				for ( i = 0; i < tmpSymbolIndexTexts.Length; i++ )
 				{
-					ShowMessageBox( t.t_error_triedToConvertStringToInt, MessageBoxButtons.OK, MessageBoxIcon.Warning );
-					return false;
+					if ( !int.TryParse( tmpSymbolIndexTexts[ i ], NumberStyles.Integer, null, out mySymbol.SymbolIndexes[ i ] ) && mySymbol.ContainsRebarClassWithGivenSettingsIndex( i ) )
+					{
+						ShowMessageBox( t.t_error_triedToConvertStringToInt, MessageBoxButtons.OK, MessageBoxIcon.Warning );
+						return false;
+					}
 				}
 				//Symbol color
 				int[] tmpSymbolColorInts = new int[]
@@ -177,19 +182,24 @@ namespace ObsaVo
 				mySymbol.SymbolFiles[ 6 ] = comboBox71.Text;
 				mySymbol.SymbolFiles[ 7 ] = comboBox70.Text;
 				//Symbol index
-				bool tmp_indexesOK = true;
-				if ( !int.TryParse( comboBox56.Text, NumberStyles.Integer, null, out mySymbol.SymbolIndexes[ 0 ] ) && mySymbol.RebarLayers[ 0 ] >= 0.0001 ) tmp_indexesOK = false;
-				if ( !int.TryParse( comboBox54.Text, NumberStyles.Integer, null, out mySymbol.SymbolIndexes[ 1 ] ) && mySymbol.RebarLayers[ 1 ] >= 0.0001 ) tmp_indexesOK = false;
-				if ( !int.TryParse( comboBox52.Text, NumberStyles.Integer, null, out mySymbol.SymbolIndexes[ 2 ] ) && mySymbol.RebarLayers[ 2 ] >= 0.0001 ) tmp_indexesOK = false;
-				if ( !int.TryParse( comboBox50.Text, NumberStyles.Integer, null, out mySymbol.SymbolIndexes[ 3 ] ) && mySymbol.RebarLayers[ 3 ] >= 0.0001 ) tmp_indexesOK = false;
-				if ( !int.TryParse( comboBox81.Text, NumberStyles.Integer, null, out mySymbol.SymbolIndexes[ 4 ] ) && mySymbol.RebarLayers[ 4 ] >= 0.0001 ) tmp_indexesOK = false;
-				if ( !int.TryParse( comboBox79.Text, NumberStyles.Integer, null, out mySymbol.SymbolIndexes[ 5 ] ) && mySymbol.RebarLayers[ 5 ] >= 0.0001 ) tmp_indexesOK = false;
-				if ( !int.TryParse( comboBox77.Text, NumberStyles.Integer, null, out mySymbol.SymbolIndexes[ 6 ] ) && mySymbol.RebarLayers[ 6 ] >= 0.0001 ) tmp_indexesOK = false;
-				if ( !int.TryParse( comboBox75.Text, NumberStyles.Integer, null, out mySymbol.SymbolIndexes[ 7 ] ) && mySymbol.RebarLayers[ 7 ] >= 0.0001 ) tmp_indexesOK = false;
-				if ( !tmp_indexesOK )
+				string[] tmpSymbolIndexTexts = new string[]
+				            {
+				            	comboBox56.Text,
+				            	comboBox54.Text,
+				            	comboBox52.Text,
+				            	comboBox50.Text,
+				            	comboBox81.Text,
+				            	comboBox79.Text,
+				            	comboBox77.Text,
+				            	comboBox75.Text
+				            };
+				for ( i = 0; i < tmpSymbolIndexTexts.Length; i++ )
 				{
-					ShowMessageBox( t.t_error_triedToConvertStringToInt, MessageBoxButtons.OK, MessageBoxIcon.Warning );
-					return false;
+					if ( !int.TryParse( tmpSymbolIndexTexts[ i ], NumberStyles.Integer, null, out mySymbol.SymbolIndexes[ i ] ) && mySymbol.RebarLayers[ i ] >= 0.0001 )
+					{
+						ShowMessageBox( t.t_error_triedToConvertStringToInt, MessageBoxButtons.OK, MessageBoxIcon.Warning );
+						return false;
+					}
 				}
 				//Symbol color
 				int[] tmpSymbolColorInts = new int[]
