@@ -112,10 +112,10 @@ namespace ObsaVo
 				{
 					if ( Enum.IsDefined( typeof( MySymbol.SymbolPositionOptions ), tmpSymbolPositionInts[ i ] ) ) mySymbol.SymbolPositions[ i ] = ( MySymbol.SymbolPositionOptions ) tmpSymbolPositionInts[ i ]; else mySymbol.SymbolPositions[ i ] = MySymbol.SymbolPositionOptions.SYM_POS_CENTRE_MIDDLE;
 				}
-				mySymbol.SymbolRotations[ 0 ] = numericValues[ comboBox16.SelectedIndex ];
-				mySymbol.SymbolRotations[ 1 ] = numericValues[ comboBox15.SelectedIndex ];
-				mySymbol.SymbolRotations[ 2 ] = numericValues[ comboBox14.SelectedIndex ];
-				mySymbol.SymbolRotations[ 3 ] = numericValues[ comboBox13.SelectedIndex ];
+				mySymbol.SymbolRotations[ 0 ] = rotationValues[ comboBox16.SelectedIndex ];
+				mySymbol.SymbolRotations[ 1 ] = rotationValues[ comboBox15.SelectedIndex ];
+				mySymbol.SymbolRotations[ 2 ] = rotationValues[ comboBox14.SelectedIndex ];
+				mySymbol.SymbolRotations[ 3 ] = rotationValues[ comboBox13.SelectedIndex ];
 			}
 			//All
 			int[] tmpInts = new int[]
@@ -252,14 +252,14 @@ namespace ObsaVo
 				{
 					if ( Enum.IsDefined( typeof( MySymbol.SymbolPositionOptions ), tmpSymbolPositionInts[ i ] ) ) mySymbol.SymbolPositions[ i ] = ( MySymbol.SymbolPositionOptions ) tmpSymbolPositionInts[ i ]; else mySymbol.SymbolPositions[ i ] = MySymbol.SymbolPositionOptions.SYM_POS_CENTRE_MIDDLE;
 				}
-				mySymbol.SymbolRotations[ 0 ] = numericValues[ comboBox44.SelectedIndex ];
-				mySymbol.SymbolRotations[ 1 ] = numericValues[ comboBox43.SelectedIndex ];
-				mySymbol.SymbolRotations[ 2 ] = numericValues[ comboBox42.SelectedIndex ];
-				mySymbol.SymbolRotations[ 3 ] = numericValues[ comboBox41.SelectedIndex ];
-				mySymbol.SymbolRotations[ 4 ] = numericValues[ comboBox69.SelectedIndex ];
-				mySymbol.SymbolRotations[ 5 ] = numericValues[ comboBox68.SelectedIndex ];
-				mySymbol.SymbolRotations[ 6 ] = numericValues[ comboBox67.SelectedIndex ];
-				mySymbol.SymbolRotations[ 7 ] = numericValues[ comboBox66.SelectedIndex ];
+				mySymbol.SymbolRotations[ 0 ] = rotationValues[ comboBox44.SelectedIndex ];
+				mySymbol.SymbolRotations[ 1 ] = rotationValues[ comboBox43.SelectedIndex ];
+				mySymbol.SymbolRotations[ 2 ] = rotationValues[ comboBox42.SelectedIndex ];
+				mySymbol.SymbolRotations[ 3 ] = rotationValues[ comboBox41.SelectedIndex ];
+				mySymbol.SymbolRotations[ 4 ] = rotationValues[ comboBox69.SelectedIndex ];
+				mySymbol.SymbolRotations[ 5 ] = rotationValues[ comboBox68.SelectedIndex ];
+				mySymbol.SymbolRotations[ 6 ] = rotationValues[ comboBox67.SelectedIndex ];
+				mySymbol.SymbolRotations[ 7 ] = rotationValues[ comboBox66.SelectedIndex ];
 			}
 			//All
 			int[] tmpInts = new int[]

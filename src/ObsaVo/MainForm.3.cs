@@ -211,7 +211,7 @@ namespace ObsaVo
             }
         }
 
-        private Bitmap[] GetSymbols(string[] aSymbolNameArray, System.Drawing.Size size, string[] aString)
+        private Bitmap[] LoadItemBitmaps(string[] aSymbolNameArray, System.Drawing.Size size, string[] aString)
         {
             string aPath = tsManager.GetPathToTeklaBitmapsDirectory();
             if (string.IsNullOrEmpty(aPath))
@@ -377,15 +377,15 @@ namespace ObsaVo
 
             #endregion
 
-            FillStyleComboBoxes();
+            FillColorComboBoxes();
 
             #region Rebar Class Text - Inputed Values
 
             string[] aArray = new String[4];
-            aArray[0] = numericValues[0].ToString() + m.GetValue("", 58495);
-            aArray[1] = numericValues[1].ToString() + m.GetValue("", 58495);
-            aArray[2] = numericValues[2].ToString() + m.GetValue("", 58495);
-            aArray[3] = numericValues[3].ToString() + m.GetValue("", 58495);
+            aArray[0] = rotationValues[0].ToString() + m.GetValue("", 58495);
+            aArray[1] = rotationValues[1].ToString() + m.GetValue("", 58495);
+            aArray[2] = rotationValues[2].ToString() + m.GetValue("", 58495);
+            aArray[3] = rotationValues[3].ToString() + m.GetValue("", 58495);
             comboBox16.Items.AddRange(aArray);
             comboBox15.Items.AddRange(aArray);
             comboBox14.Items.AddRange(aArray);
@@ -476,15 +476,15 @@ namespace ObsaVo
 
             #region REBAR
 
-            if (!FillMarkerComboBox())
+            if (!FillSymbolCreateOptionComboBox())
             {
                 return false;
             }
-            if (!FillSymbolTypeComboBoxes())
+            if (!FillSymbolPositionComboBoxes())
             {
                 return false;
             }
-            if (!FillShapeComboBoxes())
+            if (!FillSymbolDirectionComboBoxes())
             {
                 return false;
             }
@@ -492,7 +492,7 @@ namespace ObsaVo
             {
                 return false;
             }
-            if (!FillNumberingSeriesComboBoxes())
+            if (!FillDimensionAttributeComboBoxes())
             {
                 return false;
             }
@@ -528,11 +528,11 @@ namespace ObsaVo
             textBox15.Text = string.Empty;
             textBox16.Text = string.Empty;
 
-            if (!FillFirstIconComboBoxes())
+            if (!FillNoteStartPositionComboBoxes())
             {
                 return false;
             }
-            if (!FillSecondIconComboBoxes())
+            if (!FillNoteEndPositionComboBoxes())
             {
                 return false;
             }

@@ -12,7 +12,7 @@ namespace ObsaVo
         /// of these groups must be listed here, or it keeps its previous enabled state while the
         /// rest of its group changes.
         /// </summary>
-        private void cb_C_Enable(Boolean stat)
+        private void EnableSymbolControls(Boolean stat)
         {
             comboBox12.Enabled = stat;
             comboBox11.Enabled = stat;
@@ -98,7 +98,7 @@ namespace ObsaVo
             comboBox66.Enabled = stat;
         }
 
-        private void cb_L_Enable(Boolean stat)
+        private void EnableDirectionControls(Boolean stat)
         {
             comboBox22.Enabled = stat;
             comboBox21.Enabled = stat;
@@ -115,7 +115,7 @@ namespace ObsaVo
             comboBox58.Enabled = stat;
         }
 
-        private void cb_M_Enable(Boolean stat)
+        private void EnableRebarAttributeControls(Boolean stat)
         {
             comboBox85.Enabled = stat;
             comboBox84.Enabled = stat;
@@ -132,7 +132,7 @@ namespace ObsaVo
             comboBox96.Enabled = stat;
         }
 
-        private void cb_G_Enable(Boolean stat)
+        private void EnableMeshAttributeControls(Boolean stat)
         {
             comboBox89.Enabled = stat;
             comboBox88.Enabled = stat;
@@ -151,9 +151,9 @@ namespace ObsaVo
 
         /// <summary>
         /// Covers only the free-size Ldr text boxes. The Ldr layout combo boxes and the Ldr order,
-        /// height, offset and angle fields are handled by cb_L_Enable.
+        /// height, offset and angle fields are handled by EnableDirectionControls.
         /// </summary>
-        private void tb_Enable(Boolean stat)
+        private void EnableNoteControls(Boolean stat)
         {
             textBox5.Enabled = stat;
             textBox6.Enabled = stat;
@@ -179,7 +179,7 @@ namespace ObsaVo
         #endregion
 
         #region Button Clicked
-        private void cmdDisplay_Click(object sender, EventArgs e)
+        private void cmdSelectPart_Click(object sender, EventArgs e)
         {
             // All four selection buttons route through ox; only the ButtonClickedOptions value
             // differs.
@@ -191,7 +191,7 @@ namespace ObsaVo
             StartMacro(ButtonClickedOptions.SELECTED_VIEWS);
         }
 
-        private void cmdSelectAll_Click(object sender, EventArgs e)
+        private void cmdSelectDrawing_Click(object sender, EventArgs e)
         {
             StartMacro(ButtonClickedOptions.SELECTED_DRAWINGS);
         }
@@ -231,29 +231,29 @@ namespace ObsaVo
         #endregion
 
         #region ComboBox Event
-        private void cb_Symbol_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
+        private void comboBox7_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
             // All symbol and standard-bend boxes share the Symbol bitmap array, so their item
             // lists have to stay in the same order as that array.
-            cb_SymbolDraw(e, imageSet2Bitmaps);
+            DrawImageItem(e, symbolPositionBitmaps);
         }
 
-        private void cb_StandB_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
+        private void comboBox5_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
-            cb_SymbolDraw(e, imageSet2Bitmaps);
+            DrawImageItem(e, symbolPositionBitmaps);
         }
 
-        private void cb_S_Symbol_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
+        private void comboBox3_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
-            cb_SymbolDraw(e, imageSet2Bitmaps);
+            DrawImageItem(e, symbolPositionBitmaps);
         }
 
-        private void cb_S_StandB_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
+        private void comboBox1_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
-            cb_SymbolDraw(e, imageSet2Bitmaps);
+            DrawImageItem(e, symbolPositionBitmaps);
         }
 
-        private void cb_SymbolDraw(System.Windows.Forms.DrawItemEventArgs e, Bitmap[] Map)
+        private void DrawImageItem(System.Windows.Forms.DrawItemEventArgs e, Bitmap[] Map)
         {
             int index = e.Index;
             // Windows Forms raises DrawItem with Index -1 for the empty edit area when nothing is
@@ -285,27 +285,27 @@ namespace ObsaVo
             }
         }
 
-        private void cb_Dimension_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
+        private void comboBox20_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
-            cb_DimensionDraw(e);
+            DrawColorItem(e);
         }
 
-        private void cb_MatchLine_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
+        private void comboBox19_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
-            cb_DimensionDraw(e);
+            DrawColorItem(e);
         }
 
-        private void cb_Ldr_Symbol_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
+        private void comboBox18_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
-            cb_DimensionDraw(e);
+            DrawColorItem(e);
         }
 
-        private void cb_Arrow_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
+        private void comboBox17_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
-            cb_DimensionDraw(e);
+            DrawColorItem(e);
         }
 
-        private void cb_DimensionDraw(System.Windows.Forms.DrawItemEventArgs e)
+        private void DrawColorItem(System.Windows.Forms.DrawItemEventArgs e)
         {
             int index = e.Index;
             // Items are checked against Dimension.Length but coloured from
@@ -386,7 +386,7 @@ namespace ObsaVo
             }
         }
 
-        private void cb_PosType_SelectedIndexChanged(object sender, System.EventArgs e)
+        private void comboBox57_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             // Index 0 shows the compact position panel and index 1 the taller leader panel. Any
             // other index only runs the on-screen check below, with no layout change.
@@ -461,7 +461,7 @@ namespace ObsaVo
         #endregion
 
         #region TextBox Event
-        private void tb_P_Order_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        private void textBox4_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             // Only digits, Backspace (8) and Space (32) are accepted in these order fields. Space
             // lets several order numbers be separated; any other key is swallowed by setting
@@ -475,7 +475,7 @@ namespace ObsaVo
             }
         }
 
-        private void tb_R_Order_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        private void textBox3_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             if (Char.IsDigit(e.KeyChar) || e.KeyChar == (char)8 || e.KeyChar == (char)32)
             {
@@ -486,7 +486,7 @@ namespace ObsaVo
             }
         }
 
-        private void tb_Ldr_Order_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        private void textBox2_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             if (Char.IsDigit(e.KeyChar) || e.KeyChar == (char)8 || e.KeyChar == (char)32)
             {
@@ -497,7 +497,7 @@ namespace ObsaVo
             }
         }
 
-        private void tb_T_Order_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        private void textBox1_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             if (Char.IsDigit(e.KeyChar) || e.KeyChar == (char)8 || e.KeyChar == (char)32)
             {
@@ -511,129 +511,129 @@ namespace ObsaVo
 
         #region Draw Rebar Rieceptacle
 
-        private void cb_C_Type_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
+        private void comboBox25_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
             // Type boxes index into T15 and section-type or name boxes into S01. Each item index
             // must line up with its bitmap in that array.
-            cb_SymbolDraw(e, imageSet4Bitmaps);
+            DrawImageItem(e, noteStartPositionBitmaps);
         }
 
-        private void cb_C_SectionType_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
+        private void comboBox29_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
-            cb_SymbolDraw(e, imageSet5Bitmaps);
+            DrawImageItem(e, noteEndPositionBitmaps);
         }
 
-        private void cb_C_BarSize_DrawItem(object sender, DrawItemEventArgs e)
+        private void comboBox40_DrawItem(object sender, DrawItemEventArgs e)
         {
-            cb_DimensionDraw(e);
+            DrawColorItem(e);
         }
 
-        private void cb_R_Type_DrawItem(object sender, DrawItemEventArgs e)
+        private void comboBox26_DrawItem(object sender, DrawItemEventArgs e)
         {
-            cb_SymbolDraw(e, imageSet4Bitmaps);
+            DrawImageItem(e, noteStartPositionBitmaps);
         }
 
-        private void cb_R_Name_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
+        private void comboBox30_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
-            cb_SymbolDraw(e, imageSet5Bitmaps);
+            DrawImageItem(e, noteEndPositionBitmaps);
         }
 
-        private void cb_T_Type_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
+        private void comboBox27_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
-            cb_SymbolDraw(e, imageSet4Bitmaps);
+            DrawImageItem(e, noteStartPositionBitmaps);
         }
 
-        private void cb_P_Type_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
+        private void comboBox28_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
-            cb_SymbolDraw(e, imageSet4Bitmaps);
+            DrawImageItem(e, noteStartPositionBitmaps);
         }
 
-        private void cb_T_SectionType_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
+        private void comboBox31_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
-            cb_SymbolDraw(e, imageSet5Bitmaps);
+            DrawImageItem(e, noteEndPositionBitmaps);
         }
 
-        private void cb_P_SectionType_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
+        private void comboBox32_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
-            cb_SymbolDraw(e, imageSet5Bitmaps);
+            DrawImageItem(e, noteEndPositionBitmaps);
         }
 
-        private void cb_T_BarSize_DrawItem(object sender, DrawItemEventArgs e)
+        private void comboBox39_DrawItem(object sender, DrawItemEventArgs e)
         {
-            cb_DimensionDraw(e);
+            DrawColorItem(e);
         }
 
-        private void cb_P_BarSize_DrawItem(object sender, DrawItemEventArgs e)
+        private void comboBox38_DrawItem(object sender, DrawItemEventArgs e)
         {
-            cb_DimensionDraw(e);
+            DrawColorItem(e);
         }
 
-        private void cb_R_BarSize_DrawItem(object sender, DrawItemEventArgs e)
+        private void comboBox37_DrawItem(object sender, DrawItemEventArgs e)
         {
-            cb_DimensionDraw(e);
+            DrawColorItem(e);
         }
 
-        private void cb_C_Color_DrawItem(object sender, DrawItemEventArgs e)
+        private void comboBox65_DrawItem(object sender, DrawItemEventArgs e)
         {
-            cb_DimensionDraw(e);
+            DrawColorItem(e);
         }
 
-        private void cb_T_Color_DrawItem(object sender, DrawItemEventArgs e)
+        private void comboBox64_DrawItem(object sender, DrawItemEventArgs e)
         {
-            cb_DimensionDraw(e);
+            DrawColorItem(e);
         }
 
-        private void cb_P_Color_DrawItem(object sender, DrawItemEventArgs e)
+        private void comboBox63_DrawItem(object sender, DrawItemEventArgs e)
         {
-            cb_DimensionDraw(e);
+            DrawColorItem(e);
         }
 
-        private void cb_R_Color_DrawItem(object sender, DrawItemEventArgs e)
+        private void comboBox62_DrawItem(object sender, DrawItemEventArgs e)
         {
-            cb_DimensionDraw(e);
+            DrawColorItem(e);
         }
 
-        private void cb_C_Symbol_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
+        private void comboBox55_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
-            cb_SymbolDraw(e, imageSet2Bitmaps);
+            DrawImageItem(e, symbolPositionBitmaps);
         }
 
-        private void cb_T_Symbol_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
+        private void comboBox53_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
-            cb_SymbolDraw(e, imageSet2Bitmaps);
+            DrawImageItem(e, symbolPositionBitmaps);
         }
 
-        private void cb_P_Symbol_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
+        private void comboBox51_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
-            cb_SymbolDraw(e, imageSet2Bitmaps);
+            DrawImageItem(e, symbolPositionBitmaps);
         }
 
-        private void cb_R_Symbol_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
+        private void comboBox49_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
-            cb_SymbolDraw(e, imageSet2Bitmaps);
+            DrawImageItem(e, symbolPositionBitmaps);
         }
 
-        private void cb_C_StandB_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
+        private void comboBox80_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
-            cb_SymbolDraw(e, imageSet2Bitmaps);
+            DrawImageItem(e, symbolPositionBitmaps);
         }
 
-        private void cb_T_StandB_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
+        private void comboBox78_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
-            cb_SymbolDraw(e, imageSet2Bitmaps);
+            DrawImageItem(e, symbolPositionBitmaps);
         }
 
-        private void cb_P_StandB_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
+        private void comboBox76_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
-            cb_SymbolDraw(e, imageSet2Bitmaps);
+            DrawImageItem(e, symbolPositionBitmaps);
         }
 
-        private void cb_R_StandB_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
+        private void comboBox74_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
-            cb_SymbolDraw(e, imageSet2Bitmaps);
+            DrawImageItem(e, symbolPositionBitmaps);
         }
 
-        private void cb_Ldr_Attrib_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        private void textBox20_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             // Digits and Backspace only, so this field takes non-negative whole numbers as typed.
             if (Char.IsDigit(e.KeyChar) || e.KeyChar == (char)8)
@@ -645,7 +645,7 @@ namespace ObsaVo
             }
         }
 
-        private void tb_C_Qty_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        private void textBox19_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             if (Char.IsDigit(e.KeyChar) || e.KeyChar == (char)8)
             {
@@ -656,7 +656,7 @@ namespace ObsaVo
             }
         }
 
-        private void tb_R_LineWidth_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        private void textBox18_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             if (Char.IsDigit(e.KeyChar) || e.KeyChar == (char)8)
             {
@@ -667,7 +667,7 @@ namespace ObsaVo
             }
         }
 
-        private void tb_C_LineWidth_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        private void textBox17_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             if (Char.IsDigit(e.KeyChar) || e.KeyChar == (char)8)
             {
@@ -678,7 +678,7 @@ namespace ObsaVo
             }
         }
 
-        private void tb_R_Length_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        private void textBox24_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             if (Char.IsDigit(e.KeyChar) || e.KeyChar == (char)8)
             {
@@ -689,7 +689,7 @@ namespace ObsaVo
             }
         }
 
-        private void tb_R_LeaderLenght_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        private void textBox23_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             if (Char.IsDigit(e.KeyChar) || e.KeyChar == (char)8)
             {
@@ -700,7 +700,7 @@ namespace ObsaVo
             }
         }
 
-        private void tb_S_Distance_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        private void textBox22_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             if (Char.IsDigit(e.KeyChar) || e.KeyChar == (char)8)
             {
@@ -711,7 +711,7 @@ namespace ObsaVo
             }
         }
 
-        private void tb_S_Size_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        private void textBox21_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             if (Char.IsDigit(e.KeyChar) || e.KeyChar == (char)8)
             {
@@ -722,7 +722,7 @@ namespace ObsaVo
             }
         }
 
-        private void tb_C_Height_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        private void textBox27_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             // Also allows '.' (46) for decimals. The filter does not limit a value to a single
             // '.', so text such as "1.2.3" can still be typed and must be handled wherever the
@@ -736,7 +736,7 @@ namespace ObsaVo
             }
         }
 
-        private void tb_C_Length_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        private void textBox26_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             if (Char.IsDigit(e.KeyChar) || e.KeyChar == (char)8 || e.KeyChar == (char)46)
             {
@@ -747,7 +747,7 @@ namespace ObsaVo
             }
         }
 
-        private void tb_C_Extension1_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        private void textBox25_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             if (Char.IsDigit(e.KeyChar) || e.KeyChar == (char)8 || e.KeyChar == (char)46)
             {
@@ -758,7 +758,7 @@ namespace ObsaVo
             }
         }
 
-        private void tb_C_Factor1_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        private void textBox28_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             if (Char.IsDigit(e.KeyChar) || e.KeyChar == (char)8 || e.KeyChar == (char)46)
             {
@@ -769,7 +769,7 @@ namespace ObsaVo
             }
         }
 
-        private void tb_C_Factor2_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        private void textBox36_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             if (Char.IsDigit(e.KeyChar) || e.KeyChar == (char)8 || e.KeyChar == (char)46)
             {

@@ -24,7 +24,7 @@ namespace ObsaVo
             SELECTED_REBARS
         }
 
-        private void tbxNumericInput1_KeyPress(object sender, KeyPressEventArgs e)
+        private void textBox35_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (!Char.IsDigit(e.KeyChar))
             {
@@ -46,7 +46,7 @@ namespace ObsaVo
             }
         }
 
-        private void tbxNumericInput2_KeyPress(object sender, KeyPressEventArgs e)
+        private void textBox34_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (!Char.IsDigit(e.KeyChar))
             {
@@ -68,7 +68,7 @@ namespace ObsaVo
             }
         }
 
-        private void tbxNumericInput3_KeyPress(object sender, KeyPressEventArgs e)
+        private void textBox33_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (!Char.IsDigit(e.KeyChar))
             {
@@ -90,7 +90,7 @@ namespace ObsaVo
             }
         }
 
-        private void tbxNumericInput4_KeyPress(object sender, KeyPressEventArgs e)
+        private void textBox32_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (!Char.IsDigit(e.KeyChar))
             {
@@ -112,7 +112,7 @@ namespace ObsaVo
             }
         }
 
-        private void OnOptionComboBoxSelectedIndexChanged(object sender, EventArgs e)
+        private void comboBox109_SelectedIndexChanged(object sender, EventArgs e)
         {
             comboBox108.Enabled = false;
             comboBox110.Enabled = false;
@@ -137,7 +137,7 @@ namespace ObsaVo
             }
         }
 
-        private void textBox1_KeyPress_Double(object sender, KeyPressEventArgs e)
+        private void textBox37_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (!Char.IsDigit(e.KeyChar))
             {
@@ -161,7 +161,7 @@ namespace ObsaVo
             }
         }
 
-        private void tbxLengthReduction_KeyPress(object sender, KeyPressEventArgs e)
+        private void textBox31_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (!Char.IsDigit(e.KeyChar))
             {
@@ -183,7 +183,7 @@ namespace ObsaVo
             }
         }
 
-        private void tbxOffsetFirstLine_KeyPress(object sender, KeyPressEventArgs e)
+        private void textBox30_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (!Char.IsDigit(e.KeyChar))
             {
@@ -205,7 +205,7 @@ namespace ObsaVo
             }
         }
 
-        private void tbxOffsetSecondLine_KeyPress(object sender, KeyPressEventArgs e)
+        private void textBox29_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (!Char.IsDigit(e.KeyChar))
             {
@@ -257,33 +257,33 @@ namespace ObsaVo
                 {
                     case MySymbol.SymbolCreateOptionsEnum.NoSymbols_NoRealShape:
                         {
-                            cb_C_Enable(false);
-                            cb_L_Enable(false);
+                            EnableSymbolControls(false);
+                            EnableDirectionControls(false);
                         }
                         break;
                     case MySymbol.SymbolCreateOptionsEnum.OnlySymbols_NoRealShape:
                         {
-                            cb_C_Enable(true);
-                            cb_L_Enable(true);
+                            EnableSymbolControls(true);
+                            EnableDirectionControls(true);
                         }
                         break;
                     case MySymbol.SymbolCreateOptionsEnum.NoSymbols_OnlyRealShape:
                         {
-                            cb_C_Enable(false);
-                            cb_L_Enable(true);
+                            EnableSymbolControls(false);
+                            EnableDirectionControls(true);
                         }
                         break;
                     case MySymbol.SymbolCreateOptionsEnum.Symbols_RealShape:
                         {
-                            cb_C_Enable(true);
-                            cb_L_Enable(true);
+                            EnableSymbolControls(true);
+                            EnableDirectionControls(true);
                         }
                         break;
                 }
             }
         }
 
-        private void cbxFirstLine_SelectedIndexChanged(object sender, EventArgs e)
+        private void comboBox106_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (System.Enum.IsDefined(typeof(MyBaseObject.ApplyToObjectsOptions), (MyBaseObject.ApplyToObjectsOptions)(comboBox106.SelectedIndex + 1)))
             {
@@ -291,20 +291,20 @@ namespace ObsaVo
                 {
                     case MyBaseObject.ApplyToObjectsOptions.REBARS_ONLY:
                         {
-                            cb_M_Enable(true);
-                            cb_G_Enable(false);
+                            EnableRebarAttributeControls(true);
+                            EnableMeshAttributeControls(false);
                         }
                         break;
                     case MyBaseObject.ApplyToObjectsOptions.MESHES_ONLY:
                         {
-                            cb_M_Enable(false);
-                            cb_G_Enable(true);
+                            EnableRebarAttributeControls(false);
+                            EnableMeshAttributeControls(true);
                         }
                         break;
                     case MyBaseObject.ApplyToObjectsOptions.REBARS_AND_MESHES:
                         {
-                            cb_M_Enable(true);
-                            cb_G_Enable(true);
+                            EnableRebarAttributeControls(true);
+                            EnableMeshAttributeControls(true);
                         }
                         break;
                 }
@@ -316,9 +316,9 @@ namespace ObsaVo
             if (System.Enum.IsDefined(typeof(MyBaseObject.ApplyToObjectsOptions), (MyBaseObject.ApplyToObjectsOptions)comboBox107.SelectedIndex))
             {
                 if ((MyBaseObject.ApplyToObjectsOptions)comboBox107.SelectedIndex != MyBaseObject.ApplyToObjectsOptions.NOTHING)
-                    tb_Enable(true);
+                    EnableNoteControls(true);
                 else
-                    tb_Enable(false);
+                    EnableNoteControls(false);
             }
         }
 
@@ -327,117 +327,117 @@ namespace ObsaVo
         /// </summary>
         /// <param name="sender">the owner-drawn button</param>
         /// <param name="e"></param>
-        private void OnStartButtonDrawItem(object sender, DrawItemEventArgs e)
+        private void comboBox22_DrawItem(object sender, DrawItemEventArgs e)
         {
-            cb_SymbolDraw(e, imageSet3Bitmaps);
+            DrawImageItem(e, symbolDirectionBitmaps);
         }
         /// <summary>
         /// Function to draw the ownerdrawn buttons of the form
         /// </summary>
         /// <param name="sender">the owner-drawn button</param>
         /// <param name="e"></param>
-        private void OnPartButtonDrawItem(object sender, DrawItemEventArgs e)
+        private void comboBox21_DrawItem(object sender, DrawItemEventArgs e)
         {
-            cb_SymbolDraw(e, imageSet3Bitmaps);
+            DrawImageItem(e, symbolDirectionBitmaps);
         }
         /// <summary>
         /// Function to draw the ownerdrawn buttons of the form
         /// </summary>
         /// <param name="sender">the owner-drawn button</param>
         /// <param name="e"></param>
-        private void OnViewButtonDrawItem(object sender, DrawItemEventArgs e)
+        private void comboBox24_DrawItem(object sender, DrawItemEventArgs e)
         {
-            cb_SymbolDraw(e, imageSet3Bitmaps);
+            DrawImageItem(e, symbolDirectionBitmaps);
         }
         /// <summary>
         /// Function to draw the ownerdrawn buttons of the form
         /// </summary>
         /// <param name="sender">the owner-drawn button</param>
         /// <param name="e"></param>
-        private void OnDrawingButtonDrawItem(object sender, DrawItemEventArgs e)
+        private void comboBox23_DrawItem(object sender, DrawItemEventArgs e)
         {
-            cb_SymbolDraw(e, imageSet3Bitmaps);
+            DrawImageItem(e, symbolDirectionBitmaps);
         }
         /// <summary>
         /// Function to draw the ownerdrawn buttons of the form
         /// </summary>
         /// <param name="sender">the owner-drawn button</param>
         /// <param name="e"></param>
-        private void OnRebarButtonDrawItem(object sender, DrawItemEventArgs e)
+        private void comboBox36_DrawItem(object sender, DrawItemEventArgs e)
         {
-            cb_SymbolDraw(e, imageSet3Bitmaps);
+            DrawImageItem(e, symbolDirectionBitmaps);
         }
         /// <summary>
         /// Function to draw the ownerdrawn buttons of the form
         /// </summary>
         /// <param name="sender">the owner-drawn button</param>
         /// <param name="e"></param>
-        private void OnBackButtonDrawItem(object sender, DrawItemEventArgs e)
+        private void comboBox35_DrawItem(object sender, DrawItemEventArgs e)
         {
-            cb_SymbolDraw(e, imageSet3Bitmaps);
+            DrawImageItem(e, symbolDirectionBitmaps);
         }
         /// <summary>
         /// Function to draw the ownerdrawn buttons of the form
         /// </summary>
         /// <param name="sender">the owner-drawn button</param>
         /// <param name="e"></param>
-        private void OnButton7DrawItem(object sender, DrawItemEventArgs e)
+        private void comboBox34_DrawItem(object sender, DrawItemEventArgs e)
         {
-            cb_SymbolDraw(e, imageSet3Bitmaps);
+            DrawImageItem(e, symbolDirectionBitmaps);
         }
         /// <summary>
         /// Function to draw the ownerdrawn buttons of the form
         /// </summary>
         /// <param name="sender">the owner-drawn button</param>
         /// <param name="e"></param>
-        private void OnButton8DrawItem(object sender, DrawItemEventArgs e)
+        private void comboBox33_DrawItem(object sender, DrawItemEventArgs e)
         {
-            cb_SymbolDraw(e, imageSet3Bitmaps);
+            DrawImageItem(e, symbolDirectionBitmaps);
         }
         /// <summary>
         /// Function to draw the ownerdrawn buttons of the form
         /// </summary>
         /// <param name="sender">the owner-drawn button</param>
         /// <param name="e"></param>
-        private void OnButton9DrawItem(object sender, DrawItemEventArgs e)
+        private void comboBox61_DrawItem(object sender, DrawItemEventArgs e)
         {
-            cb_SymbolDraw(e, imageSet3Bitmaps);
+            DrawImageItem(e, symbolDirectionBitmaps);
         }
         /// <summary>
         /// Function to draw the ownerdrawn buttons of the form
         /// </summary>
         /// <param name="sender">the owner-drawn button</param>
         /// <param name="e"></param>
-        private void OnButton10DrawItem(object sender, DrawItemEventArgs e)
+        private void comboBox60_DrawItem(object sender, DrawItemEventArgs e)
         {
-            cb_SymbolDraw(e, imageSet3Bitmaps);
+            DrawImageItem(e, symbolDirectionBitmaps);
         }
         /// <summary>
         /// Function to draw the ownerdrawn buttons of the form
         /// </summary>
         /// <param name="sender">the owner-drawn button</param>
         /// <param name="e"></param>
-        private void OnButton11DrawItem(object sender, DrawItemEventArgs e)
+        private void comboBox59_DrawItem(object sender, DrawItemEventArgs e)
         {
-            cb_SymbolDraw(e, imageSet3Bitmaps);
+            DrawImageItem(e, symbolDirectionBitmaps);
         }
         /// <summary>
         /// Function to draw the ownerdrawn buttons of the form
         /// </summary>
         /// <param name="sender">the owner-drawn button</param>
         /// <param name="e"></param>
-        private void OnButton12DrawItem(object sender, DrawItemEventArgs e)
+        private void comboBox58_DrawItem(object sender, DrawItemEventArgs e)
         {
-            cb_SymbolDraw(e, imageSet3Bitmaps);
+            DrawImageItem(e, symbolDirectionBitmaps);
         }
         /// <summary>
         /// Function to draw the ownerdrawn button of the form that uses its own bitmaps
         /// </summary>
         /// <param name="sender">the owner-drawn button</param>
         /// <param name="e"></param>
-        private void OnSpecialButtonDrawItem(object sender, DrawItemEventArgs e)
+        private void comboBox111_DrawItem(object sender, DrawItemEventArgs e)
         {
-            cb_SymbolDraw(e, imageSet1Bitmaps);
+            DrawImageItem(e, symbolCreateOptionBitmaps);
         }
 
         #region Button Events of the Main Form

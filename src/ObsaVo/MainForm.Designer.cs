@@ -7,7 +7,7 @@ namespace ObsaVo
 
     public partial class MainForm : System.Windows.Forms.Form
     {
-        private void FillStyleComboBoxes()
+        private void FillColorComboBoxes()
         {
             this.comboBox20.Items.AddRange(this.colorNames);
             this.comboBox20.MaxDropDownItems = this.colorNames.Length;
@@ -83,22 +83,22 @@ namespace ObsaVo
             this.comboBox62.SelectedIndex = 3;
         }
 
-        private bool FillMarkerComboBox()
+        private bool FillSymbolCreateOptionComboBox()
         {
-            this.imageSet1Bitmaps = this.GetSymbols(this.imageSet1Values, this.imageSet1Size, this.imageSet1Labels);
+            this.symbolCreateOptionBitmaps = this.LoadItemBitmaps(this.symbolCreateOptionValues, this.symbolCreateOptionSize, this.symbolCreateOptionLabels);
 
 
-            if (this.imageSet1Bitmaps == null)
+            if (this.symbolCreateOptionBitmaps == null)
             {
                 return false;
             }
 
-            this.comboBox111.Items.AddRange(this.imageSet1Labels);
+            this.comboBox111.Items.AddRange(this.symbolCreateOptionLabels);
             this.comboBox111.DrawMode = DrawMode.OwnerDrawFixed;
             this.comboBox111.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.comboBox111.ItemHeight = this.imageSet1Size.Height;
-            this.comboBox111.Size = new Size(this.imageSet1Size.Width + 23, this.comboBox111.Size.Height);
-            this.comboBox111.MaxDropDownItems = this.imageSet1Labels.Length;
+            this.comboBox111.ItemHeight = this.symbolCreateOptionSize.Height;
+            this.comboBox111.Size = new Size(this.symbolCreateOptionSize.Width + 23, this.comboBox111.Size.Height);
+            this.comboBox111.MaxDropDownItems = this.symbolCreateOptionLabels.Length;
             this.comboBox111.Text = "";
             this.comboBox111.SelectedIndex = 1;
 
@@ -108,219 +108,219 @@ namespace ObsaVo
             return true;
         }
 
-        private bool FillSymbolTypeComboBoxes()
+        private bool FillSymbolPositionComboBoxes()
         {
-            this.imageSet2Bitmaps = this.GetSymbols(this.imageSet2Values, this.imageSet2Size, this.imageSet2Labels);
+            this.symbolPositionBitmaps = this.LoadItemBitmaps(this.symbolPositionValues, this.symbolPositionSize, this.symbolPositionLabels);
 
 
-            if (this.imageSet2Bitmaps == null)
+            if (this.symbolPositionBitmaps == null)
             {
                 return false;
             }
 
-            this.comboBox7.Items.AddRange(this.imageSet2Labels);
+            this.comboBox7.Items.AddRange(this.symbolPositionLabels);
             this.comboBox7.DrawMode = DrawMode.OwnerDrawFixed;
             this.comboBox7.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.comboBox7.ItemHeight = this.imageSet2Size.Height;
-            this.comboBox7.Size = new Size(this.imageSet2Size.Width + 23, this.comboBox7.Size.Height);
-            this.comboBox7.MaxDropDownItems = this.imageSet2Labels.Length;
+            this.comboBox7.ItemHeight = this.symbolPositionSize.Height;
+            this.comboBox7.Size = new Size(this.symbolPositionSize.Width + 23, this.comboBox7.Size.Height);
+            this.comboBox7.MaxDropDownItems = this.symbolPositionLabels.Length;
             this.comboBox7.Text = "";
             this.comboBox7.SelectedIndex = 0;
-            this.comboBox5.Items.AddRange(this.imageSet2Labels);
+            this.comboBox5.Items.AddRange(this.symbolPositionLabels);
             this.comboBox5.DrawMode = DrawMode.OwnerDrawFixed;
             this.comboBox5.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.comboBox5.ItemHeight = this.imageSet2Size.Height;
-            this.comboBox5.Size = new Size(this.imageSet2Size.Width + 23, this.comboBox5.Size.Height);
-            this.comboBox5.MaxDropDownItems = this.imageSet2Labels.Length;
+            this.comboBox5.ItemHeight = this.symbolPositionSize.Height;
+            this.comboBox5.Size = new Size(this.symbolPositionSize.Width + 23, this.comboBox5.Size.Height);
+            this.comboBox5.MaxDropDownItems = this.symbolPositionLabels.Length;
             this.comboBox5.Text = "";
             this.comboBox5.SelectedIndex = 0;
-            this.comboBox3.Items.AddRange(this.imageSet2Labels);
+            this.comboBox3.Items.AddRange(this.symbolPositionLabels);
             this.comboBox3.DrawMode = DrawMode.OwnerDrawFixed;
             this.comboBox3.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.comboBox3.ItemHeight = this.imageSet2Size.Height;
-            this.comboBox3.Size = new Size(this.imageSet2Size.Width + 23, this.comboBox3.Size.Height);
-            this.comboBox3.MaxDropDownItems = this.imageSet2Labels.Length;
+            this.comboBox3.ItemHeight = this.symbolPositionSize.Height;
+            this.comboBox3.Size = new Size(this.symbolPositionSize.Width + 23, this.comboBox3.Size.Height);
+            this.comboBox3.MaxDropDownItems = this.symbolPositionLabels.Length;
             this.comboBox3.Text = "";
             this.comboBox3.SelectedIndex = 0;
-            this.comboBox1.Items.AddRange(this.imageSet2Labels);
+            this.comboBox1.Items.AddRange(this.symbolPositionLabels);
             this.comboBox1.DrawMode = DrawMode.OwnerDrawFixed;
             this.comboBox1.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.comboBox1.ItemHeight = this.imageSet2Size.Height;
-            this.comboBox1.Size = new Size(this.imageSet2Size.Width + 23, this.comboBox1.Size.Height);
-            this.comboBox1.MaxDropDownItems = this.imageSet2Labels.Length;
+            this.comboBox1.ItemHeight = this.symbolPositionSize.Height;
+            this.comboBox1.Size = new Size(this.symbolPositionSize.Width + 23, this.comboBox1.Size.Height);
+            this.comboBox1.MaxDropDownItems = this.symbolPositionLabels.Length;
             this.comboBox1.Text = "";
             this.comboBox1.SelectedIndex = 0;
-            this.comboBox55.Items.AddRange(this.imageSet2Labels);
+            this.comboBox55.Items.AddRange(this.symbolPositionLabels);
             this.comboBox55.DrawMode = DrawMode.OwnerDrawFixed;
             this.comboBox55.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.comboBox55.ItemHeight = this.imageSet2Size.Height;
-            this.comboBox55.Size = new Size(this.imageSet2Size.Width + 23, this.comboBox55.Size.Height);
-            this.comboBox55.MaxDropDownItems = this.imageSet2Labels.Length;
+            this.comboBox55.ItemHeight = this.symbolPositionSize.Height;
+            this.comboBox55.Size = new Size(this.symbolPositionSize.Width + 23, this.comboBox55.Size.Height);
+            this.comboBox55.MaxDropDownItems = this.symbolPositionLabels.Length;
             this.comboBox55.Text = "";
             this.comboBox55.SelectedIndex = 0;
-            this.comboBox53.Items.AddRange(this.imageSet2Labels);
+            this.comboBox53.Items.AddRange(this.symbolPositionLabels);
             this.comboBox53.DrawMode = DrawMode.OwnerDrawFixed;
             this.comboBox53.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.comboBox53.ItemHeight = this.imageSet2Size.Height;
-            this.comboBox53.Size = new Size(this.imageSet2Size.Width + 23, this.comboBox53.Size.Height);
-            this.comboBox53.MaxDropDownItems = this.imageSet2Labels.Length;
+            this.comboBox53.ItemHeight = this.symbolPositionSize.Height;
+            this.comboBox53.Size = new Size(this.symbolPositionSize.Width + 23, this.comboBox53.Size.Height);
+            this.comboBox53.MaxDropDownItems = this.symbolPositionLabels.Length;
             this.comboBox53.Text = "";
             this.comboBox53.SelectedIndex = 0;
-            this.comboBox51.Items.AddRange(this.imageSet2Labels);
+            this.comboBox51.Items.AddRange(this.symbolPositionLabels);
             this.comboBox51.DrawMode = DrawMode.OwnerDrawFixed;
             this.comboBox51.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.comboBox51.ItemHeight = this.imageSet2Size.Height;
-            this.comboBox51.Size = new Size(this.imageSet2Size.Width + 23, this.comboBox51.Size.Height);
-            this.comboBox51.MaxDropDownItems = this.imageSet2Labels.Length;
+            this.comboBox51.ItemHeight = this.symbolPositionSize.Height;
+            this.comboBox51.Size = new Size(this.symbolPositionSize.Width + 23, this.comboBox51.Size.Height);
+            this.comboBox51.MaxDropDownItems = this.symbolPositionLabels.Length;
             this.comboBox51.Text = "";
             this.comboBox51.SelectedIndex = 0;
-            this.comboBox49.Items.AddRange(this.imageSet2Labels);
+            this.comboBox49.Items.AddRange(this.symbolPositionLabels);
             this.comboBox49.DrawMode = DrawMode.OwnerDrawFixed;
             this.comboBox49.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.comboBox49.ItemHeight = this.imageSet2Size.Height;
-            this.comboBox49.Size = new Size(this.imageSet2Size.Width + 23, this.comboBox49.Size.Height);
-            this.comboBox49.MaxDropDownItems = this.imageSet2Labels.Length;
+            this.comboBox49.ItemHeight = this.symbolPositionSize.Height;
+            this.comboBox49.Size = new Size(this.symbolPositionSize.Width + 23, this.comboBox49.Size.Height);
+            this.comboBox49.MaxDropDownItems = this.symbolPositionLabels.Length;
             this.comboBox49.Text = "";
             this.comboBox49.SelectedIndex = 0;
-            this.comboBox80.Items.AddRange(this.imageSet2Labels);
+            this.comboBox80.Items.AddRange(this.symbolPositionLabels);
             this.comboBox80.DrawMode = DrawMode.OwnerDrawFixed;
             this.comboBox80.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.comboBox80.ItemHeight = this.imageSet2Size.Height;
-            this.comboBox80.Size = new Size(this.imageSet2Size.Width + 23, this.comboBox80.Size.Height);
-            this.comboBox80.MaxDropDownItems = this.imageSet2Labels.Length;
+            this.comboBox80.ItemHeight = this.symbolPositionSize.Height;
+            this.comboBox80.Size = new Size(this.symbolPositionSize.Width + 23, this.comboBox80.Size.Height);
+            this.comboBox80.MaxDropDownItems = this.symbolPositionLabels.Length;
             this.comboBox80.Text = "";
             this.comboBox80.SelectedIndex = 0;
-            this.comboBox78.Items.AddRange(this.imageSet2Labels);
+            this.comboBox78.Items.AddRange(this.symbolPositionLabels);
             this.comboBox78.DrawMode = DrawMode.OwnerDrawFixed;
             this.comboBox78.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.comboBox78.ItemHeight = this.imageSet2Size.Height;
-            this.comboBox78.Size = new Size(this.imageSet2Size.Width + 23, this.comboBox78.Size.Height);
-            this.comboBox78.MaxDropDownItems = this.imageSet2Labels.Length;
+            this.comboBox78.ItemHeight = this.symbolPositionSize.Height;
+            this.comboBox78.Size = new Size(this.symbolPositionSize.Width + 23, this.comboBox78.Size.Height);
+            this.comboBox78.MaxDropDownItems = this.symbolPositionLabels.Length;
             this.comboBox78.Text = "";
             this.comboBox78.SelectedIndex = 0;
-            this.comboBox76.Items.AddRange(this.imageSet2Labels);
+            this.comboBox76.Items.AddRange(this.symbolPositionLabels);
             this.comboBox76.DrawMode = DrawMode.OwnerDrawFixed;
             this.comboBox76.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.comboBox76.ItemHeight = this.imageSet2Size.Height;
-            this.comboBox76.Size = new Size(this.imageSet2Size.Width + 23, this.comboBox76.Size.Height);
-            this.comboBox76.MaxDropDownItems = this.imageSet2Labels.Length;
+            this.comboBox76.ItemHeight = this.symbolPositionSize.Height;
+            this.comboBox76.Size = new Size(this.symbolPositionSize.Width + 23, this.comboBox76.Size.Height);
+            this.comboBox76.MaxDropDownItems = this.symbolPositionLabels.Length;
             this.comboBox76.Text = "";
             this.comboBox76.SelectedIndex = 0;
-            this.comboBox74.Items.AddRange(this.imageSet2Labels);
+            this.comboBox74.Items.AddRange(this.symbolPositionLabels);
             this.comboBox74.DrawMode = DrawMode.OwnerDrawFixed;
             this.comboBox74.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.comboBox74.ItemHeight = this.imageSet2Size.Height;
-            this.comboBox74.Size = new Size(this.imageSet2Size.Width + 23, this.comboBox74.Size.Height);
-            this.comboBox74.MaxDropDownItems = this.imageSet2Labels.Length;
+            this.comboBox74.ItemHeight = this.symbolPositionSize.Height;
+            this.comboBox74.Size = new Size(this.symbolPositionSize.Width + 23, this.comboBox74.Size.Height);
+            this.comboBox74.MaxDropDownItems = this.symbolPositionLabels.Length;
             this.comboBox74.Text = "";
             this.comboBox74.SelectedIndex = 0;
             return true;
         }
 
-        private bool FillShapeComboBoxes()
+        private bool FillSymbolDirectionComboBoxes()
         {
-            this.imageSet3Bitmaps = this.GetSymbols(this.imageSet3Values, this.imageSet3Size, this.imageSet3Labels);
+            this.symbolDirectionBitmaps = this.LoadItemBitmaps(this.symbolDirectionValues, this.symbolDirectionSize, this.symbolDirectionLabels);
 
 
-            if (this.imageSet3Bitmaps == null)
+            if (this.symbolDirectionBitmaps == null)
             {
                 return false;
             }
 
-            this.comboBox22.Items.AddRange(this.imageSet3Labels);
+            this.comboBox22.Items.AddRange(this.symbolDirectionLabels);
             this.comboBox22.DrawMode = DrawMode.OwnerDrawFixed;
             this.comboBox22.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.comboBox22.ItemHeight = this.imageSet3Size.Height;
-            this.comboBox22.Size = new Size(this.imageSet3Size.Width + 23, this.comboBox22.Size.Height);
-            this.comboBox22.MaxDropDownItems = this.imageSet3Labels.Length;
+            this.comboBox22.ItemHeight = this.symbolDirectionSize.Height;
+            this.comboBox22.Size = new Size(this.symbolDirectionSize.Width + 23, this.comboBox22.Size.Height);
+            this.comboBox22.MaxDropDownItems = this.symbolDirectionLabels.Length;
             this.comboBox22.Text = "";
             this.comboBox22.SelectedIndex = 0;
-            this.comboBox21.Items.AddRange(this.imageSet3Labels);
+            this.comboBox21.Items.AddRange(this.symbolDirectionLabels);
             this.comboBox21.DrawMode = DrawMode.OwnerDrawFixed;
             this.comboBox21.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.comboBox21.ItemHeight = this.imageSet3Size.Height;
-            this.comboBox21.Size = new Size(this.imageSet3Size.Width + 23, this.comboBox21.Size.Height);
-            this.comboBox21.MaxDropDownItems = this.imageSet3Labels.Length;
+            this.comboBox21.ItemHeight = this.symbolDirectionSize.Height;
+            this.comboBox21.Size = new Size(this.symbolDirectionSize.Width + 23, this.comboBox21.Size.Height);
+            this.comboBox21.MaxDropDownItems = this.symbolDirectionLabels.Length;
             this.comboBox21.Text = "";
             this.comboBox21.SelectedIndex = 0;
-            this.comboBox24.Items.AddRange(this.imageSet3Labels);
+            this.comboBox24.Items.AddRange(this.symbolDirectionLabels);
             this.comboBox24.DrawMode = DrawMode.OwnerDrawFixed;
             this.comboBox24.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.comboBox24.ItemHeight = this.imageSet3Size.Height;
-            this.comboBox24.Size = new Size(this.imageSet3Size.Width + 23, this.comboBox24.Size.Height);
-            this.comboBox24.MaxDropDownItems = this.imageSet3Labels.Length;
+            this.comboBox24.ItemHeight = this.symbolDirectionSize.Height;
+            this.comboBox24.Size = new Size(this.symbolDirectionSize.Width + 23, this.comboBox24.Size.Height);
+            this.comboBox24.MaxDropDownItems = this.symbolDirectionLabels.Length;
             this.comboBox24.Text = "";
             this.comboBox24.SelectedIndex = 0;
-            this.comboBox23.Items.AddRange(this.imageSet3Labels);
+            this.comboBox23.Items.AddRange(this.symbolDirectionLabels);
             this.comboBox23.DrawMode = DrawMode.OwnerDrawFixed;
             this.comboBox23.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.comboBox23.ItemHeight = this.imageSet3Size.Height;
-            this.comboBox23.Size = new Size(this.imageSet3Size.Width + 23, this.comboBox23.Size.Height);
-            this.comboBox23.MaxDropDownItems = this.imageSet3Labels.Length;
+            this.comboBox23.ItemHeight = this.symbolDirectionSize.Height;
+            this.comboBox23.Size = new Size(this.symbolDirectionSize.Width + 23, this.comboBox23.Size.Height);
+            this.comboBox23.MaxDropDownItems = this.symbolDirectionLabels.Length;
             this.comboBox23.Text = "";
             this.comboBox23.SelectedIndex = 0;
-            this.comboBox36.Items.AddRange(this.imageSet3Labels);
+            this.comboBox36.Items.AddRange(this.symbolDirectionLabels);
             this.comboBox36.DrawMode = DrawMode.OwnerDrawFixed;
             this.comboBox36.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.comboBox36.ItemHeight = this.imageSet3Size.Height;
-            this.comboBox36.Size = new Size(this.imageSet3Size.Width + 23, this.comboBox36.Size.Height);
-            this.comboBox36.MaxDropDownItems = this.imageSet3Labels.Length;
+            this.comboBox36.ItemHeight = this.symbolDirectionSize.Height;
+            this.comboBox36.Size = new Size(this.symbolDirectionSize.Width + 23, this.comboBox36.Size.Height);
+            this.comboBox36.MaxDropDownItems = this.symbolDirectionLabels.Length;
             this.comboBox36.Text = "";
             this.comboBox36.SelectedIndex = 0;
-            this.comboBox35.Items.AddRange(this.imageSet3Labels);
+            this.comboBox35.Items.AddRange(this.symbolDirectionLabels);
             this.comboBox35.DrawMode = DrawMode.OwnerDrawFixed;
             this.comboBox35.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.comboBox35.ItemHeight = this.imageSet3Size.Height;
-            this.comboBox35.Size = new Size(this.imageSet3Size.Width + 23, this.comboBox35.Size.Height);
-            this.comboBox35.MaxDropDownItems = this.imageSet3Labels.Length;
+            this.comboBox35.ItemHeight = this.symbolDirectionSize.Height;
+            this.comboBox35.Size = new Size(this.symbolDirectionSize.Width + 23, this.comboBox35.Size.Height);
+            this.comboBox35.MaxDropDownItems = this.symbolDirectionLabels.Length;
             this.comboBox35.Text = "";
             this.comboBox35.SelectedIndex = 0;
-            this.comboBox34.Items.AddRange(this.imageSet3Labels);
+            this.comboBox34.Items.AddRange(this.symbolDirectionLabels);
             this.comboBox34.DrawMode = DrawMode.OwnerDrawFixed;
             this.comboBox34.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.comboBox34.ItemHeight = this.imageSet3Size.Height;
-            this.comboBox34.Size = new Size(this.imageSet3Size.Width + 23, this.comboBox34.Size.Height);
-            this.comboBox34.MaxDropDownItems = this.imageSet3Labels.Length;
+            this.comboBox34.ItemHeight = this.symbolDirectionSize.Height;
+            this.comboBox34.Size = new Size(this.symbolDirectionSize.Width + 23, this.comboBox34.Size.Height);
+            this.comboBox34.MaxDropDownItems = this.symbolDirectionLabels.Length;
             this.comboBox34.Text = "";
             this.comboBox34.SelectedIndex = 0;
-            this.comboBox33.Items.AddRange(this.imageSet3Labels);
+            this.comboBox33.Items.AddRange(this.symbolDirectionLabels);
             this.comboBox33.DrawMode = DrawMode.OwnerDrawFixed;
             this.comboBox33.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.comboBox33.ItemHeight = this.imageSet3Size.Height;
-            this.comboBox33.Size = new Size(this.imageSet3Size.Width + 23, this.comboBox33.Size.Height);
-            this.comboBox33.MaxDropDownItems = this.imageSet3Labels.Length;
+            this.comboBox33.ItemHeight = this.symbolDirectionSize.Height;
+            this.comboBox33.Size = new Size(this.symbolDirectionSize.Width + 23, this.comboBox33.Size.Height);
+            this.comboBox33.MaxDropDownItems = this.symbolDirectionLabels.Length;
             this.comboBox33.Text = "";
             this.comboBox33.SelectedIndex = 0;
-            this.comboBox61.Items.AddRange(this.imageSet3Labels);
+            this.comboBox61.Items.AddRange(this.symbolDirectionLabels);
             this.comboBox61.DrawMode = DrawMode.OwnerDrawFixed;
             this.comboBox61.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.comboBox61.ItemHeight = this.imageSet3Size.Height;
-            this.comboBox61.Size = new Size(this.imageSet3Size.Width + 23, this.comboBox61.Size.Height);
-            this.comboBox61.MaxDropDownItems = this.imageSet3Labels.Length;
+            this.comboBox61.ItemHeight = this.symbolDirectionSize.Height;
+            this.comboBox61.Size = new Size(this.symbolDirectionSize.Width + 23, this.comboBox61.Size.Height);
+            this.comboBox61.MaxDropDownItems = this.symbolDirectionLabels.Length;
             this.comboBox61.Text = "";
             this.comboBox61.SelectedIndex = 0;
-            this.comboBox60.Items.AddRange(this.imageSet3Labels);
+            this.comboBox60.Items.AddRange(this.symbolDirectionLabels);
             this.comboBox60.DrawMode = DrawMode.OwnerDrawFixed;
             this.comboBox60.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.comboBox60.ItemHeight = this.imageSet3Size.Height;
-            this.comboBox60.Size = new Size(this.imageSet3Size.Width + 23, this.comboBox60.Size.Height);
-            this.comboBox60.MaxDropDownItems = this.imageSet3Labels.Length;
+            this.comboBox60.ItemHeight = this.symbolDirectionSize.Height;
+            this.comboBox60.Size = new Size(this.symbolDirectionSize.Width + 23, this.comboBox60.Size.Height);
+            this.comboBox60.MaxDropDownItems = this.symbolDirectionLabels.Length;
             this.comboBox60.Text = "";
             this.comboBox60.SelectedIndex = 0;
-            this.comboBox59.Items.AddRange(this.imageSet3Labels);
+            this.comboBox59.Items.AddRange(this.symbolDirectionLabels);
             this.comboBox59.DrawMode = DrawMode.OwnerDrawFixed;
             this.comboBox59.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.comboBox59.ItemHeight = this.imageSet3Size.Height;
-            this.comboBox59.Size = new Size(this.imageSet3Size.Width + 23, this.comboBox59.Size.Height);
-            this.comboBox59.MaxDropDownItems = this.imageSet3Labels.Length;
+            this.comboBox59.ItemHeight = this.symbolDirectionSize.Height;
+            this.comboBox59.Size = new Size(this.symbolDirectionSize.Width + 23, this.comboBox59.Size.Height);
+            this.comboBox59.MaxDropDownItems = this.symbolDirectionLabels.Length;
             this.comboBox59.Text = "";
             this.comboBox59.SelectedIndex = 0;
-            this.comboBox58.Items.AddRange(this.imageSet3Labels);
+            this.comboBox58.Items.AddRange(this.symbolDirectionLabels);
             this.comboBox58.DrawMode = DrawMode.OwnerDrawFixed;
             this.comboBox58.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.comboBox58.ItemHeight = this.imageSet3Size.Height;
-            this.comboBox58.Size = new Size(this.imageSet3Size.Width + 23, this.comboBox58.Size.Height);
-            this.comboBox58.MaxDropDownItems = this.imageSet3Labels.Length;
+            this.comboBox58.ItemHeight = this.symbolDirectionSize.Height;
+            this.comboBox58.Size = new Size(this.symbolDirectionSize.Width + 23, this.comboBox58.Size.Height);
+            this.comboBox58.MaxDropDownItems = this.symbolDirectionLabels.Length;
             this.comboBox58.Text = "";
             this.comboBox58.SelectedIndex = 0;
             return true;
@@ -419,7 +419,7 @@ namespace ObsaVo
         }
 
 
-        private bool FillNumberingSeriesComboBoxes()
+        private bool FillDimensionAttributeComboBoxes()
         {
             List<string> numberingSeries = new List<string>();
             var result = this.tsManager.GetAttributeFilesNames(TSManager.DrawingDimensionAttributeFileExtension, numberingSeries);
@@ -455,92 +455,92 @@ namespace ObsaVo
 
 
 
-        private bool FillFirstIconComboBoxes()
+        private bool FillNoteStartPositionComboBoxes()
         {
-            this.imageSet4Bitmaps = this.GetSymbols(this.imageSet4Values, this.imageSet4Size, this.imageSet4Labels);
+            this.noteStartPositionBitmaps = this.LoadItemBitmaps(this.noteStartPositionValues, this.noteStartPositionSize, this.noteStartPositionLabels);
 
 
-            if (this.imageSet4Bitmaps == null)
+            if (this.noteStartPositionBitmaps == null)
             {
                 return false;
             }
 
-            this.comboBox25.Items.AddRange(this.imageSet4Labels);
+            this.comboBox25.Items.AddRange(this.noteStartPositionLabels);
             this.comboBox25.DrawMode = DrawMode.OwnerDrawFixed;
             this.comboBox25.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.comboBox25.ItemHeight = this.imageSet4Size.Height;
-            this.comboBox25.Size = new Size(this.imageSet4Size.Width + 23, this.comboBox25.Size.Height);
-            this.comboBox25.MaxDropDownItems = this.imageSet4Labels.Length;
+            this.comboBox25.ItemHeight = this.noteStartPositionSize.Height;
+            this.comboBox25.Size = new Size(this.noteStartPositionSize.Width + 23, this.comboBox25.Size.Height);
+            this.comboBox25.MaxDropDownItems = this.noteStartPositionLabels.Length;
             this.comboBox25.Text = "";
             this.comboBox25.SelectedIndex = 0;
-            this.comboBox26.Items.AddRange(this.imageSet4Labels);
+            this.comboBox26.Items.AddRange(this.noteStartPositionLabels);
             this.comboBox26.DrawMode = DrawMode.OwnerDrawFixed;
             this.comboBox26.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.comboBox26.ItemHeight = this.imageSet4Size.Height;
-            this.comboBox26.Size = new Size(this.imageSet4Size.Width + 23, this.comboBox26.Size.Height);
-            this.comboBox26.MaxDropDownItems = this.imageSet4Labels.Length;
+            this.comboBox26.ItemHeight = this.noteStartPositionSize.Height;
+            this.comboBox26.Size = new Size(this.noteStartPositionSize.Width + 23, this.comboBox26.Size.Height);
+            this.comboBox26.MaxDropDownItems = this.noteStartPositionLabels.Length;
             this.comboBox26.Text = "";
             this.comboBox26.SelectedIndex = 0;
-            this.comboBox27.Items.AddRange(this.imageSet4Labels);
+            this.comboBox27.Items.AddRange(this.noteStartPositionLabels);
             this.comboBox27.DrawMode = DrawMode.OwnerDrawFixed;
             this.comboBox27.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.comboBox27.ItemHeight = this.imageSet4Size.Height;
-            this.comboBox27.Size = new Size(this.imageSet4Size.Width + 23, this.comboBox27.Size.Height);
-            this.comboBox27.MaxDropDownItems = this.imageSet4Labels.Length;
+            this.comboBox27.ItemHeight = this.noteStartPositionSize.Height;
+            this.comboBox27.Size = new Size(this.noteStartPositionSize.Width + 23, this.comboBox27.Size.Height);
+            this.comboBox27.MaxDropDownItems = this.noteStartPositionLabels.Length;
             this.comboBox27.Text = "";
             this.comboBox27.SelectedIndex = 0;
-            this.comboBox28.Items.AddRange(this.imageSet4Labels);
+            this.comboBox28.Items.AddRange(this.noteStartPositionLabels);
             this.comboBox28.DrawMode = DrawMode.OwnerDrawFixed;
             this.comboBox28.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.comboBox28.ItemHeight = this.imageSet4Size.Height;
-            this.comboBox28.Size = new Size(this.imageSet4Size.Width + 23, this.comboBox28.Size.Height);
-            this.comboBox28.MaxDropDownItems = this.imageSet4Labels.Length;
+            this.comboBox28.ItemHeight = this.noteStartPositionSize.Height;
+            this.comboBox28.Size = new Size(this.noteStartPositionSize.Width + 23, this.comboBox28.Size.Height);
+            this.comboBox28.MaxDropDownItems = this.noteStartPositionLabels.Length;
             this.comboBox28.Text = "";
             this.comboBox28.SelectedIndex = 0;
             return true;
         }
 
-        private bool FillSecondIconComboBoxes()
+        private bool FillNoteEndPositionComboBoxes()
         {
-            this.imageSet5Bitmaps = this.GetSymbols(this.imageSet5Values, this.imageSet4Size, this.imageSet5Labels);
+            this.noteEndPositionBitmaps = this.LoadItemBitmaps(this.noteEndPositionValues, this.noteStartPositionSize, this.noteEndPositionLabels);
 
 
-            if (this.imageSet5Bitmaps == null)
+            if (this.noteEndPositionBitmaps == null)
             {
                 return false;
             }
 
-            this.comboBox29.Items.AddRange(this.imageSet5Labels);
+            this.comboBox29.Items.AddRange(this.noteEndPositionLabels);
             this.comboBox29.DrawMode = DrawMode.OwnerDrawFixed;
             this.comboBox29.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.comboBox29.ItemHeight = this.imageSet4Size.Height;
-            this.comboBox29.Size = new Size(this.imageSet4Size.Width + 23, this.comboBox29.Size.Height);
-            this.comboBox29.MaxDropDownItems = this.imageSet5Labels.Length;
+            this.comboBox29.ItemHeight = this.noteStartPositionSize.Height;
+            this.comboBox29.Size = new Size(this.noteStartPositionSize.Width + 23, this.comboBox29.Size.Height);
+            this.comboBox29.MaxDropDownItems = this.noteEndPositionLabels.Length;
             this.comboBox29.Text = "";
             this.comboBox29.SelectedIndex = 0;
-            this.comboBox30.Items.AddRange(this.imageSet5Labels);
+            this.comboBox30.Items.AddRange(this.noteEndPositionLabels);
             this.comboBox30.DrawMode = DrawMode.OwnerDrawFixed;
             this.comboBox30.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.comboBox30.ItemHeight = this.imageSet4Size.Height;
-            this.comboBox30.Size = this.imageSet4Size + new Size(23, 0);
-            this.comboBox30.Size = new Size(this.imageSet4Size.Width + 23, this.comboBox30.Size.Height);
-            this.comboBox30.MaxDropDownItems = this.imageSet5Labels.Length;
+            this.comboBox30.ItemHeight = this.noteStartPositionSize.Height;
+            this.comboBox30.Size = this.noteStartPositionSize + new Size(23, 0);
+            this.comboBox30.Size = new Size(this.noteStartPositionSize.Width + 23, this.comboBox30.Size.Height);
+            this.comboBox30.MaxDropDownItems = this.noteEndPositionLabels.Length;
             this.comboBox30.Text = "";
             this.comboBox30.SelectedIndex = 0;
-            this.comboBox31.Items.AddRange(this.imageSet5Labels);
+            this.comboBox31.Items.AddRange(this.noteEndPositionLabels);
             this.comboBox31.DrawMode = DrawMode.OwnerDrawFixed;
             this.comboBox31.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.comboBox31.ItemHeight = this.imageSet4Size.Height;
-            this.comboBox31.Size = new Size(this.imageSet4Size.Width + 23, this.comboBox31.Size.Height);
-            this.comboBox31.MaxDropDownItems = this.imageSet5Labels.Length;
+            this.comboBox31.ItemHeight = this.noteStartPositionSize.Height;
+            this.comboBox31.Size = new Size(this.noteStartPositionSize.Width + 23, this.comboBox31.Size.Height);
+            this.comboBox31.MaxDropDownItems = this.noteEndPositionLabels.Length;
             this.comboBox31.Text = "";
             this.comboBox31.SelectedIndex = 0;
-            this.comboBox32.Items.AddRange(this.imageSet5Labels);
+            this.comboBox32.Items.AddRange(this.noteEndPositionLabels);
             this.comboBox32.DrawMode = DrawMode.OwnerDrawFixed;
             this.comboBox32.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.comboBox32.ItemHeight = this.imageSet4Size.Height;
-            this.comboBox32.Size = new Size(this.imageSet4Size.Width + 23, this.comboBox32.Size.Height);
-            this.comboBox32.MaxDropDownItems = this.imageSet5Labels.Length;
+            this.comboBox32.ItemHeight = this.noteStartPositionSize.Height;
+            this.comboBox32.Size = new Size(this.noteStartPositionSize.Width + 23, this.comboBox32.Size.Height);
+            this.comboBox32.MaxDropDownItems = this.noteEndPositionLabels.Length;
             this.comboBox32.Text = "";
             this.comboBox32.SelectedIndex = 0;
             return true;

@@ -31,20 +31,20 @@ namespace ObsaVo
 		/// i of the bitmap, label and value arrays describes the same choice, so the arrays must
 		/// stay the same length and in the same order.
 		/// </summary>
-		private Bitmap[] imageSet1Bitmaps;
-		private Size imageSet1Size = new Size(48, 24);
-		private string[] imageSet1Labels = new string[] { "No symbols, no real shape", "Only symbols", "Only real shape", "Symbols and real shape" };
-		private string[] imageSet1Values = new string[] { "DR002_SymbolCreateOption_1.bmp", "DR002_SymbolCreateOption_2.bmp", "DR002_SymbolCreateOption_3.bmp", "DR002_SymbolCreateOption_4.bmp" };
+		private Bitmap[] symbolCreateOptionBitmaps;
+		private Size symbolCreateOptionSize = new Size(48, 24);
+		private string[] symbolCreateOptionLabels = new string[] { "No symbols, no real shape", "Only symbols", "Only real shape", "Symbols and real shape" };
+		private string[] symbolCreateOptionValues = new string[] { "DR002_SymbolCreateOption_1.bmp", "DR002_SymbolCreateOption_2.bmp", "DR002_SymbolCreateOption_3.bmp", "DR002_SymbolCreateOption_4.bmp" };
 
-		private Bitmap[] imageSet2Bitmaps;
-		private Size imageSet2Size = new Size(32, 32);
-		private string[] imageSet2Labels = new string[] { "Right, top", "Right, middle", "Right, bottom", "Centre, top", "Centre, middle", "Centre, bottom", "Left, top", "Left, middle", "Left, bottom" };
-		private string[] imageSet2Values = new string[] { "DR002_SymbolPosition_1.bmp", "DR002_SymbolPosition_2.bmp", "DR002_SymbolPosition_3.bmp", "DR002_SymbolPosition_4.bmp", "DR002_SymbolPosition_5.bmp", "DR002_SymbolPosition_6.bmp", "DR002_SymbolPosition_7.bmp", "DR002_SymbolPosition_8.bmp", "DR002_SymbolPosition_9.bmp" };
+		private Bitmap[] symbolPositionBitmaps;
+		private Size symbolPositionSize = new Size(32, 32);
+		private string[] symbolPositionLabels = new string[] { "Right, top", "Right, middle", "Right, bottom", "Centre, top", "Centre, middle", "Centre, bottom", "Left, top", "Left, middle", "Left, bottom" };
+		private string[] symbolPositionValues = new string[] { "DR002_SymbolPosition_1.bmp", "DR002_SymbolPosition_2.bmp", "DR002_SymbolPosition_3.bmp", "DR002_SymbolPosition_4.bmp", "DR002_SymbolPosition_5.bmp", "DR002_SymbolPosition_6.bmp", "DR002_SymbolPosition_7.bmp", "DR002_SymbolPosition_8.bmp", "DR002_SymbolPosition_9.bmp" };
 
-		private Bitmap[] imageSet3Bitmaps;
-		private Size imageSet3Size = new Size(32, 32);
-		private string[] imageSet3Labels = new string[] { "Up, right", "Up, left", "Down, left", "Down, right" };
-		private string[] imageSet3Values = new string[] { "DR002_SymbolDirection_1.bmp", "DR002_SymbolDirection_2.bmp", "DR002_SymbolDirection_3.bmp", "DR002_SymbolDirection_4.bmp" };
+		private Bitmap[] symbolDirectionBitmaps;
+		private Size symbolDirectionSize = new Size(32, 32);
+		private string[] symbolDirectionLabels = new string[] { "Up, right", "Up, left", "Down, left", "Down, right" };
+		private string[] symbolDirectionValues = new string[] { "DR002_SymbolDirection_1.bmp", "DR002_SymbolDirection_2.bmp", "DR002_SymbolDirection_3.bmp", "DR002_SymbolDirection_4.bmp" };
 
 		/// <summary>
 		/// Parallel arrays for the colour choices: colourValues[i] is named by colorNames[i], and
@@ -56,19 +56,19 @@ namespace ObsaVo
 		/// <summary>
 		/// Numeric options held separately from the image and colour sets.
 		/// </summary>
-		private double[] numericValues = new double[] { 0, 90, 180, 270 };
+		private double[] rotationValues = new double[] { 0, 90, 180, 270 };
 
-		private Size imageSet4Size = new Size(40, 32);
-		private Bitmap[] imageSet4Bitmaps;
-		private string[] imageSet4Labels = new string[] { "Nothing", "Top, inside", "Top, outside", "Middle", "Bottom, outside", "Bottom, inside" };
-		private string[] imageSet4Values = new string[] { "DR002_NoteStartPosition_1.bmp", "DR002_NoteStartPosition_2.bmp", "DR002_NoteStartPosition_3.bmp", "DR002_NoteStartPosition_4.bmp", "DR002_NoteStartPosition_5.bmp", "DR002_NoteStartPosition_6.bmp" };
+		private Size noteStartPositionSize = new Size(40, 32);
+		private Bitmap[] noteStartPositionBitmaps;
+		private string[] noteStartPositionLabels = new string[] { "Nothing", "Top, inside", "Top, outside", "Middle", "Bottom, outside", "Bottom, inside" };
+		private string[] noteStartPositionValues = new string[] { "DR002_NoteStartPosition_1.bmp", "DR002_NoteStartPosition_2.bmp", "DR002_NoteStartPosition_3.bmp", "DR002_NoteStartPosition_4.bmp", "DR002_NoteStartPosition_5.bmp", "DR002_NoteStartPosition_6.bmp" };
 
 		/// <summary>
 		/// Unlike the other image sets, set 5 keeps no item size of its own.
 		/// </summary>
-		private Bitmap[] imageSet5Bitmaps;
-		private string[] imageSet5Labels = new string[] { "Nothing", "Top, inside", "Top, outside", "Middle", "Bottom, outside", "Bottom, inside" };
-		private string[] imageSet5Values = new string[] { "DR002_NoteEndPosition_1.bmp", "DR002_NoteEndPosition_2.bmp", "DR002_NoteEndPosition_3.bmp", "DR002_NoteEndPosition_4.bmp", "DR002_NoteEndPosition_5.bmp", "DR002_NoteEndPosition_6.bmp" };
+		private Bitmap[] noteEndPositionBitmaps;
+		private string[] noteEndPositionLabels = new string[] { "Nothing", "Top, inside", "Top, outside", "Middle", "Bottom, outside", "Bottom, inside" };
+		private string[] noteEndPositionValues = new string[] { "DR002_NoteEndPosition_1.bmp", "DR002_NoteEndPosition_2.bmp", "DR002_NoteEndPosition_3.bmp", "DR002_NoteEndPosition_4.bmp", "DR002_NoteEndPosition_5.bmp", "DR002_NoteEndPosition_6.bmp" };
 
 		/// <summary>
 		/// Control fields are numbered by creation order, not by tab or layout position, so the
@@ -650,7 +650,7 @@ namespace ObsaVo
 			this.comboBox57.Name = "comboBox57";
 			this.comboBox57.Size = new System.Drawing.Size(90, 21);
 			this.comboBox57.TabIndex = 1;
-			this.comboBox57.SelectedIndexChanged += new System.EventHandler(this.cb_PosType_SelectedIndexChanged);
+			this.comboBox57.SelectedIndexChanged += new System.EventHandler(this.comboBox57_SelectedIndexChanged);
 			// 
 			// label2
 			// 
@@ -673,7 +673,7 @@ namespace ObsaVo
 			this.comboBox106.Name = "comboBox106";
 			this.comboBox106.Size = new System.Drawing.Size(130, 21);
 			this.comboBox106.TabIndex = 3;
-			this.comboBox106.SelectedIndexChanged += new System.EventHandler(this.cbxFirstLine_SelectedIndexChanged);
+			this.comboBox106.SelectedIndexChanged += new System.EventHandler(this.comboBox106_SelectedIndexChanged);
 			// 
 			// label59
 			// 
@@ -692,7 +692,7 @@ namespace ObsaVo
 			this.comboBox111.Size = new System.Drawing.Size(71, 21);
 			this.comboBox111.TabIndex = 5;
 			this.comboBox111.SelectedIndexChanged += new System.EventHandler(this.cbxSymbolDrawingOptions_SelectedIndexChanged);
-			this.comboBox111.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.OnSpecialButtonDrawItem);
+			this.comboBox111.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.comboBox111_DrawItem);
 			// 
 			// pictureBox1
 			// 
@@ -834,7 +834,7 @@ namespace ObsaVo
 			this.textBox4.Name = "textBox4";
 			this.textBox4.Size = new System.Drawing.Size(96, 20);
 			this.textBox4.TabIndex = 1;
-			this.textBox4.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tb_P_Order_KeyPress);
+			this.textBox4.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox4_KeyPress);
 			// 
 			// comboBox12
 			// 
@@ -859,7 +859,7 @@ namespace ObsaVo
 			this.comboBox20.Name = "comboBox20";
 			this.comboBox20.Size = new System.Drawing.Size(64, 21);
 			this.comboBox20.TabIndex = 4;
-			this.comboBox20.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cb_Dimension_DrawItem);
+			this.comboBox20.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.comboBox20_DrawItem);
 			// 
 			// textBox27
 			// 
@@ -867,7 +867,7 @@ namespace ObsaVo
 			this.textBox27.Name = "textBox27";
 			this.textBox27.Size = new System.Drawing.Size(50, 20);
 			this.textBox27.TabIndex = 5;
-			this.textBox27.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tb_C_Height_KeyPress);
+			this.textBox27.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox27_KeyPress);
 			// 
 			// comboBox7
 			// 
@@ -876,7 +876,7 @@ namespace ObsaVo
 			this.comboBox7.Name = "comboBox7";
 			this.comboBox7.Size = new System.Drawing.Size(55, 21);
 			this.comboBox7.TabIndex = 6;
-			this.comboBox7.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cb_Symbol_DrawItem);
+			this.comboBox7.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.comboBox7_DrawItem);
 			// 
 			// comboBox16
 			// 
@@ -894,7 +894,7 @@ namespace ObsaVo
 			this.comboBox22.Name = "comboBox22";
 			this.comboBox22.Size = new System.Drawing.Size(55, 21);
 			this.comboBox22.TabIndex = 8;
-			this.comboBox22.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.OnStartButtonDrawItem);
+			this.comboBox22.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.comboBox22_DrawItem);
 			// 
 			// label12
 			// 
@@ -911,7 +911,7 @@ namespace ObsaVo
 			this.textBox3.Name = "textBox3";
 			this.textBox3.Size = new System.Drawing.Size(96, 20);
 			this.textBox3.TabIndex = 10;
-			this.textBox3.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tb_R_Order_KeyPress);
+			this.textBox3.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox3_KeyPress);
 			// 
 			// comboBox11
 			// 
@@ -936,7 +936,7 @@ namespace ObsaVo
 			this.comboBox19.Name = "comboBox19";
 			this.comboBox19.Size = new System.Drawing.Size(64, 21);
 			this.comboBox19.TabIndex = 13;
-			this.comboBox19.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cb_MatchLine_DrawItem);
+			this.comboBox19.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.comboBox19_DrawItem);
 			// 
 			// textBox26
 			// 
@@ -944,7 +944,7 @@ namespace ObsaVo
 			this.textBox26.Name = "textBox26";
 			this.textBox26.Size = new System.Drawing.Size(50, 20);
 			this.textBox26.TabIndex = 14;
-			this.textBox26.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tb_C_Length_KeyPress);
+			this.textBox26.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox26_KeyPress);
 			// 
 			// comboBox5
 			// 
@@ -953,7 +953,7 @@ namespace ObsaVo
 			this.comboBox5.Name = "comboBox5";
 			this.comboBox5.Size = new System.Drawing.Size(55, 21);
 			this.comboBox5.TabIndex = 15;
-			this.comboBox5.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cb_StandB_DrawItem);
+			this.comboBox5.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.comboBox5_DrawItem);
 			// 
 			// comboBox15
 			// 
@@ -971,7 +971,7 @@ namespace ObsaVo
 			this.comboBox21.Name = "comboBox21";
 			this.comboBox21.Size = new System.Drawing.Size(55, 21);
 			this.comboBox21.TabIndex = 17;
-			this.comboBox21.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.OnPartButtonDrawItem);
+			this.comboBox21.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.comboBox21_DrawItem);
 			// 
 			// label13
 			// 
@@ -988,7 +988,7 @@ namespace ObsaVo
 			this.textBox2.Name = "textBox2";
 			this.textBox2.Size = new System.Drawing.Size(96, 20);
 			this.textBox2.TabIndex = 19;
-			this.textBox2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tb_Ldr_Order_KeyPress);
+			this.textBox2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox2_KeyPress);
 			// 
 			// comboBox10
 			// 
@@ -1013,7 +1013,7 @@ namespace ObsaVo
 			this.comboBox18.Name = "comboBox18";
 			this.comboBox18.Size = new System.Drawing.Size(64, 21);
 			this.comboBox18.TabIndex = 22;
-			this.comboBox18.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cb_Ldr_Symbol_DrawItem);
+			this.comboBox18.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.comboBox18_DrawItem);
 			// 
 			// textBox25
 			// 
@@ -1021,7 +1021,7 @@ namespace ObsaVo
 			this.textBox25.Name = "textBox25";
 			this.textBox25.Size = new System.Drawing.Size(50, 20);
 			this.textBox25.TabIndex = 23;
-			this.textBox25.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tb_C_Extension1_KeyPress);
+			this.textBox25.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox25_KeyPress);
 			// 
 			// comboBox3
 			// 
@@ -1030,7 +1030,7 @@ namespace ObsaVo
 			this.comboBox3.Name = "comboBox3";
 			this.comboBox3.Size = new System.Drawing.Size(55, 21);
 			this.comboBox3.TabIndex = 24;
-			this.comboBox3.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cb_S_Symbol_DrawItem);
+			this.comboBox3.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.comboBox3_DrawItem);
 			// 
 			// comboBox14
 			// 
@@ -1048,7 +1048,7 @@ namespace ObsaVo
 			this.comboBox24.Name = "comboBox24";
 			this.comboBox24.Size = new System.Drawing.Size(55, 21);
 			this.comboBox24.TabIndex = 26;
-			this.comboBox24.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.OnViewButtonDrawItem);
+			this.comboBox24.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.comboBox24_DrawItem);
 			// 
 			// label14
 			// 
@@ -1065,7 +1065,7 @@ namespace ObsaVo
 			this.textBox1.Name = "textBox1";
 			this.textBox1.Size = new System.Drawing.Size(96, 20);
 			this.textBox1.TabIndex = 28;
-			this.textBox1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tb_T_Order_KeyPress);
+			this.textBox1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox1_KeyPress);
 			// 
 			// comboBox9
 			// 
@@ -1090,7 +1090,7 @@ namespace ObsaVo
 			this.comboBox17.Name = "comboBox17";
 			this.comboBox17.Size = new System.Drawing.Size(64, 21);
 			this.comboBox17.TabIndex = 31;
-			this.comboBox17.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cb_Arrow_DrawItem);
+			this.comboBox17.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.comboBox17_DrawItem);
 			// 
 			// textBox28
 			// 
@@ -1098,7 +1098,7 @@ namespace ObsaVo
 			this.textBox28.Name = "textBox28";
 			this.textBox28.Size = new System.Drawing.Size(50, 20);
 			this.textBox28.TabIndex = 32;
-			this.textBox28.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tb_C_Factor1_KeyPress);
+			this.textBox28.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox28_KeyPress);
 			// 
 			// comboBox1
 			// 
@@ -1107,7 +1107,7 @@ namespace ObsaVo
 			this.comboBox1.Name = "comboBox1";
 			this.comboBox1.Size = new System.Drawing.Size(55, 21);
 			this.comboBox1.TabIndex = 33;
-			this.comboBox1.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cb_S_StandB_DrawItem);
+			this.comboBox1.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.comboBox1_DrawItem);
 			// 
 			// comboBox13
 			// 
@@ -1125,7 +1125,7 @@ namespace ObsaVo
 			this.comboBox23.Name = "comboBox23";
 			this.comboBox23.Size = new System.Drawing.Size(55, 21);
 			this.comboBox23.TabIndex = 35;
-			this.comboBox23.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.OnDrawingButtonDrawItem);
+			this.comboBox23.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.comboBox23_DrawItem);
 			// 
 			// panel2
 			// 
@@ -1232,7 +1232,7 @@ namespace ObsaVo
 			this.textBox20.Name = "textBox20";
 			this.textBox20.Size = new System.Drawing.Size(96, 20);
 			this.textBox20.TabIndex = 2;
-			this.textBox20.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cb_Ldr_Attrib_KeyPress);
+			this.textBox20.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox20_KeyPress);
 			// 
 			// comboBox48
 			// 
@@ -1257,7 +1257,7 @@ namespace ObsaVo
 			this.comboBox40.Name = "comboBox40";
 			this.comboBox40.Size = new System.Drawing.Size(64, 21);
 			this.comboBox40.TabIndex = 5;
-			this.comboBox40.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cb_C_BarSize_DrawItem);
+			this.comboBox40.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.comboBox40_DrawItem);
 			// 
 			// textBox36
 			// 
@@ -1265,7 +1265,7 @@ namespace ObsaVo
 			this.textBox36.Name = "textBox36";
 			this.textBox36.Size = new System.Drawing.Size(50, 20);
 			this.textBox36.TabIndex = 6;
-			this.textBox36.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tb_C_Factor2_KeyPress);
+			this.textBox36.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox36_KeyPress);
 			// 
 			// comboBox55
 			// 
@@ -1274,7 +1274,7 @@ namespace ObsaVo
 			this.comboBox55.Name = "comboBox55";
 			this.comboBox55.Size = new System.Drawing.Size(55, 21);
 			this.comboBox55.TabIndex = 7;
-			this.comboBox55.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cb_C_Symbol_DrawItem);
+			this.comboBox55.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.comboBox55_DrawItem);
 			// 
 			// comboBox44
 			// 
@@ -1292,7 +1292,7 @@ namespace ObsaVo
 			this.comboBox36.Name = "comboBox36";
 			this.comboBox36.Size = new System.Drawing.Size(55, 21);
 			this.comboBox36.TabIndex = 9;
-			this.comboBox36.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.OnRebarButtonDrawItem);
+			this.comboBox36.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.comboBox36_DrawItem);
 			// 
 			// label17
 			// 
@@ -1309,7 +1309,7 @@ namespace ObsaVo
 			this.textBox19.Name = "textBox19";
 			this.textBox19.Size = new System.Drawing.Size(96, 20);
 			this.textBox19.TabIndex = 11;
-			this.textBox19.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tb_C_Qty_KeyPress);
+			this.textBox19.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox19_KeyPress);
 			// 
 			// comboBox47
 			// 
@@ -1334,7 +1334,7 @@ namespace ObsaVo
 			this.comboBox39.Name = "comboBox39";
 			this.comboBox39.Size = new System.Drawing.Size(64, 21);
 			this.comboBox39.TabIndex = 14;
-			this.comboBox39.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cb_T_BarSize_DrawItem);
+			this.comboBox39.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.comboBox39_DrawItem);
 			// 
 			// textBox35
 			// 
@@ -1342,7 +1342,7 @@ namespace ObsaVo
 			this.textBox35.Name = "textBox35";
 			this.textBox35.Size = new System.Drawing.Size(50, 20);
 			this.textBox35.TabIndex = 15;
-			this.textBox35.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbxNumericInput1_KeyPress);
+			this.textBox35.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox35_KeyPress);
 			// 
 			// comboBox53
 			// 
@@ -1351,7 +1351,7 @@ namespace ObsaVo
 			this.comboBox53.Name = "comboBox53";
 			this.comboBox53.Size = new System.Drawing.Size(55, 21);
 			this.comboBox53.TabIndex = 16;
-			this.comboBox53.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cb_T_Symbol_DrawItem);
+			this.comboBox53.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.comboBox53_DrawItem);
 			// 
 			// comboBox43
 			// 
@@ -1369,7 +1369,7 @@ namespace ObsaVo
 			this.comboBox35.Name = "comboBox35";
 			this.comboBox35.Size = new System.Drawing.Size(55, 21);
 			this.comboBox35.TabIndex = 18;
-			this.comboBox35.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.OnBackButtonDrawItem);
+			this.comboBox35.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.comboBox35_DrawItem);
 			// 
 			// label18
 			// 
@@ -1386,7 +1386,7 @@ namespace ObsaVo
 			this.textBox18.Name = "textBox18";
 			this.textBox18.Size = new System.Drawing.Size(96, 20);
 			this.textBox18.TabIndex = 20;
-			this.textBox18.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tb_R_LineWidth_KeyPress);
+			this.textBox18.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox18_KeyPress);
 			// 
 			// comboBox46
 			// 
@@ -1411,7 +1411,7 @@ namespace ObsaVo
 			this.comboBox38.Name = "comboBox38";
 			this.comboBox38.Size = new System.Drawing.Size(64, 21);
 			this.comboBox38.TabIndex = 23;
-			this.comboBox38.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cb_P_BarSize_DrawItem);
+			this.comboBox38.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.comboBox38_DrawItem);
 			// 
 			// textBox34
 			// 
@@ -1419,7 +1419,7 @@ namespace ObsaVo
 			this.textBox34.Name = "textBox34";
 			this.textBox34.Size = new System.Drawing.Size(50, 20);
 			this.textBox34.TabIndex = 24;
-			this.textBox34.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbxNumericInput2_KeyPress);
+			this.textBox34.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox34_KeyPress);
 			// 
 			// comboBox51
 			// 
@@ -1428,7 +1428,7 @@ namespace ObsaVo
 			this.comboBox51.Name = "comboBox51";
 			this.comboBox51.Size = new System.Drawing.Size(55, 21);
 			this.comboBox51.TabIndex = 25;
-			this.comboBox51.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cb_P_Symbol_DrawItem);
+			this.comboBox51.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.comboBox51_DrawItem);
 			// 
 			// comboBox42
 			// 
@@ -1446,7 +1446,7 @@ namespace ObsaVo
 			this.comboBox34.Name = "comboBox34";
 			this.comboBox34.Size = new System.Drawing.Size(55, 21);
 			this.comboBox34.TabIndex = 27;
-			this.comboBox34.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.OnButton7DrawItem);
+			this.comboBox34.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.comboBox34_DrawItem);
 			// 
 			// label19
 			// 
@@ -1463,7 +1463,7 @@ namespace ObsaVo
 			this.textBox17.Name = "textBox17";
 			this.textBox17.Size = new System.Drawing.Size(96, 20);
 			this.textBox17.TabIndex = 29;
-			this.textBox17.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tb_C_LineWidth_KeyPress);
+			this.textBox17.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox17_KeyPress);
 			// 
 			// comboBox45
 			// 
@@ -1488,7 +1488,7 @@ namespace ObsaVo
 			this.comboBox37.Name = "comboBox37";
 			this.comboBox37.Size = new System.Drawing.Size(64, 21);
 			this.comboBox37.TabIndex = 32;
-			this.comboBox37.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cb_R_BarSize_DrawItem);
+			this.comboBox37.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.comboBox37_DrawItem);
 			// 
 			// textBox33
 			// 
@@ -1496,7 +1496,7 @@ namespace ObsaVo
 			this.textBox33.Name = "textBox33";
 			this.textBox33.Size = new System.Drawing.Size(50, 20);
 			this.textBox33.TabIndex = 33;
-			this.textBox33.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbxNumericInput3_KeyPress);
+			this.textBox33.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox33_KeyPress);
 			// 
 			// comboBox49
 			// 
@@ -1505,7 +1505,7 @@ namespace ObsaVo
 			this.comboBox49.Name = "comboBox49";
 			this.comboBox49.Size = new System.Drawing.Size(55, 21);
 			this.comboBox49.TabIndex = 34;
-			this.comboBox49.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cb_R_Symbol_DrawItem);
+			this.comboBox49.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.comboBox49_DrawItem);
 			// 
 			// comboBox41
 			// 
@@ -1523,7 +1523,7 @@ namespace ObsaVo
 			this.comboBox33.Name = "comboBox33";
 			this.comboBox33.Size = new System.Drawing.Size(55, 21);
 			this.comboBox33.TabIndex = 36;
-			this.comboBox33.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.OnButton8DrawItem);
+			this.comboBox33.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.comboBox33_DrawItem);
 			// 
 			// label20
 			// 
@@ -1540,7 +1540,7 @@ namespace ObsaVo
 			this.textBox24.Name = "textBox24";
 			this.textBox24.Size = new System.Drawing.Size(96, 20);
 			this.textBox24.TabIndex = 38;
-			this.textBox24.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tb_R_Length_KeyPress);
+			this.textBox24.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox24_KeyPress);
 			// 
 			// comboBox73
 			// 
@@ -1565,7 +1565,7 @@ namespace ObsaVo
 			this.comboBox65.Name = "comboBox65";
 			this.comboBox65.Size = new System.Drawing.Size(64, 21);
 			this.comboBox65.TabIndex = 41;
-			this.comboBox65.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cb_C_Color_DrawItem);
+			this.comboBox65.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.comboBox65_DrawItem);
 			// 
 			// textBox32
 			// 
@@ -1573,7 +1573,7 @@ namespace ObsaVo
 			this.textBox32.Name = "textBox32";
 			this.textBox32.Size = new System.Drawing.Size(50, 20);
 			this.textBox32.TabIndex = 42;
-			this.textBox32.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbxNumericInput4_KeyPress);
+			this.textBox32.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox32_KeyPress);
 			// 
 			// comboBox80
 			// 
@@ -1582,7 +1582,7 @@ namespace ObsaVo
 			this.comboBox80.Name = "comboBox80";
 			this.comboBox80.Size = new System.Drawing.Size(55, 21);
 			this.comboBox80.TabIndex = 43;
-			this.comboBox80.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cb_C_StandB_DrawItem);
+			this.comboBox80.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.comboBox80_DrawItem);
 			// 
 			// comboBox69
 			// 
@@ -1600,7 +1600,7 @@ namespace ObsaVo
 			this.comboBox61.Name = "comboBox61";
 			this.comboBox61.Size = new System.Drawing.Size(55, 21);
 			this.comboBox61.TabIndex = 45;
-			this.comboBox61.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.OnButton9DrawItem);
+			this.comboBox61.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.comboBox61_DrawItem);
 			// 
 			// label21
 			// 
@@ -1617,7 +1617,7 @@ namespace ObsaVo
 			this.textBox23.Name = "textBox23";
 			this.textBox23.Size = new System.Drawing.Size(96, 20);
 			this.textBox23.TabIndex = 47;
-			this.textBox23.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tb_R_LeaderLenght_KeyPress);
+			this.textBox23.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox23_KeyPress);
 			// 
 			// comboBox72
 			// 
@@ -1642,7 +1642,7 @@ namespace ObsaVo
 			this.comboBox64.Name = "comboBox64";
 			this.comboBox64.Size = new System.Drawing.Size(64, 21);
 			this.comboBox64.TabIndex = 50;
-			this.comboBox64.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cb_T_Color_DrawItem);
+			this.comboBox64.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.comboBox64_DrawItem);
 			// 
 			// textBox31
 			// 
@@ -1650,7 +1650,7 @@ namespace ObsaVo
 			this.textBox31.Name = "textBox31";
 			this.textBox31.Size = new System.Drawing.Size(50, 20);
 			this.textBox31.TabIndex = 51;
-			this.textBox31.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbxLengthReduction_KeyPress);
+			this.textBox31.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox31_KeyPress);
 			// 
 			// comboBox78
 			// 
@@ -1659,7 +1659,7 @@ namespace ObsaVo
 			this.comboBox78.Name = "comboBox78";
 			this.comboBox78.Size = new System.Drawing.Size(55, 21);
 			this.comboBox78.TabIndex = 52;
-			this.comboBox78.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cb_T_StandB_DrawItem);
+			this.comboBox78.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.comboBox78_DrawItem);
 			// 
 			// comboBox68
 			// 
@@ -1677,7 +1677,7 @@ namespace ObsaVo
 			this.comboBox60.Name = "comboBox60";
 			this.comboBox60.Size = new System.Drawing.Size(55, 21);
 			this.comboBox60.TabIndex = 54;
-			this.comboBox60.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.OnButton10DrawItem);
+			this.comboBox60.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.comboBox60_DrawItem);
 			// 
 			// label22
 			// 
@@ -1694,7 +1694,7 @@ namespace ObsaVo
 			this.textBox22.Name = "textBox22";
 			this.textBox22.Size = new System.Drawing.Size(96, 20);
 			this.textBox22.TabIndex = 56;
-			this.textBox22.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tb_S_Distance_KeyPress);
+			this.textBox22.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox22_KeyPress);
 			// 
 			// comboBox71
 			// 
@@ -1719,7 +1719,7 @@ namespace ObsaVo
 			this.comboBox63.Name = "comboBox63";
 			this.comboBox63.Size = new System.Drawing.Size(64, 21);
 			this.comboBox63.TabIndex = 59;
-			this.comboBox63.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cb_P_Color_DrawItem);
+			this.comboBox63.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.comboBox63_DrawItem);
 			// 
 			// textBox30
 			// 
@@ -1727,7 +1727,7 @@ namespace ObsaVo
 			this.textBox30.Name = "textBox30";
 			this.textBox30.Size = new System.Drawing.Size(50, 20);
 			this.textBox30.TabIndex = 60;
-			this.textBox30.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbxOffsetFirstLine_KeyPress);
+			this.textBox30.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox30_KeyPress);
 			// 
 			// comboBox76
 			// 
@@ -1736,7 +1736,7 @@ namespace ObsaVo
 			this.comboBox76.Name = "comboBox76";
 			this.comboBox76.Size = new System.Drawing.Size(55, 21);
 			this.comboBox76.TabIndex = 61;
-			this.comboBox76.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cb_P_StandB_DrawItem);
+			this.comboBox76.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.comboBox76_DrawItem);
 			// 
 			// comboBox67
 			// 
@@ -1754,7 +1754,7 @@ namespace ObsaVo
 			this.comboBox59.Name = "comboBox59";
 			this.comboBox59.Size = new System.Drawing.Size(55, 21);
 			this.comboBox59.TabIndex = 63;
-			this.comboBox59.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.OnButton11DrawItem);
+			this.comboBox59.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.comboBox59_DrawItem);
 			// 
 			// label23
 			// 
@@ -1771,7 +1771,7 @@ namespace ObsaVo
 			this.textBox21.Name = "textBox21";
 			this.textBox21.Size = new System.Drawing.Size(96, 20);
 			this.textBox21.TabIndex = 65;
-			this.textBox21.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tb_S_Size_KeyPress);
+			this.textBox21.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox21_KeyPress);
 			// 
 			// comboBox70
 			// 
@@ -1796,7 +1796,7 @@ namespace ObsaVo
 			this.comboBox62.Name = "comboBox62";
 			this.comboBox62.Size = new System.Drawing.Size(64, 21);
 			this.comboBox62.TabIndex = 68;
-			this.comboBox62.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cb_R_Color_DrawItem);
+			this.comboBox62.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.comboBox62_DrawItem);
 			// 
 			// textBox29
 			// 
@@ -1804,7 +1804,7 @@ namespace ObsaVo
 			this.textBox29.Name = "textBox29";
 			this.textBox29.Size = new System.Drawing.Size(50, 20);
 			this.textBox29.TabIndex = 69;
-			this.textBox29.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbxOffsetSecondLine_KeyPress);
+			this.textBox29.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox29_KeyPress);
 			// 
 			// comboBox74
 			// 
@@ -1813,7 +1813,7 @@ namespace ObsaVo
 			this.comboBox74.Name = "comboBox74";
 			this.comboBox74.Size = new System.Drawing.Size(55, 21);
 			this.comboBox74.TabIndex = 70;
-			this.comboBox74.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cb_R_StandB_DrawItem);
+			this.comboBox74.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.comboBox74_DrawItem);
 			// 
 			// comboBox66
 			// 
@@ -1831,7 +1831,7 @@ namespace ObsaVo
 			this.comboBox58.Name = "comboBox58";
 			this.comboBox58.Size = new System.Drawing.Size(55, 21);
 			this.comboBox58.TabIndex = 72;
-			this.comboBox58.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.OnButton12DrawItem);
+			this.comboBox58.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.comboBox58_DrawItem);
 			// 
 			// label24
 			// 
@@ -2372,7 +2372,7 @@ namespace ObsaVo
 			this.comboBox25.Name = "comboBox25";
 			this.comboBox25.Size = new System.Drawing.Size(63, 21);
 			this.comboBox25.TabIndex = 9;
-			this.comboBox25.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cb_C_Type_DrawItem);
+			this.comboBox25.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.comboBox25_DrawItem);
 			// 
 			// textBox9
 			// 
@@ -2395,7 +2395,7 @@ namespace ObsaVo
 			this.comboBox29.Name = "comboBox29";
 			this.comboBox29.Size = new System.Drawing.Size(63, 21);
 			this.comboBox29.TabIndex = 12;
-			this.comboBox29.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cb_C_SectionType_DrawItem);
+			this.comboBox29.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.comboBox29_DrawItem);
 			// 
 			// label49
 			// 
@@ -2420,7 +2420,7 @@ namespace ObsaVo
 			this.comboBox26.Name = "comboBox26";
 			this.comboBox26.Size = new System.Drawing.Size(63, 21);
 			this.comboBox26.TabIndex = 15;
-			this.comboBox26.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cb_R_Type_DrawItem);
+			this.comboBox26.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.comboBox26_DrawItem);
 			// 
 			// textBox10
 			// 
@@ -2443,7 +2443,7 @@ namespace ObsaVo
 			this.comboBox30.Name = "comboBox30";
 			this.comboBox30.Size = new System.Drawing.Size(63, 21);
 			this.comboBox30.TabIndex = 18;
-			this.comboBox30.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cb_R_Name_DrawItem);
+			this.comboBox30.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.comboBox30_DrawItem);
 			// 
 			// label50
 			// 
@@ -2468,7 +2468,7 @@ namespace ObsaVo
 			this.comboBox27.Name = "comboBox27";
 			this.comboBox27.Size = new System.Drawing.Size(63, 21);
 			this.comboBox27.TabIndex = 21;
-			this.comboBox27.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cb_T_Type_DrawItem);
+			this.comboBox27.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.comboBox27_DrawItem);
 			// 
 			// textBox11
 			// 
@@ -2491,7 +2491,7 @@ namespace ObsaVo
 			this.comboBox31.Name = "comboBox31";
 			this.comboBox31.Size = new System.Drawing.Size(63, 21);
 			this.comboBox31.TabIndex = 24;
-			this.comboBox31.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cb_T_SectionType_DrawItem);
+			this.comboBox31.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.comboBox31_DrawItem);
 			// 
 			// label51
 			// 
@@ -2516,7 +2516,7 @@ namespace ObsaVo
 			this.comboBox28.Name = "comboBox28";
 			this.comboBox28.Size = new System.Drawing.Size(63, 21);
 			this.comboBox28.TabIndex = 27;
-			this.comboBox28.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cb_P_Type_DrawItem);
+			this.comboBox28.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.comboBox28_DrawItem);
 			// 
 			// textBox12
 			// 
@@ -2539,7 +2539,7 @@ namespace ObsaVo
 			this.comboBox32.Name = "comboBox32";
 			this.comboBox32.Size = new System.Drawing.Size(63, 21);
 			this.comboBox32.TabIndex = 30;
-			this.comboBox32.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cb_P_SectionType_DrawItem);
+			this.comboBox32.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.comboBox32_DrawItem);
 			// 
 			// label52
 			// 
@@ -2606,7 +2606,7 @@ namespace ObsaVo
 			this.comboBox109.Name = "comboBox109";
 			this.comboBox109.Size = new System.Drawing.Size(300, 21);
 			this.comboBox109.TabIndex = 1;
-			this.comboBox109.SelectedIndexChanged += new System.EventHandler(this.OnOptionComboBoxSelectedIndexChanged);
+			this.comboBox109.SelectedIndexChanged += new System.EventHandler(this.comboBox109_SelectedIndexChanged);
 			// 
 			// label54
 			// 
@@ -2657,7 +2657,7 @@ namespace ObsaVo
 			this.textBox37.Name = "textBox37";
 			this.textBox37.Size = new System.Drawing.Size(80, 20);
 			this.textBox37.TabIndex = 7;
-			this.textBox37.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox1_KeyPress_Double);
+			this.textBox37.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox37_KeyPress);
 			// 
 			// label57
 			// 
@@ -2794,7 +2794,7 @@ namespace ObsaVo
 			this.button1.TabIndex = 1;
 			this.button1.Text = "Parts";
 			this.button1.UseVisualStyleBackColor = true;
-			this.button1.Click += new System.EventHandler(this.cmdDisplay_Click);
+			this.button1.Click += new System.EventHandler(this.cmdSelectPart_Click);
 			// 
 			// button2
 			// 
@@ -2816,7 +2816,7 @@ namespace ObsaVo
 			this.button3.TabIndex = 3;
 			this.button3.Text = "Drawings";
 			this.button3.UseVisualStyleBackColor = true;
-			this.button3.Click += new System.EventHandler(this.cmdSelectAll_Click);
+			this.button3.Click += new System.EventHandler(this.cmdSelectDrawing_Click);
 			// 
 			// button4
 			// 
