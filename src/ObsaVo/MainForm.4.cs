@@ -8,9 +8,9 @@ namespace ObsaVo
     {
         #region ComboBox
         /// <summary>
-        /// Switches every control of the C, T, P, S and R groups together. A control added to any
-        /// of these groups must be listed here, or it keeps its previous enabled state while the
-        /// rest of its group changes.
+        /// Switches every symbol control of the class and layer rows together (all but the
+        /// directions). A control added to these rows must be listed here, or it keeps its
+        /// previous enabled state while the rest of the rows change.
         /// </summary>
         private void EnableSymbolControls(Boolean stat)
         {
@@ -150,8 +150,7 @@ namespace ObsaVo
         }
 
         /// <summary>
-        /// Covers only the free-size Ldr text boxes. The Ldr layout combo boxes and the Ldr order,
-        /// height, offset and angle fields are handled by EnableDirectionControls.
+        /// Covers the associative note rows: their rebar classes, positions and texts.
         /// </summary>
         private void EnableNoteControls(Boolean stat)
         {
@@ -181,8 +180,8 @@ namespace ObsaVo
         #region Button Clicked
         private void cmdSelectPart_Click(object sender, EventArgs e)
         {
-            // All four selection buttons route through ox; only the ButtonClickedOptions value
-            // differs.
+            // All four selection buttons route through StartMacro; only the ButtonClickedOptions
+            // value differs.
             StartMacro(ButtonClickedOptions.SELECTED_PARTS);
         }
 
@@ -233,7 +232,7 @@ namespace ObsaVo
         #region ComboBox Event
         private void comboBox7_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
-            // All symbol and standard-bend boxes share the Symbol bitmap array, so their item
+            // All symbol position boxes share the symbol position bitmap array, so their item
             // lists have to stay in the same order as that array.
             DrawImageItem(e, symbolPositionBitmaps);
         }
@@ -258,7 +257,7 @@ namespace ObsaVo
             int index = e.Index;
             // Windows Forms raises DrawItem with Index -1 for the empty edit area when nothing is
             // selected. An index past the bitmap array is also skipped, so a combo box holding
-            // more items than Map draws those extra items blank instead of throwing.
+            // more items than bitmaps draws those extra items blank instead of throwing.
             if (index < 0 || index >= Map.Length)
             {
                 return;
@@ -308,9 +307,9 @@ namespace ObsaVo
         private void DrawColorItem(System.Windows.Forms.DrawItemEventArgs e)
         {
             int index = e.Index;
-            // Items are checked against Dimension.Length but coloured from
-            // cb_DimensionColor[index], so every combo box using this method needs no more items
-            // than Dimension has entries, and cb_DimensionColor needs at least that many.
+            // Items are checked against colorNames.Length and coloured from colorValues[index], so
+            // every combo box using this method needs no more items than colorNames has entries,
+            // and colorValues needs at least that many.
             if (index < 0 || index >= colorNames.Length)
             {
                 return;
@@ -388,7 +387,7 @@ namespace ObsaVo
 
         private void comboBox57_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            // Index 0 shows the compact position panel and index 1 the taller leader panel. Any
+            // Index 0 (Class) shows the class panel and index 1 (Layer) the taller layer panel. Any
             // other index only runs the on-screen check below, with no layout change.
             if (comboBox57.SelectedIndex == 0)
             {
@@ -418,7 +417,7 @@ namespace ObsaVo
                     panel2.Hide();
 
                     panel1.Size = new Size(panel1.Size.Width, 232);
-                    // The leader panel's 456 high plus the form's 766 matches the compact pair of
+                    // The layer panel's 456 high plus the form's 766 matches the class pair of
                     // 232 and 540. Both pairs differ by the same amount, 224, so a height change
                     // made to one pair needs the same change made to the other.
                     panel2.Size = new Size(panel2.Size.Width, 456);
@@ -432,26 +431,26 @@ namespace ObsaVo
             }
             Screen sc = Screen.FromControl(this);
             Rectangle rect = sc.WorkingArea;
-            Rectangle lobjRectangle = this.DesktopBounds;
-            var hegBot = lobjRectangle.Bottom - rect.Bottom;
+            Rectangle formBounds = this.DesktopBounds;
+            var bottomOverflow = formBounds.Bottom - rect.Bottom;
             // Both offsets are measured against the monitor's working area, so the taskbar counts
-            // as off-screen. hegBot > 0 means the form's bottom edge hangs below the working area;
-            // hegTop > 0 means its top is below the working-area top.
-            var hegTop = lobjRectangle.Top - rect.Top;
+            // as off-screen. bottomOverflow > 0 means the form's bottom edge hangs below the working area;
+            // topOffset > 0 means its top is below the working-area top.
+            var topOffset = formBounds.Top - rect.Top;
 
             // The window moves only when it overflows the bottom and still has room above. A form
             // that already fits, or one whose top is at or above the working-area top, is left
             // where it is.
-            if (hegBot > 0 && hegTop > 0)
+            if (bottomOverflow > 0 && topOffset > 0)
             {
                 // Shifting up by the bottom overflow keeps the whole form visible. For example,
                 // with the working area at Y 0 to 1040, a form at Y 400 grown to 766 high ends at
-                // 1166: hegTop 400, hegBot 126, new Y 274. If the form is taller than the space
+                // 1166: topOffset 400, bottomOverflow 126, new Y 274. If the form is taller than the space
                 // above allows, the difference is zero or negative and it is pinned to the
                 // working-area top instead.
-                var setY = hegTop - hegBot > 0 ? hegTop - hegBot : rect.Y;
+                var setY = topOffset - bottomOverflow > 0 ? topOffset - bottomOverflow : rect.Y;
 
-                SetDesktopLocation(lobjRectangle.X, setY);
+                SetDesktopLocation(formBounds.X, setY);
             }
             else
             {
@@ -464,7 +463,7 @@ namespace ObsaVo
         private void textBox4_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             // Only digits, Backspace (8) and Space (32) are accepted in these order fields. Space
-            // lets several order numbers be separated; any other key is swallowed by setting
+            // lets several rebar classes be separated; any other key is swallowed by setting
             // Handled. Pasted text bypasses this filter.
             if(Char.IsDigit(e.KeyChar) || e.KeyChar == (char)8 || e.KeyChar == (char)32)
             {
@@ -509,12 +508,13 @@ namespace ObsaVo
         }
         #endregion
 
-        #region Draw Rebar Rieceptacle
+        #region Row Events
 
         private void comboBox25_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
-            // Type boxes index into T15 and section-type or name boxes into S01. Each item index
-            // must line up with its bitmap in that array.
+            // Note start position boxes draw from noteStartPositionBitmaps and note end position
+            // boxes from noteEndPositionBitmaps. Each item index must line up with its bitmap in
+            // that array.
             DrawImageItem(e, noteStartPositionBitmaps);
         }
 

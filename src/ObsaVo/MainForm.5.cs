@@ -323,117 +323,117 @@ namespace ObsaVo
         }
 
         /// <summary>
-        /// Function to draw the ownerdrawn buttons of the form
+        /// Draws the items of a symbol direction list
         /// </summary>
-        /// <param name="sender">the owner-drawn button</param>
+        /// <param name="sender">the owner-drawn list</param>
         /// <param name="e"></param>
         private void comboBox22_DrawItem(object sender, DrawItemEventArgs e)
         {
             DrawImageItem(e, symbolDirectionBitmaps);
         }
         /// <summary>
-        /// Function to draw the ownerdrawn buttons of the form
+        /// Draws the items of a symbol direction list
         /// </summary>
-        /// <param name="sender">the owner-drawn button</param>
+        /// <param name="sender">the owner-drawn list</param>
         /// <param name="e"></param>
         private void comboBox21_DrawItem(object sender, DrawItemEventArgs e)
         {
             DrawImageItem(e, symbolDirectionBitmaps);
         }
         /// <summary>
-        /// Function to draw the ownerdrawn buttons of the form
+        /// Draws the items of a symbol direction list
         /// </summary>
-        /// <param name="sender">the owner-drawn button</param>
+        /// <param name="sender">the owner-drawn list</param>
         /// <param name="e"></param>
         private void comboBox24_DrawItem(object sender, DrawItemEventArgs e)
         {
             DrawImageItem(e, symbolDirectionBitmaps);
         }
         /// <summary>
-        /// Function to draw the ownerdrawn buttons of the form
+        /// Draws the items of a symbol direction list
         /// </summary>
-        /// <param name="sender">the owner-drawn button</param>
+        /// <param name="sender">the owner-drawn list</param>
         /// <param name="e"></param>
         private void comboBox23_DrawItem(object sender, DrawItemEventArgs e)
         {
             DrawImageItem(e, symbolDirectionBitmaps);
         }
         /// <summary>
-        /// Function to draw the ownerdrawn buttons of the form
+        /// Draws the items of a symbol direction list
         /// </summary>
-        /// <param name="sender">the owner-drawn button</param>
+        /// <param name="sender">the owner-drawn list</param>
         /// <param name="e"></param>
         private void comboBox36_DrawItem(object sender, DrawItemEventArgs e)
         {
             DrawImageItem(e, symbolDirectionBitmaps);
         }
         /// <summary>
-        /// Function to draw the ownerdrawn buttons of the form
+        /// Draws the items of a symbol direction list
         /// </summary>
-        /// <param name="sender">the owner-drawn button</param>
+        /// <param name="sender">the owner-drawn list</param>
         /// <param name="e"></param>
         private void comboBox35_DrawItem(object sender, DrawItemEventArgs e)
         {
             DrawImageItem(e, symbolDirectionBitmaps);
         }
         /// <summary>
-        /// Function to draw the ownerdrawn buttons of the form
+        /// Draws the items of a symbol direction list
         /// </summary>
-        /// <param name="sender">the owner-drawn button</param>
+        /// <param name="sender">the owner-drawn list</param>
         /// <param name="e"></param>
         private void comboBox34_DrawItem(object sender, DrawItemEventArgs e)
         {
             DrawImageItem(e, symbolDirectionBitmaps);
         }
         /// <summary>
-        /// Function to draw the ownerdrawn buttons of the form
+        /// Draws the items of a symbol direction list
         /// </summary>
-        /// <param name="sender">the owner-drawn button</param>
+        /// <param name="sender">the owner-drawn list</param>
         /// <param name="e"></param>
         private void comboBox33_DrawItem(object sender, DrawItemEventArgs e)
         {
             DrawImageItem(e, symbolDirectionBitmaps);
         }
         /// <summary>
-        /// Function to draw the ownerdrawn buttons of the form
+        /// Draws the items of a symbol direction list
         /// </summary>
-        /// <param name="sender">the owner-drawn button</param>
+        /// <param name="sender">the owner-drawn list</param>
         /// <param name="e"></param>
         private void comboBox61_DrawItem(object sender, DrawItemEventArgs e)
         {
             DrawImageItem(e, symbolDirectionBitmaps);
         }
         /// <summary>
-        /// Function to draw the ownerdrawn buttons of the form
+        /// Draws the items of a symbol direction list
         /// </summary>
-        /// <param name="sender">the owner-drawn button</param>
+        /// <param name="sender">the owner-drawn list</param>
         /// <param name="e"></param>
         private void comboBox60_DrawItem(object sender, DrawItemEventArgs e)
         {
             DrawImageItem(e, symbolDirectionBitmaps);
         }
         /// <summary>
-        /// Function to draw the ownerdrawn buttons of the form
+        /// Draws the items of a symbol direction list
         /// </summary>
-        /// <param name="sender">the owner-drawn button</param>
+        /// <param name="sender">the owner-drawn list</param>
         /// <param name="e"></param>
         private void comboBox59_DrawItem(object sender, DrawItemEventArgs e)
         {
             DrawImageItem(e, symbolDirectionBitmaps);
         }
         /// <summary>
-        /// Function to draw the ownerdrawn buttons of the form
+        /// Draws the items of a symbol direction list
         /// </summary>
-        /// <param name="sender">the owner-drawn button</param>
+        /// <param name="sender">the owner-drawn list</param>
         /// <param name="e"></param>
         private void comboBox58_DrawItem(object sender, DrawItemEventArgs e)
         {
             DrawImageItem(e, symbolDirectionBitmaps);
         }
         /// <summary>
-        /// Function to draw the ownerdrawn button of the form that uses its own bitmaps
+        /// Draws the items of the list of what to draw, which uses its own bitmaps
         /// </summary>
-        /// <param name="sender">the owner-drawn button</param>
+        /// <param name="sender">the owner-drawn list</param>
         /// <param name="e"></param>
         private void comboBox111_DrawItem(object sender, DrawItemEventArgs e)
         {
@@ -446,7 +446,7 @@ namespace ObsaVo
         /// The options for part, view, drawing and rebar selection can be activated accordingly
         /// as well as affect the selected parts, views, drawings and rebars.
         /// </summary>
-        /// <param name="button_click_option">Button Click Identifier: (int)SELECTED_PARTS           , (int)SELECTED_VIEWS </param>
+        /// <param name="button_click_option">the button that was clicked: SELECTED_PARTS, SELECTED_VIEWS, SELECTED_DRAWINGS or SELECTED_REBARS</param>
         private void StartMacro(ButtonClickedOptions button_click_option)
         {
             if (tsManager.CreateAndCheckConnectionToTS())
@@ -466,7 +466,7 @@ namespace ObsaVo
                 buttonClicked = button_click_option;
                 #endregion
 
-                #region Start the macro according to the button that was clicked: PART or VIEW
+                #region Start the macro according to the button that was clicked
                 if (ReadAndCheckAll() && SaveSetupToAssociativeNoteObject())
                 {
                     if (button_click_option == ButtonClickedOptions.SELECTED_PARTS)//now start the macro
@@ -506,9 +506,9 @@ namespace ObsaVo
         }
 
         /// <summary>
-        /// Makes symbols with the selected parts (m_SelectedParts)
+        /// Makes symbols with the selected parts (tsManager.SelectedParts)
         /// </summary>
-        private void MakeSymbolsWithSelectedParts()//FUNCTION1
+        private void MakeSymbolsWithSelectedParts()
         {
             List<Part> selectedParts = null;
             if (tsManager.GetAllSelectedObjectsWithTypeFromActiveDrawing<Part>(out selectedParts))
@@ -524,9 +524,9 @@ namespace ObsaVo
         }
 
         /// <summary>
-        /// Makes symbols with the selected views (m_SelectedViews)
+        /// Makes symbols with the selected views (tsManager.SelectedViews)
         /// </summary>
-        private void MakeSymbolsWithSelectedViews()//FUNCTION2
+        private void MakeSymbolsWithSelectedViews()
         {
             List<Tekla.Structures.Drawing.View> selectedViews = null;
             if (tsManager.GetAllSelectedObjectsWithTypeFromActiveDrawing<Tekla.Structures.Drawing.View>(out selectedViews))
@@ -552,9 +552,9 @@ namespace ObsaVo
         }
 
         /// <summary>
-        /// Makes symbols with all parts of all the selected drawings (m_SelectedDrawings)
+        /// Makes symbols with all parts of all the selected drawings (tsManager.SelectedDrawings)
         /// </summary>
-        private void MakeSymbolsWithSelectedDrawings()//FUNCTION3
+        private void MakeSymbolsWithSelectedDrawings()
         {
             tsManager.GetSelectedDrawings();
             if (tsManager.SelectedDrawings.Count >= 1)//drawings are selected
@@ -600,7 +600,7 @@ namespace ObsaVo
         }
 
         /// <summary>
-        /// Makes symbols with all selected rebars of the selected drawing (m_SelectedReinforcements)
+        /// Makes symbols with all selected rebars of the selected drawing (tsManager.SelectedReinforcements)
         /// </summary>
         private void MakeSymbolsWithSelectedRebars()
         {
@@ -621,7 +621,7 @@ namespace ObsaVo
         }
 
         /// <summary>
-        /// Makes symbols with all selected parts of the selected views (m_SelectedParts)
+        /// Makes symbols with all selected parts of the selected views (tsManager.SelectedParts)
         /// </summary>
         private void MakeSymbolsWithSelectedParts_Main()
         {

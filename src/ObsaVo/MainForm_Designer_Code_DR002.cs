@@ -47,14 +47,14 @@ namespace ObsaVo
 		private string[] symbolDirectionValues = new string[] { "DR002_SymbolDirection_1.bmp", "DR002_SymbolDirection_2.bmp", "DR002_SymbolDirection_3.bmp", "DR002_SymbolDirection_4.bmp" };
 
 		/// <summary>
-		/// Parallel arrays for the colour choices: colourValues[i] is named by colorNames[i], and
+		/// Parallel arrays for the colour choices: colorValues[i] is named by colorNames[i], and
 		/// both must keep the same length and order.
 		/// </summary>
 		private Size colorItemSize = new Size(30, 10);
 		private Color[] colorValues = new Color[] { Color.White, Color.Black, Color.Red, Color.Lime, Color.Blue, Color.Cyan, Color.Yellow, Color.Magenta, Color.Gray };
 		private string[] colorNames = new string[] { "Invisible", "Black", "Red", "Green", "Blue", "Cyan", "Yellow", "Magenta", "Gray" };
 		/// <summary>
-		/// Numeric options held separately from the image and colour sets.
+		/// The symbol rotations, in degrees, offered in the rotation lists.
 		/// </summary>
 		private double[] rotationValues = new double[] { 0, 90, 180, 270 };
 
@@ -64,7 +64,8 @@ namespace ObsaVo
 		private string[] noteStartPositionValues = new string[] { "DR002_NoteStartPosition_1.bmp", "DR002_NoteStartPosition_2.bmp", "DR002_NoteStartPosition_3.bmp", "DR002_NoteStartPosition_4.bmp", "DR002_NoteStartPosition_5.bmp", "DR002_NoteStartPosition_6.bmp" };
 
 		/// <summary>
-		/// Unlike the other image sets, set 5 keeps no item size of its own.
+		/// Unlike the other image sets, the note end positions keep no item size of their own: they
+		/// use noteStartPositionSize.
 		/// </summary>
 		private Bitmap[] noteEndPositionBitmaps;
 		private string[] noteEndPositionLabels = new string[] { "Nothing", "Top, inside", "Top, outside", "Middle", "Bottom, outside", "Bottom, inside" };
