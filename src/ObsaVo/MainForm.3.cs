@@ -33,7 +33,7 @@ namespace ObsaVo
 
             if (myAssociativeNote.ApplyToObjects == MyBaseObject.ApplyToObjectsOptions.NOTHING)
             {
-                return true; // Ne keys to be saved
+                return true; // No keys to be saved
             }
 
             // RebarClasses
@@ -211,7 +211,7 @@ namespace ObsaVo
             }
         }
 
-        private Bitmap[] LoadItemBitmaps(string[] aSymbolNameArray, System.Drawing.Size size, string[] aString)
+        private Bitmap[] LoadItemBitmaps(string[] aBitmapNameArray, System.Drawing.Size size, string[] aLabelArray)
         {
             string aPath = tsManager.GetPathToTeklaBitmapsDirectory();
             if (string.IsNullOrEmpty(aPath))
@@ -220,26 +220,26 @@ namespace ObsaVo
                 return null;
             }
 
-            Bitmap[] aBitmapArray = new Bitmap[aSymbolNameArray.Length];
-            for (int i = 0; i < aSymbolNameArray.Length; i++)
+            Bitmap[] aBitmapArray = new Bitmap[aBitmapNameArray.Length];
+            for (int i = 0; i < aBitmapNameArray.Length; i++)
             {
                 try
                 {
-                    aBitmapArray[i] = LoadBitmap(aPath, aSymbolNameArray[i]);
+                    aBitmapArray[i] = LoadBitmap(aPath, aBitmapNameArray[i]);
                 }
                 catch (Exception)
                 {
-                    aBitmapArray[i] = CreateBitmap(size, aString[i]);
+                    aBitmapArray[i] = CreateBitmap(size, aLabelArray[i]);
 
                     if (aBitmapArray[i] == null)
                     {
-                        MessageBox.Show(m.GetValue("", 58369) + aPath + aSymbolNameArray[i],
+                        MessageBox.Show(m.GetValue("", 58369) + aPath + aBitmapNameArray[i],
                                         Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return null;
                     }
                     else
                     {
-                        MessageBox.Show(m.GetValue("", 58369) + aPath + aSymbolNameArray[i],
+                        MessageBox.Show(m.GetValue("", 58369) + aPath + aBitmapNameArray[i],
                                         Text,
                                         MessageBoxButtons.OK,
                                         MessageBoxIcon.Exclamation);
@@ -323,7 +323,7 @@ namespace ObsaVo
             }
         }
 
-        private bool LoadInitialValuesPage0() // First tab page.
+        private bool LoadInitialValuesPage0() // Symbols, attributes and dimension lines pages.
         {
             panel1.Hide();
             panel2.Hide();
@@ -341,7 +341,7 @@ namespace ObsaVo
             textBox22.Text = string.Empty;
             textBox21.Text = string.Empty;
 
-            #region Position positionControls
+            #region Symbol numbers
 
             object[] aObjectArray = new object[256]; // Integer "index values" are initialized to object array instead of creating a separate integer array and convert it to object array.
             for (int i = 0; i < aObjectArray.Length; i++)
@@ -379,7 +379,7 @@ namespace ObsaVo
 
             FillColorComboBoxes();
 
-            #region Rebar Class Text - Inputed Values
+            #region Symbol rotations
 
             string[] aArray = new String[4];
             aArray[0] = rotationValues[0].ToString() + m.GetValue("", 58495);
@@ -414,7 +414,7 @@ namespace ObsaVo
 
             #endregion
 
-            #region Text sizes
+            #region Symbol heights
 
             textBox27.Text = 8d.ToString(m.GetValue("", 62409), new CultureInfo(m.GetValue("", 60662)).NumberFormat);
             textBox26.Text = 8d.ToString(m.GetValue("", 62409), new CultureInfo(m.GetValue("", 60662)).NumberFormat);
@@ -497,7 +497,7 @@ namespace ObsaVo
                 return false;
             }
 
-            // Symbol libraries initialization
+            // First items of the remaining lists, dimension line values
             comboBox106.SelectedIndex = 0;
             comboBox109.SelectedIndex = 0;
             comboBox57.SelectedIndex = 0;
@@ -513,7 +513,7 @@ namespace ObsaVo
             return true;
         }
 
-        private bool LoadInitialValuesPage1() // Second tab page.
+        private bool LoadInitialValuesPage1() // Associative notes page.
         {
             textBox5.Text = string.Empty;
             textBox6.Text = string.Empty;
