@@ -328,55 +328,55 @@ namespace ObsaVo
 
         private bool FillAttributeComboBoxes()
         {
-            List<string> generalAttributes = new List<string>();
-            var generalFound = this.tsManager.GetAttributeFilesNames(TSManager.DrawingRebarAttributeFileExtension, generalAttributes);
+            List<string> rebarAttributes = new List<string>();
+            var rebarFound = this.tsManager.GetAttributeFilesNames(TSManager.DrawingRebarAttributeFileExtension, rebarAttributes);
 
 
-            List<string> symbolAttributes = new List<string>();
-            var symbolFound = this.tsManager.GetAttributeFilesNames(TSManager.DrawingMeshAttributeFileExtension, symbolAttributes);
+            List<string> meshAttributes = new List<string>();
+            var meshFound = this.tsManager.GetAttributeFilesNames(TSManager.DrawingMeshAttributeFileExtension, meshAttributes);
 
 
-            if (generalFound == false || symbolFound == false)
+            if (rebarFound == false || meshFound == false)
             {
                 this.ShowMessageBox("symbol attributes listesi bulunamadı! ben öyle sağa sola filan atamıyorum", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 
                 return false;
             }
 
-            generalAttributes.Sort();
-            symbolAttributes.Sort();
+            rebarAttributes.Sort();
+            meshAttributes.Sort();
 
-            if (generalAttributes.Contains("10_Misc_7"))
+            if (rebarAttributes.Contains("10_Misc_7"))
             {
-                generalAttributes.Remove("10_Misc_7");
-                generalAttributes.Insert(0, "10_Misc_7");
+                rebarAttributes.Remove("10_Misc_7");
+                rebarAttributes.Insert(0, "10_Misc_7");
             }
 
-            if (symbolAttributes.Contains("10_Misc_7"))
+            if (meshAttributes.Contains("10_Misc_7"))
             {
-                symbolAttributes.Remove("10_Misc_7");
-                symbolAttributes.Insert(0, "10_Misc_7");
+                meshAttributes.Remove("10_Misc_7");
+                meshAttributes.Insert(0, "10_Misc_7");
             }
 
-            generalAttributes.Insert(0, "");
-            symbolAttributes.Insert(0, "");
+            rebarAttributes.Insert(0, "");
+            meshAttributes.Insert(0, "");
 
 
-            string[] generalItems = generalAttributes.ToArray();
-            string[] symbolItems = symbolAttributes.ToArray();
+            string[] rebarItems = rebarAttributes.ToArray();
+            string[] meshItems = meshAttributes.ToArray();
 
-            this.comboBox85.Items.AddRange(generalItems);
-            this.comboBox84.Items.AddRange(generalItems);
-            this.comboBox83.Items.AddRange(generalItems);
-            this.comboBox82.Items.AddRange(generalItems);
-            this.comboBox95.Items.AddRange(generalItems);
-            this.comboBox94.Items.AddRange(generalItems);
-            this.comboBox93.Items.AddRange(generalItems);
-            this.comboBox92.Items.AddRange(generalItems);
-            this.comboBox91.Items.AddRange(generalItems);
-            this.comboBox90.Items.AddRange(generalItems);
-            this.comboBox97.Items.AddRange(generalItems);
-            this.comboBox96.Items.AddRange(generalItems);
+            this.comboBox85.Items.AddRange(rebarItems);
+            this.comboBox84.Items.AddRange(rebarItems);
+            this.comboBox83.Items.AddRange(rebarItems);
+            this.comboBox82.Items.AddRange(rebarItems);
+            this.comboBox95.Items.AddRange(rebarItems);
+            this.comboBox94.Items.AddRange(rebarItems);
+            this.comboBox93.Items.AddRange(rebarItems);
+            this.comboBox92.Items.AddRange(rebarItems);
+            this.comboBox91.Items.AddRange(rebarItems);
+            this.comboBox90.Items.AddRange(rebarItems);
+            this.comboBox97.Items.AddRange(rebarItems);
+            this.comboBox96.Items.AddRange(rebarItems);
             this.comboBox85.SelectedIndex = 0;
             this.comboBox84.SelectedIndex = 0;
             this.comboBox83.SelectedIndex = 0;
@@ -390,18 +390,18 @@ namespace ObsaVo
             this.comboBox97.SelectedIndex = 0;
             this.comboBox96.SelectedIndex = 0;
 
-            this.comboBox89.Items.AddRange(symbolItems);
-            this.comboBox88.Items.AddRange(symbolItems);
-            this.comboBox87.Items.AddRange(symbolItems);
-            this.comboBox86.Items.AddRange(symbolItems);
-            this.comboBox105.Items.AddRange(symbolItems);
-            this.comboBox104.Items.AddRange(symbolItems);
-            this.comboBox103.Items.AddRange(symbolItems);
-            this.comboBox102.Items.AddRange(symbolItems);
-            this.comboBox101.Items.AddRange(symbolItems);
-            this.comboBox100.Items.AddRange(symbolItems);
-            this.comboBox99.Items.AddRange(symbolItems);
-            this.comboBox98.Items.AddRange(symbolItems);
+            this.comboBox89.Items.AddRange(meshItems);
+            this.comboBox88.Items.AddRange(meshItems);
+            this.comboBox87.Items.AddRange(meshItems);
+            this.comboBox86.Items.AddRange(meshItems);
+            this.comboBox105.Items.AddRange(meshItems);
+            this.comboBox104.Items.AddRange(meshItems);
+            this.comboBox103.Items.AddRange(meshItems);
+            this.comboBox102.Items.AddRange(meshItems);
+            this.comboBox101.Items.AddRange(meshItems);
+            this.comboBox100.Items.AddRange(meshItems);
+            this.comboBox99.Items.AddRange(meshItems);
+            this.comboBox98.Items.AddRange(meshItems);
             this.comboBox89.SelectedIndex = 0;
             this.comboBox88.SelectedIndex = 0;
             this.comboBox87.SelectedIndex = 0;
@@ -421,8 +421,8 @@ namespace ObsaVo
 
         private bool FillDimensionAttributeComboBoxes()
         {
-            List<string> numberingSeries = new List<string>();
-            var result = this.tsManager.GetAttributeFilesNames(TSManager.DrawingDimensionAttributeFileExtension, numberingSeries);
+            List<string> dimensionAttributes = new List<string>();
+            var result = this.tsManager.GetAttributeFilesNames(TSManager.DrawingDimensionAttributeFileExtension, dimensionAttributes);
 
 
             if (result == false)
@@ -432,22 +432,22 @@ namespace ObsaVo
                 return false;
             }
 
-            numberingSeries.Sort();
+            dimensionAttributes.Sort();
 
-            if (numberingSeries.Contains("10_Misc_7"))
+            if (dimensionAttributes.Contains("10_Misc_7"))
             {
-                numberingSeries.Remove("10_Misc_7");
-                numberingSeries.Insert(0, "10_Misc_7");
+                dimensionAttributes.Remove("10_Misc_7");
+                dimensionAttributes.Insert(0, "10_Misc_7");
             }
 
-            string[] seriesItems = numberingSeries.ToArray();
+            string[] dimensionItems = dimensionAttributes.ToArray();
 
-            this.comboBox108.Items.AddRange(seriesItems);
-            if (seriesItems.Length > 0)
+            this.comboBox108.Items.AddRange(dimensionItems);
+            if (dimensionItems.Length > 0)
                 this.comboBox108.SelectedIndex = 0;
 
-            this.comboBox110.Items.AddRange(seriesItems);
-            if (seriesItems.Length > 0)
+            this.comboBox110.Items.AddRange(dimensionItems);
+            if (dimensionItems.Length > 0)
                 this.comboBox110.SelectedIndex = 0;
 
             return true;
