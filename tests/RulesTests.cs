@@ -13,7 +13,7 @@ namespace DR002.Tests
     {
         private static bool AddClasses(MainForm form, string text, int row, List<MyBaseObject.RebarClassInfo> list)
         {
-            MethodInfo add = typeof(MainForm).GetMethod("Add", BindingFlags.Instance | BindingFlags.NonPublic);
+            MethodInfo add = typeof(MainForm).GetMethod("AddRebarClasses", BindingFlags.Instance | BindingFlags.NonPublic);
             return (bool)add.Invoke(form, new object[] { text, row, list });
         }
 

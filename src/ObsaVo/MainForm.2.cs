@@ -40,10 +40,10 @@ namespace ObsaVo
 			//Read away
 			int i;
 			bool tmp_textsOK = true;
-			if ( !Add( textBox4.Text, 0, mySymbol.RebarClasses ) ) tmp_textsOK = false;
-			if ( !Add( textBox3.Text, 1, mySymbol.RebarClasses ) ) tmp_textsOK = false;
-			if ( !Add( textBox2.Text, 2, mySymbol.RebarClasses ) ) tmp_textsOK = false;
-			if ( !Add( textBox1.Text, 3, mySymbol.RebarClasses ) ) tmp_textsOK = false;
+			if ( !AddRebarClasses( textBox4.Text, 0, mySymbol.RebarClasses ) ) tmp_textsOK = false;
+			if ( !AddRebarClasses( textBox3.Text, 1, mySymbol.RebarClasses ) ) tmp_textsOK = false;
+			if ( !AddRebarClasses( textBox2.Text, 2, mySymbol.RebarClasses ) ) tmp_textsOK = false;
+			if ( !AddRebarClasses( textBox1.Text, 3, mySymbol.RebarClasses ) ) tmp_textsOK = false;
 			if ( !tmp_textsOK )
 			{
 				ShowMessageBox( t.t_error_invalidRebarClasses, MessageBoxButtons.OK, MessageBoxIcon.Warning );

@@ -38,13 +38,13 @@ namespace ObsaVo
 
             // RebarClasses
             bool rebarClassIsValid = true;
-            if (!Add(textBox5.Text, 0, myAssociativeNote.RebarClasses))
+            if (!AddRebarClasses(textBox5.Text, 0, myAssociativeNote.RebarClasses))
                 rebarClassIsValid = false;
-            if (!Add(textBox6.Text, 1, myAssociativeNote.RebarClasses))
+            if (!AddRebarClasses(textBox6.Text, 1, myAssociativeNote.RebarClasses))
                 rebarClassIsValid = false;
-            if (!Add(textBox7.Text, 2, myAssociativeNote.RebarClasses))
+            if (!AddRebarClasses(textBox7.Text, 2, myAssociativeNote.RebarClasses))
                 rebarClassIsValid = false;
-            if (!Add(textBox8.Text, 3, myAssociativeNote.RebarClasses))
+            if (!AddRebarClasses(textBox8.Text, 3, myAssociativeNote.RebarClasses))
                 rebarClassIsValid = false;
             if (!rebarClassIsValid)
             {

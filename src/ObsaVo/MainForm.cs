@@ -59,15 +59,15 @@ namespace ObsaVo
         private ArrayList SplitStringToInt(string strValue)
         {
             int numValue;
-            string[] arrayList;
+            string[] numberTexts;
             ArrayList  IntValues = new ArrayList();
             string orgString = strValue.Trim();
-            arrayList = orgString.Split(' ');
-            for (int i = 0; i < arrayList.Length; ++i)
+            numberTexts = orgString.Split(' ');
+            for (int i = 0; i < numberTexts.Length; ++i)
             {
-                if (arrayList[i] != string.Empty)
+                if (numberTexts[i] != string.Empty)
                 {
-                    if (Int32.TryParse(arrayList[i], out numValue))
+                    if (Int32.TryParse(numberTexts[i], out numValue))
                     {
                         IntValues.Add(numValue);
                     }
@@ -76,7 +76,7 @@ namespace ObsaVo
             return IntValues;
         }
 
-        private bool Add(string strClassLists, int memberType, 
+        private bool AddRebarClasses(string strClassLists, int settingsIndex, 
                            List<MyBaseObject.RebarClassInfo> SettingsList)
         {
             if (!IsValidText(strClassLists))
@@ -84,12 +84,12 @@ namespace ObsaVo
                 return (false);
             }
             ArrayList Values = SplitStringToInt(strClassLists);
-            MyBaseObject.RebarClassInfo copyData;
+            MyBaseObject.RebarClassInfo rebarClassInfo;
             foreach (int Value in Values)
             {
-                copyData.RebarClass = Value;
-                copyData.SettingsIndex = memberType;
-                SettingsList.Add(copyData);
+                rebarClassInfo.RebarClass = Value;
+                rebarClassInfo.SettingsIndex = settingsIndex;
+                SettingsList.Add(rebarClassInfo);
             }
             return (true);
         }
