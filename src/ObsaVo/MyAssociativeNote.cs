@@ -1261,7 +1261,7 @@ namespace ObsaVo
             }
         }
 
-        private void ProcessAllModelRebatsInAModelPart(Part part, View view)
+        private void ProcessAllModelRebarsInAModelPart(Part part, View view)
         {
             CurrentViewSingleRebars.Clear();
             CurrentViewRebarGroups.Clear();
@@ -1410,7 +1410,7 @@ namespace ObsaVo
 
                     if (originalPart != null)
                     {
-                        ProcessAllModelRebatsInAModelPart(originalPart, view);
+                        ProcessAllModelRebarsInAModelPart(originalPart, view);
                     }
 
                     TSManager.DrawingHandler.GetActiveDrawing().CommitChanges();

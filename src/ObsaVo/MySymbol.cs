@@ -1087,9 +1087,9 @@ namespace ObsaVo
             Point verticalDisplacement = currentRebarPoints[currentRebarStartIndex + 1] - currentRebarPoints[currentRebarStartIndex];
             double actualRotation = CalculateSymbolRotationForGivenDirection(this.directions[rebarInfo.SettingsIndex], verticalDisplacement);
 
-            TransformationPlane orginalTransformationPlane = this.WorkPlaneHandler.GetCurrentTransformationPlane();
+            TransformationPlane originalTransformationPlane = this.WorkPlaneHandler.GetCurrentTransformationPlane();
 
-            List<Point> originalCurrentRebarPoints = new List<Point>(TransformPointsByGivenMatrix(orginalTransformationPlane.TransformationMatrixToGlobal,
+            List<Point> originalCurrentRebarPoints = new List<Point>(TransformPointsByGivenMatrix(originalTransformationPlane.TransformationMatrixToGlobal,
                 currentRebarPoints));
 
             // create display coordinate system in the start point of the longest rebar part
@@ -1143,9 +1143,9 @@ namespace ObsaVo
             }
 
             List<Point> temporaryRebarPoints = new List<Point>(TransformPointsByGivenMatrix(displayTransformationPlane.TransformationMatrixToGlobal, rotatedCurrentRebarPoints));
-            this.WorkPlaneHandler.SetCurrentTransformationPlane(orginalTransformationPlane);
+            this.WorkPlaneHandler.SetCurrentTransformationPlane(originalTransformationPlane);
 
-            temporaryRebarPoints = TransformPointsByGivenMatrix(orginalTransformationPlane.TransformationMatrixToLocal, temporaryRebarPoints);
+            temporaryRebarPoints = TransformPointsByGivenMatrix(originalTransformationPlane.TransformationMatrixToLocal, temporaryRebarPoints);
 
             CreateUpOrDownMarkForGivenRebar(view, rebarInfo, geometryIndex, currentRebarStartIndex, temporaryRebarPoints, currentColor, currentLineType);
         }
