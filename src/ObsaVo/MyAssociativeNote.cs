@@ -831,12 +831,12 @@ namespace ObsaVo
         {
             List<Point> rebarPoints = modelRebarInfo.RebarPoints[index];
 
-            bool wasGeometryPointRemoved = false;
-            bool geometryPointsChanged = false;
-            CheckRebarGeometryPoints(rebarPoints, out wasGeometryPointRemoved,
-                out geometryPointsChanged);
+            bool rebarExists = false;
+            bool sameEndPoints = false;
+            CheckRebarGeometryPoints(rebarPoints, out rebarExists,
+                out sameEndPoints);
 
-            if (rebarPoints.Count < 2 || wasGeometryPointRemoved)
+            if (rebarPoints.Count < 2 || rebarExists)
             {
                 return;
             }
@@ -871,11 +871,11 @@ namespace ObsaVo
 
             if (NoteEndPositions[modelRebarInfo.SettingsIndex] != NotePositions.NOTHING)
             {
-                if (!geometryPointsChanged)
+                if (!sameEndPoints)
                 {
                     createEndNote = true;
                 }
-                else if (geometryPointsChanged && NoteStartPositions[modelRebarInfo.SettingsIndex] ==
+                else if (sameEndPoints && NoteStartPositions[modelRebarInfo.SettingsIndex] ==
                          NotePositions.NOTHING)
                 {
                     createEndNote = true;

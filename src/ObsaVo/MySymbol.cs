@@ -1027,10 +1027,10 @@ namespace ObsaVo
             }
 
             List<Point> currentRebarPoints = rebarInfo.RebarPoints[geometryIndex];
-            bool incorrectGeometry = false;
-            bool otherGeometryResult = false;
-            CheckRebarGeometryPoints(currentRebarPoints, out incorrectGeometry, out otherGeometryResult);
-            if (currentRebarPoints.Count < 2 || incorrectGeometry)
+            bool rebarExists = false;
+            bool sameEndPoints = false;
+            CheckRebarGeometryPoints(currentRebarPoints, out rebarExists, out sameEndPoints);
+            if (currentRebarPoints.Count < 2 || rebarExists)
             {
                 return;
             }
