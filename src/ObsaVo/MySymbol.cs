@@ -708,7 +708,7 @@ namespace ObsaVo
         }
 
         private Point CalculateSymbolTransformationPointForGivenRebar(List<Point> currentRebarPoints, int currentRebarStartIndex, View view, 
-            int geometricLineLength, double rebarDiameter, int settingsIndex)
+            int representation, double rebarDiameter, int settingsIndex)
         {
             Point currentRebarStartPoint = new Point(currentRebarPoints[currentRebarStartIndex]);
             Point currentRebarEndPoint = new Point(currentRebarPoints[currentRebarStartIndex + 1]);
@@ -833,7 +833,7 @@ namespace ObsaVo
                     break;
             }
 
-            if (geometricLineLength == 0 || geometricLineLength == 3)
+            if (representation == 0 || representation == 3)
             {
                 rebarDiameter = 0.0;
             }
