@@ -1321,13 +1321,13 @@ namespace ObsaVo
 
             RebarMesh currentRebarMesh = (RebarMesh)rebarInfo.ModelRebar;
 
-            double wireLengthVisible;
+            double longitudinalWireDiameter;
             double.TryParse(currentRebarMesh.LongitudinalSize, System.Globalization.NumberStyles.Float, 
-            new System.Globalization.CultureInfo("de-DE").NumberFormat, out wireLengthVisible);
+            new System.Globalization.CultureInfo("de-DE").NumberFormat, out longitudinalWireDiameter);
 
-            double wireCrossVisible;
+            double crossWireDiameter;
             double.TryParse(currentRebarMesh.CrossSize, System.Globalization.NumberStyles.Float, 
-            new System.Globalization.CultureInfo("de-DE").NumberFormat, out wireCrossVisible);
+            new System.Globalization.CultureInfo("de-DE").NumberFormat, out crossWireDiameter);
 
             int indexOfLongitudinalWire;
             int numberOfLongitudinalWires;
@@ -1335,17 +1335,17 @@ namespace ObsaVo
 
             int startIndex = indexOfLongitudinalWire == 0 ? numberOfLongitudinalWires : 0;
             
-            int endIndex = rebarInfo.RebarPoints.Count - numberOfLongitudinalWires;
+            int numberOfCrossWires = rebarInfo.RebarPoints.Count - numberOfLongitudinalWires;
 
-            int visibleWires = 1;
+            int representation = 1;
             int visibilityType = 1;
-            int visibilitySymbol = 1;
-            this.TSManager.GetMeshSettingsInDrawing(rebarInfo.RebarIndex, ref visibleWires, ref visibilityType, ref visibilitySymbol);
+            int crossVisibilityType = 1;
+            this.TSManager.GetMeshSettingsInDrawing(rebarInfo.RebarIndex, ref representation, ref visibilityType, ref crossVisibilityType);
 
             CurrentRebarStartPoints.Clear();
             CurrentRebarEndPoints.Clear();
 
-            if ((visibleWires < 0) || (visibleWires == 4))
+            if ((representation < 0) || (representation == 4))
             {
                 return;
             }
@@ -1356,20 +1356,20 @@ namespace ObsaVo
             {
                 for (int i = indexOfLongitudinalWire; i < indexOfLongitudinalWire + numberOfLongitudinalWires; ++i)
                 {
-                    CreateSymbolOnGivenRebarGeometricPoints(view, rebarInfo, i, wireLengthVisible, visibleWires);
+                    CreateSymbolOnGivenRebarGeometricPoints(view, rebarInfo, i, longitudinalWireDiameter, representation);
                 }
             }
 
             // first longitudinal wire
             if (visibilityType == 2 || visibilityType == 4)
             {
-                CreateSymbolOnGivenRebarGeometricPoints(view, rebarInfo, indexOfLongitudinalWire, wireLengthVisible, visibleWires);
+                CreateSymbolOnGivenRebarGeometricPoints(view, rebarInfo, indexOfLongitudinalWire, longitudinalWireDiameter, representation);
             }
 
             // last longitudinal wire
             if (visibilityType == 3 || visibilityType == 4)
             {
-                CreateSymbolOnGivenRebarGeometricPoints(view, rebarInfo, indexOfLongitudinalWire + numberOfLongitudinalWires - 1, wireLengthVisible, visibleWires);
+                CreateSymbolOnGivenRebarGeometricPoints(view, rebarInfo, indexOfLongitudinalWire + numberOfLongitudinalWires - 1, longitudinalWireDiameter, representation);
             }
 
             // middle longitudinal wire
@@ -1377,10 +1377,10 @@ namespace ObsaVo
             {
                 // middle rebar can be applied in three cases - for even or odd rebar points count
                 int index = this.TSManager.GetIndexOfRebarInMiddleOfGroup(numberOfLongitudinalWires);
-                CreateSymbolOnGivenRebarGeometricPoints(view, rebarInfo, indexOfLongitudinalWire + index, wireLengthVisible, visibleWires);
+                CreateSymbolOnGivenRebarGeometricPoints(view, rebarInfo, indexOfLongitudinalWire + index, longitudinalWireDiameter, representation);
                 if (visibilityType == 6 && index + 1 < numberOfLongitudinalWires)
                 {
-                    CreateSymbolOnGivenRebarGeometricPoints(view, rebarInfo, indexOfLongitudinalWire + index + 1, wireLengthVisible, visibleWires);
+                    CreateSymbolOnGivenRebarGeometricPoints(view, rebarInfo, indexOfLongitudinalWire + index + 1, longitudinalWireDiameter, representation);
                 }
             }
 
@@ -1393,48 +1393,48 @@ namespace ObsaVo
                     currentReinforcementMesh.ReinforcementCustomPositionCrossing, currentRebarMesh.StartPoint, currentRebarMesh.EndPoint,
                     true);
                 rebarInfo.RebarPoints.Add(customPositionRebarPoints);
-                CreateSymbolOnGivenRebarGeometricPoints(view, rebarInfo, rebarInfo.RebarPoints.Count - 1, wireLengthVisible, visibleWires);
+                CreateSymbolOnGivenRebarGeometricPoints(view, rebarInfo, rebarInfo.RebarPoints.Count - 1, longitudinalWireDiameter, representation);
             }
 
             // cross wires
-            if (visibilitySymbol == 1)
+            if (crossVisibilityType == 1)
             {
-                for (int i = startIndex; i < startIndex + endIndex; ++i)
+                for (int i = startIndex; i < startIndex + numberOfCrossWires; ++i)
                 {
-                    CreateSymbolOnGivenRebarGeometricPoints(view, rebarInfo, i, wireCrossVisible, visibleWires);
+                    CreateSymbolOnGivenRebarGeometricPoints(view, rebarInfo, i, crossWireDiameter, representation);
                 }
             }
 
-            if (visibilitySymbol == 2 || visibilitySymbol == 4)
+            if (crossVisibilityType == 2 || crossVisibilityType == 4)
             {
-                CreateSymbolOnGivenRebarGeometricPoints(view, rebarInfo, startIndex, wireCrossVisible, visibleWires);
+                CreateSymbolOnGivenRebarGeometricPoints(view, rebarInfo, startIndex, crossWireDiameter, representation);
             }
 
-            if (visibilitySymbol == 3 || visibilitySymbol == 4)
+            if (crossVisibilityType == 3 || crossVisibilityType == 4)
             {
-                CreateSymbolOnGivenRebarGeometricPoints(view, rebarInfo, startIndex + endIndex - 1, wireCrossVisible, visibleWires);
+                CreateSymbolOnGivenRebarGeometricPoints(view, rebarInfo, startIndex + numberOfCrossWires - 1, crossWireDiameter, representation);
             }
 
-            if (visibilitySymbol == 5 || visibilitySymbol == 6)
+            if (crossVisibilityType == 5 || crossVisibilityType == 6)
             {
-                int index = this.TSManager.GetIndexOfRebarInMiddleOfGroup(endIndex);
-                CreateSymbolOnGivenRebarGeometricPoints(view, rebarInfo, startIndex + index, wireCrossVisible, visibleWires);
-                if (visibilitySymbol == 6 && index + 1 < endIndex)
+                int index = this.TSManager.GetIndexOfRebarInMiddleOfGroup(numberOfCrossWires);
+                CreateSymbolOnGivenRebarGeometricPoints(view, rebarInfo, startIndex + index, crossWireDiameter, representation);
+                if (crossVisibilityType == 6 && index + 1 < numberOfCrossWires)
                 {
-                    CreateSymbolOnGivenRebarGeometricPoints(view, rebarInfo, startIndex + index + 1, wireCrossVisible, visibleWires);
+                    CreateSymbolOnGivenRebarGeometricPoints(view, rebarInfo, startIndex + index + 1, crossWireDiameter, representation);
                 }
             }
 
             // custom cross wire position
-            if (visibilitySymbol == 7)
+            if (crossVisibilityType == 7)
             {
                 ReinforcementMesh currentReinforcementMesh = (ReinforcementMesh)this.TSManager.Reinforcements[rebarInfo.RebarIndex];
                 List<Point> customPositionRebarPoints = this.TSManager.GetCustomizedRebarPoints(rebarInfo.RebarPoints,
-                    startIndex, startIndex + endIndex - 1,
+                    startIndex, startIndex + numberOfCrossWires - 1,
                     currentReinforcementMesh.ReinforcementCustomPositionLongitudinal, currentRebarMesh.StartPoint, currentRebarMesh.EndPoint,
                     false);
                 rebarInfo.RebarPoints.Add(customPositionRebarPoints);
-                CreateSymbolOnGivenRebarGeometricPoints(view, rebarInfo, rebarInfo.RebarPoints.Count - 1, wireCrossVisible, visibleWires);
+                CreateSymbolOnGivenRebarGeometricPoints(view, rebarInfo, rebarInfo.RebarPoints.Count - 1, crossWireDiameter, representation);
             }
         }
 
