@@ -466,12 +466,12 @@ namespace ObsaVo
                 // We have case, where rebar end point is bigger with value from part maxZ or is same as part maxZ
                 for (int i = 0; i < rebarLayers.Count; ++i)
                 {
-                    bool isStartPointGreaterOrEqualThanLayerMaxZ = (rebarLayers[i].LayerMaxZ - currentRebarStartPoint.Z >= -0.0001) ? true : false;
-                    bool isStartPointLessOrEqualThanLayerMinZ = (rebarLayers[i].LayerMinZ - currentRebarStartPoint.Z <= 0.0001) ? true : false;
-                    bool isEndPointGreaterOrEqualThanLayerMaxZ = (rebarLayers[i].LayerMaxZ - currentRebarEndPoint.Z >= -0.0001) ? true : false;
-                    bool isEndPointLessOrEqualThanLayerMinZ = (rebarLayers[i].LayerMinZ - currentRebarEndPoint.Z <= 0.0001) ? true : false;
-                    if (isStartPointGreaterOrEqualThanLayerMaxZ && isStartPointLessOrEqualThanLayerMinZ && 
-                        isEndPointGreaterOrEqualThanLayerMaxZ && isEndPointLessOrEqualThanLayerMinZ)
+                    bool isStartPointLessOrEqualThanLayerMaxZ = (rebarLayers[i].LayerMaxZ - currentRebarStartPoint.Z >= -0.0001) ? true : false;
+                    bool isStartPointGreaterOrEqualThanLayerMinZ = (rebarLayers[i].LayerMinZ - currentRebarStartPoint.Z <= 0.0001) ? true : false;
+                    bool isEndPointLessOrEqualThanLayerMaxZ = (rebarLayers[i].LayerMaxZ - currentRebarEndPoint.Z >= -0.0001) ? true : false;
+                    bool isEndPointGreaterOrEqualThanLayerMinZ = (rebarLayers[i].LayerMinZ - currentRebarEndPoint.Z <= 0.0001) ? true : false;
+                    if (isStartPointLessOrEqualThanLayerMaxZ && isStartPointGreaterOrEqualThanLayerMinZ && 
+                        isEndPointLessOrEqualThanLayerMaxZ && isEndPointGreaterOrEqualThanLayerMinZ)
                     {
                         indexOfLayerSetting = rebarLayers[i].LayerSettingsIndex;
                         break;
