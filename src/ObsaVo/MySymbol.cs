@@ -466,10 +466,10 @@ namespace ObsaVo
                 // We have case, where rebar end point is bigger with value from part maxZ or is same as part maxZ
                 for (int i = 0; i < rebarLayers.Count; ++i)
                 {
-                    bool isStartPointLessOrEqualThanLayerMaxZ = (rebarLayers[i].LayerMaxZ - currentRebarStartPoint.Z >= -0.0001) ? true : false;
-                    bool isStartPointGreaterOrEqualThanLayerMinZ = (rebarLayers[i].LayerMinZ - currentRebarStartPoint.Z <= 0.0001) ? true : false;
-                    bool isEndPointLessOrEqualThanLayerMaxZ = (rebarLayers[i].LayerMaxZ - currentRebarEndPoint.Z >= -0.0001) ? true : false;
-                    bool isEndPointGreaterOrEqualThanLayerMinZ = (rebarLayers[i].LayerMinZ - currentRebarEndPoint.Z <= 0.0001) ? true : false;
+                    bool isStartPointLessOrEqualThanLayerMaxZ = rebarLayers[i].LayerMaxZ - currentRebarStartPoint.Z >= -0.0001;
+                    bool isStartPointGreaterOrEqualThanLayerMinZ = rebarLayers[i].LayerMinZ - currentRebarStartPoint.Z <= 0.0001;
+                    bool isEndPointLessOrEqualThanLayerMaxZ = rebarLayers[i].LayerMaxZ - currentRebarEndPoint.Z >= -0.0001;
+                    bool isEndPointGreaterOrEqualThanLayerMinZ = rebarLayers[i].LayerMinZ - currentRebarEndPoint.Z <= 0.0001;
                     if (isStartPointLessOrEqualThanLayerMaxZ && isStartPointGreaterOrEqualThanLayerMinZ && 
                         isEndPointLessOrEqualThanLayerMaxZ && isEndPointGreaterOrEqualThanLayerMinZ)
                     {
