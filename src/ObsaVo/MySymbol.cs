@@ -405,8 +405,8 @@ namespace ObsaVo
         /// Get all rebar layers, which are defined by 8 sublayers.
         /// First 4 sublayers are stacked from the part top downwards,
         /// last 4 sublayers are stacked from the part bottom upwards.
-        /// Structure LayerData includes layerMaxZ and layerMinZ of rebar layer
-        /// and layerSettingsIndex is index that refers to index from LayerList
+        /// Structure LayerData includes LayerMaxZ and LayerMinZ of rebar layer
+        /// and LayerSettingsIndex is index that refers to index from RebarLayers
         /// </summary>
         private List<LayerData> GetCurrentPartRebarLayerDataFromSubLayers(Part part)
         {
@@ -461,9 +461,7 @@ namespace ObsaVo
                 Point currentRebarStartPoint = new Point(points[0][indexOfRebarPart]);
                 Point currentRebarEndPoint = new Point(points[0][indexOfRebarPart + 1]);
                 
-                // sometimes z coordinate of part could be bigger than rebar one 
-                // When we have partMaxZ = 99.9434 and rebar start and end point with Z = 100, we need to use tolerance subtraction
-                // We have case, where rebar end point is bigger with value from part maxZ or is same as part maxZ
+                // a rebar point may lie on a layer boundary, so compare with a small tolerance
                 for (int i = 0; i < rebarLayers.Count; ++i)
                 {
                     bool isStartPointLessOrEqualThanLayerMaxZ = rebarLayers[i].LayerMaxZ - currentRebarStartPoint.Z >= -0.0001;
