@@ -1057,7 +1057,7 @@ namespace ObsaVo
             this.TSManager.SaveInformationAboutObjectOwnerIntoUDA(newSymbol, rebarInfo.ModelRebar.Father.Identifier.ID, rebarInfo.ModelRebar.Identifier.ID);
         }
 
-        private void CreateSymbolOnGivenRebarGeometricPoints(View view, ModelRebarInfo rebarInfo, int geometryIndex,
+        private void CreateRealShapeOnGivenRebarGeometricPoints(View view, ModelRebarInfo rebarInfo, int geometryIndex,
             DrawingColors currentColor, LineTypes currentLineType)
         {
             switch (this.createOption)
@@ -1208,7 +1208,7 @@ namespace ObsaVo
 
             // create symbols
             CreateSymbolOnGivenRebarGeometricPoints(view, rebarInfo, 0, rebarDiameter, representation);
-            CreateSymbolOnGivenRebarGeometricPoints(view, rebarInfo, 0, color, type);
+            CreateRealShapeOnGivenRebarGeometricPoints(view, rebarInfo, 0, color, type);
         }
 
         private void CreateSymbolForGivenRebarGroup(ModelRebarInfo rebarInfo, View view)
@@ -1256,7 +1256,7 @@ namespace ObsaVo
                 for (int geometryIndex = 0; geometryIndex < rebarInfo.RebarPoints.Count; ++geometryIndex)
                 {
                     CreateSymbolOnGivenRebarGeometricPoints(view, rebarInfo, geometryIndex, rebarDiameter, representation);
-                    CreateSymbolOnGivenRebarGeometricPoints(view, rebarInfo, geometryIndex, color, type);
+                    CreateRealShapeOnGivenRebarGeometricPoints(view, rebarInfo, geometryIndex, color, type);
                 }
             }
 
@@ -1264,14 +1264,14 @@ namespace ObsaVo
             if (visibilityType == 2 || visibilityType == 4)
             {
                 CreateSymbolOnGivenRebarGeometricPoints(view, rebarInfo, 0, rebarDiameter, representation);
-                CreateSymbolOnGivenRebarGeometricPoints(view, rebarInfo, 0, color, type);
+                CreateRealShapeOnGivenRebarGeometricPoints(view, rebarInfo, 0, color, type);
             }
 
             // last geometric index
             if (visibilityType == 3 || visibilityType == 4)
             {
                 CreateSymbolOnGivenRebarGeometricPoints(view, rebarInfo, rebarInfo.RebarPoints.Count - 1, rebarDiameter, representation);
-                CreateSymbolOnGivenRebarGeometricPoints(view, rebarInfo, rebarInfo.RebarPoints.Count - 1, color, type);
+                CreateRealShapeOnGivenRebarGeometricPoints(view, rebarInfo, rebarInfo.RebarPoints.Count - 1, color, type);
             }
 
             // middle rebar can be applied in three cases - for even or odd rebar points count
@@ -1279,12 +1279,12 @@ namespace ObsaVo
             {
                 int index = this.TSManager.GetIndexOfRebarInMiddleOfGroup(rebarInfo.RebarPoints.Count);
                 CreateSymbolOnGivenRebarGeometricPoints(view, rebarInfo, index, rebarDiameter, representation);
-                CreateSymbolOnGivenRebarGeometricPoints(view, rebarInfo, index, color, type);
+                CreateRealShapeOnGivenRebarGeometricPoints(view, rebarInfo, index, color, type);
 
                 if (visibilityType == 6 && index + 1 < rebarInfo.RebarPoints.Count)
                 {
                     CreateSymbolOnGivenRebarGeometricPoints(view, rebarInfo, index + 1, rebarDiameter, representation);
-                    CreateSymbolOnGivenRebarGeometricPoints(view, rebarInfo, index + 1, color, type);
+                    CreateRealShapeOnGivenRebarGeometricPoints(view, rebarInfo, index + 1, color, type);
                 }
             }
 
@@ -1298,7 +1298,7 @@ namespace ObsaVo
                 rebarInfo.RebarPoints.Clear();
                 rebarInfo.RebarPoints.Add(customPositionRebarPoints);
                 CreateSymbolOnGivenRebarGeometricPoints(view, rebarInfo, 0, rebarDiameter, representation);
-                CreateSymbolOnGivenRebarGeometricPoints(view, rebarInfo, 0, color, type);
+                CreateRealShapeOnGivenRebarGeometricPoints(view, rebarInfo, 0, color, type);
             }
         }
 
