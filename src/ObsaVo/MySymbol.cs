@@ -1080,26 +1080,26 @@ namespace ObsaVo
             List<Point> currentRebarPoints = rebarInfo.RebarPoints[geometryIndex];
             int currentRebarStartIndex = this.TSManager.GetLongestRebarPartIndex(currentRebarPoints);
 
-            // next, calculate rebar rotation between xAxis direction a vector that begins with first rebar point and ends with second rebar point.
-            // for that calculation, need to use original coordinate system. Otherwise, we calculate rotation for view coordinate system.
-            Point verticalDisplacement = currentRebarPoints[currentRebarStartIndex + 1] - currentRebarPoints[currentRebarStartIndex];
-            double actualRotation = CalculateSymbolRotationForGivenDirection(this.directions[rebarInfo.SettingsIndex], verticalDisplacement);
+            // next, get the rotation (90 degrees one way or the other) of the bent parts from the symbol direction
+            // and the direction of the longest rebar part in the view
+            Point differencePoint = currentRebarPoints[currentRebarStartIndex + 1] - currentRebarPoints[currentRebarStartIndex];
+            double actualRotation = CalculateSymbolRotationForGivenDirection(this.directions[rebarInfo.SettingsIndex], differencePoint);
 
             TransformationPlane originalTransformationPlane = this.WorkPlaneHandler.GetCurrentTransformationPlane();
 
-            List<Point> originalCurrentRebarPoints = new List<Point>(TransformPointsByGivenMatrix(originalTransformationPlane.TransformationMatrixToGlobal,
+            List<Point> globalCurrentRebarPoints = new List<Point>(TransformPointsByGivenMatrix(originalTransformationPlane.TransformationMatrixToGlobal,
                 currentRebarPoints));
 
             // create display coordinate system in the start point of the longest rebar part
-            Point temp = new Point(originalCurrentRebarPoints[currentRebarStartIndex]);
+            Point longestPartStartPoint = new Point(globalCurrentRebarPoints[currentRebarStartIndex]);
             Vector xAxis = new Vector(view.DisplayCoordinateSystem.AxisX.X, view.DisplayCoordinateSystem.AxisX.Y, view.DisplayCoordinateSystem.AxisX.Z);
             Vector yAxis = new Vector(view.DisplayCoordinateSystem.AxisY.X, view.DisplayCoordinateSystem.AxisY.Y, view.DisplayCoordinateSystem.AxisY.Z);
-            CoordinateSystem origin = new CoordinateSystem(temp, xAxis, yAxis);
-            TransformationPlane displayTransformationPlane = new TransformationPlane(origin);
+            CoordinateSystem displayCoordinateSystem = new CoordinateSystem(longestPartStartPoint, xAxis, yAxis);
+            TransformationPlane displayTransformationPlane = new TransformationPlane(displayCoordinateSystem);
             this.WorkPlaneHandler.SetCurrentTransformationPlane(displayTransformationPlane);
 
             currentRebarPoints = TransformPointsByGivenMatrix(displayTransformationPlane.TransformationMatrixToLocal,
-                originalCurrentRebarPoints);
+                globalCurrentRebarPoints);
 
             Point displayRebarStart = new Point(currentRebarPoints[currentRebarStartIndex]);
             Point displayRebarEnd = new Point(currentRebarPoints[currentRebarStartIndex + 1]);
@@ -1162,10 +1162,10 @@ namespace ObsaVo
                     currentStartPoint = new Point(currentRebarEnd.X, currentRebarEnd.Y, 0.0);
                 }
                 Point currentEndPoint = new Point(rotatedCurrentRebarPoints[n].X, rotatedCurrentRebarPoints[n].Y, 0.0);
-                Tekla.Structures.Drawing.Line.LineAttributes previousRebarAttribute = new Tekla.Structures.Drawing.Line.LineAttributes();
-                previousRebarAttribute.Line.Color = currentColor;
-                previousRebarAttribute.Line.Type = currentLineType;
-                Tekla.Structures.Drawing.Line newRebarLine = new Tekla.Structures.Drawing.Line(view, currentStartPoint, currentEndPoint, previousRebarAttribute);
+                Tekla.Structures.Drawing.Line.LineAttributes lineAttributes = new Tekla.Structures.Drawing.Line.LineAttributes();
+                lineAttributes.Line.Color = currentColor;
+                lineAttributes.Line.Type = currentLineType;
+                Tekla.Structures.Drawing.Line newRebarLine = new Tekla.Structures.Drawing.Line(view, currentStartPoint, currentEndPoint, lineAttributes);
                 newRebarLine.Insert();
                 currentStartPoint = currentEndPoint;
 
