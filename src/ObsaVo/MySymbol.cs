@@ -283,13 +283,13 @@ namespace ObsaVo
         #endregion
 
         #region Helper method
-        private void PushButtonShowRebarSymbols(string symbolFilename, int symbolFileIndex)
+        private void PushButtonShowRebarSymbols(string symbolFilename, int reinforcementIndex)
         {
             if (string.IsNullOrEmpty(symbolFilename))
             {
                 return;
             }
-            this.TSManager.SelectObjectInActiveDrawing(this.TSManager.Reinforcements[symbolFileIndex]);
+            this.TSManager.SelectObjectInActiveDrawing(this.TSManager.Reinforcements[reinforcementIndex]);
             this.TSManager.Akit.Callback("Callbacks.chBarSymbols", "", "Callbacks.PopUpDlgBarSymbol");
                 this.TSManager.Akit.ValueChange("ReinforcementSymbol", "Symbols.ReinforcementSymbolCodeField", symbolFilename);  
             this.TSManager.Akit.PushButton("Dialogs", "ReinforcementSymbol"); 
@@ -302,13 +302,13 @@ namespace ObsaVo
             this.TSManager.Akit.PushButton("Cmd.Finish", "ReinforcementSymbol");    
         }
 
-        private void PushButtonShowMeshesSymbols(string symbolFilename, int symbolFileIndex)
+        private void PushButtonShowMeshesSymbols(string symbolFilename, int reinforcementIndex)
         {
             if (string.IsNullOrEmpty(symbolFilename))
             {
                 return;
             }
-            this.TSManager.SelectObjectInActiveDrawing(this.TSManager.Reinforcements[symbolFileIndex]);
+            this.TSManager.SelectObjectInActiveDrawing(this.TSManager.Reinforcements[reinforcementIndex]);
             this.TSManager.Akit.Callback("Callbacks.chBarSymbols", "", "Callbacks.PopUpDlgBarSymbol");
                 this.TSManager.Akit.ValueChange("ChangeReinforcement.Dialog", "Symbols.ReinforcementSymbolFileField1", symbolFilename);
                 this.TSManager.Akit.PushButton("NoDirectClick.DefinePushButton", "ChangeReinforcement.Dialog");
@@ -1175,13 +1175,13 @@ namespace ObsaVo
 
         private void CreateSymbolForGivenSingleRebar(ModelRebarInfo rebarInfo, View view)
         {
-            // get reinforcement files, which are create or modify dependend on option
+            // get the attribute file given for the settings of this rebar
             string symbolFile = this.RebarsAttributeFiles[rebarInfo.SettingsIndex];
 
-            // get reinforcement file index in set of drawing reinforcements
-            int symbolFileIndex = rebarInfo.RebarIndex;
+            // get reinforcement index in set of drawing reinforcements
+            int reinforcementIndex = rebarInfo.RebarIndex;
 
-            PushButtonShowRebarSymbols(symbolFile, symbolFileIndex);
+            PushButtonShowRebarSymbols(symbolFile, reinforcementIndex);
 
             if (this.createOption == SymbolCreateOptionsEnum.NoSymbols_NoRealShape)
             {
@@ -1213,13 +1213,13 @@ namespace ObsaVo
 
         private void CreateSymbolForGivenRebarGroup(ModelRebarInfo rebarInfo, View view)
         {
-            // get reinforcement files, which are create or modify dependend on option
+            // get the attribute file given for the settings of this rebar
             string symbolFile = this.RebarsAttributeFiles[rebarInfo.SettingsIndex];
 
-            // get reinforcement file index in set of drawing reinforcements
-            int symbolFileIndex = rebarInfo.RebarIndex;
+            // get reinforcement index in set of drawing reinforcements
+            int reinforcementIndex = rebarInfo.RebarIndex;
 
-            PushButtonShowRebarSymbols(symbolFile, symbolFileIndex);
+            PushButtonShowRebarSymbols(symbolFile, reinforcementIndex);
 
             if (this.createOption == SymbolCreateOptionsEnum.NoSymbols_NoRealShape)
             {
@@ -1304,13 +1304,13 @@ namespace ObsaVo
 
         private void CreateSymbolForGivenRebarMesh(ModelRebarInfo rebarInfo, View view)
         {
-            // get reinforcement files, which are create or modify dependend on option
+            // get the attribute file given for the settings of this rebar
             string symbolFile = this.MeshesAttributeFiles[rebarInfo.SettingsIndex];
 
-            // get reinforcement file index in set of drawing reinforcements
-            int symbolFileIndex = rebarInfo.RebarIndex;
+            // get reinforcement index in set of drawing reinforcements
+            int reinforcementIndex = rebarInfo.RebarIndex;
 
-            PushButtonShowMeshesSymbols(symbolFile, symbolFileIndex);
+            PushButtonShowMeshesSymbols(symbolFile, reinforcementIndex);
 
             if (this.createOption == SymbolCreateOptionsEnum.NoSymbols_NoRealShape)
             {
@@ -1438,13 +1438,13 @@ namespace ObsaVo
 
         private void CreateSymbolForGivenRebarStrand(ModelRebarInfo rebarInfo, View view)
         {
-            // get reinforcement files, which are create or modify dependend on option
+            // get the attribute file given for the settings of this rebar
             string symbolFile = this.RebarsAttributeFiles[rebarInfo.SettingsIndex];
 
-            // get reinforcement file index in set of drawing reinforcements
-            int symbolFileIndex = rebarInfo.RebarIndex;
+            // get reinforcement index in set of drawing reinforcements
+            int reinforcementIndex = rebarInfo.RebarIndex;
 
-            PushButtonShowRebarSymbols(symbolFile, symbolFileIndex);
+            PushButtonShowRebarSymbols(symbolFile, reinforcementIndex);
 
             if (this.createOption == SymbolCreateOptionsEnum.NoSymbols_NoRealShape)
             {
