@@ -500,7 +500,7 @@ namespace ObsaVo
             LineSegment xAxisDirection = new LineSegment(new Point(0, 0, 0), new Point(view.RestrictionBox.MaxPoint.X, 0, 0));
             Vector xAxisDirectionVector = xAxisDirection.GetDirectionVector();
 
-            // Calculate angle between deirection vector and axis direction
+            // Calculate angle between direction vector and axis direction
             double angle = currentRebarDirectionVector.GetAngleBetween(xAxisDirectionVector);
 
             // convert rad to deg
@@ -1626,16 +1626,16 @@ namespace ObsaVo
 
         private void FindAllPartsAndSortTheirRebarToGetWhichWillBeDrawSymbols()
         {
-            bool attributeFileChanged = CreateNecessaryBackupFilesInsideDrawing();
-            if (!attributeFileChanged)
+            bool attributeFileReady = CreateNecessaryBackupFilesInsideDrawing();
+            if (!attributeFileReady)
             {
                 return;
             }
 
-            List<DrawingObject> moreDrawingObjects = null;
+            List<DrawingObject> selectedObjects = null;
             try
             {
-                this.TSManager.GetAllSelectedObjectsWithTypeFromActiveDrawing<DrawingObject>(out moreDrawingObjects);
+                this.TSManager.GetAllSelectedObjectsWithTypeFromActiveDrawing<DrawingObject>(out selectedObjects);
 
                 this.WorkPlaneHandler = this.TSManager.Model.GetWorkPlaneHandler();
                 this.OriginalTransformationPlane = WorkPlaneHandler.GetCurrentTransformationPlane();
@@ -1651,7 +1651,7 @@ namespace ObsaVo
                         continue;
                     }
 
-                    // Transfrom coordinate system from global to current view 
+                    // Transform coordinate system from global to current view 
                     TransformationPlane partTransform = new TransformationPlane(view.DisplayCoordinateSystem);
                     this.WorkPlaneHandler.SetCurrentTransformationPlane(partTransform);
 
@@ -1682,10 +1682,10 @@ namespace ObsaVo
             // Try to select selected object
             try
             {
-                if (moreDrawingObjects != null && moreDrawingObjects.Count > 0)
+                if (selectedObjects != null && selectedObjects.Count > 0)
                 {
                     ArrayList objects = new ArrayList();
-                    objects.AddRange(moreDrawingObjects);
+                    objects.AddRange(selectedObjects);
                     this.TSManager.DrawingHandler.GetDrawingObjectSelector().SelectObjects(objects, false); 
                 }
             }
