@@ -1535,7 +1535,7 @@ namespace ObsaVo
                         rebarSettingsIndex = this.RebarClasses[index].SettingsIndex;
                     }
                 }
-                else if (this.SymbolDependsOn == MySymbol.SymbolDependsOnEnum.Layer)
+                else if (this.SymbolDependsOn == SymbolDependsOnEnum.Layer)
                 {
                     // get rebar/set of rebars points
                     rebarPoints = this.TSManager.GetRebarPoints(reinforcement, true);
@@ -1554,7 +1554,7 @@ namespace ObsaVo
                 }
 
                 if (rebarSettingsIndex >= 0 && currentReinforcementIndexInDrawingSet >= 0 &&
-                    bCheckIfRebarIsSelected != false && this.ApplyToObjects != ApplyToObjectsOptions.NOTHING)
+                    bCheckIfRebarIsSelected && this.ApplyToObjects != ApplyToObjectsOptions.NOTHING)
                 {
                     if ((this.SymbolDependsOn == SymbolDependsOnEnum.Class) || (rebarPoints == null))
                     {
