@@ -1658,7 +1658,7 @@ namespace ObsaVo
                     Part part = this.TSManager.Model.SelectModelObject(this.TSManager.SelectedParts[i].ModelIdentifier) as Part;
                     if (part != null)
                     {
-                        // check every part on the given view, if its rebars have the same class number as from user list
+                        // check every part on the given view, if its rebars have a class number or lie in a layer from user list
                         // then apply symbol for it
                         CreateAllSymbolForGivenPart(part, view);
                     }
