@@ -1274,7 +1274,7 @@ namespace ObsaVo
                 CreateRealShapeOnGivenRebarGeometricPoints(view, rebarInfo, rebarInfo.RebarPoints.Count - 1, color, type);
             }
 
-            // middle rebar can be applied in three cases - for even or odd rebar points count
+            // middle rebar, and with visibility 6 also the rebar after it where there is one
             if (visibilityType == 5 || visibilityType == 6)
             {
                 int index = this.TSManager.GetIndexOfRebarInMiddleOfGroup(rebarInfo.RebarPoints.Count);
@@ -1373,7 +1373,7 @@ namespace ObsaVo
             // middle longitudinal wire
             if (visibilityType == 5 || visibilityType == 6)
             {
-                // middle rebar can be applied in three cases - for even or odd rebar points count
+                // middle rebar, and with visibility 6 also the rebar after it where there is one
                 int index = this.TSManager.GetIndexOfRebarInMiddleOfGroup(numberOfLongitudinalWires);
                 CreateSymbolOnGivenRebarGeometricPoints(view, rebarInfo, indexOfLongitudinalWire + index, longitudinalWireDiameter, representation);
                 if (visibilityType == 6 && index + 1 < numberOfLongitudinalWires)
@@ -1492,7 +1492,7 @@ namespace ObsaVo
                 CreateSymbolOnGivenRebarGeometricPoints(view, rebarInfo, rebarInfo.RebarPoints.Count - 1, rebarDiameter, representation);
             }
 
-            // middle rebar can be applied in three cases - for even or odd rebar points count
+            // middle rebar, and with visibility 6 also the rebar after it where there is one
             if (visibilityType == 5 || visibilityType == 6)
             {
                 int index = this.TSManager.GetIndexOfRebarInMiddleOfGroup(rebarInfo.RebarPoints.Count);
