@@ -118,7 +118,7 @@ namespace ObsaVo
         private static int EnumWindowCallBack(IntPtr hwnd, int lParam)
         {
             var title = new StringBuilder(256);
-            var size = GetWindowText(hwnd, title, 256);
+            GetWindowText(hwnd, title, 256);
 
             if (title.ToString().Contains(CurrentDrawingMark))
             {
@@ -914,7 +914,7 @@ namespace ObsaVo
             SingleRebar part = (SingleRebar)modelRebarInfo.ModelRebar;
 
             double diameter;
-            bool diameterConversion = double.TryParse(part.Size, 
+            double.TryParse(part.Size, 
                 System.Globalization.NumberStyles.Float, 
                 new System.Globalization.CultureInfo("en-US").NumberFormat, 
                 out diameter);
@@ -932,7 +932,7 @@ namespace ObsaVo
             RebarGroup part = (RebarGroup)modelRebarInfo.ModelRebar;
 
             double diameter;
-            bool diameterConversion = double.TryParse(part.Size,
+            double.TryParse(part.Size,
                 System.Globalization.NumberStyles.Float,
                 new System.Globalization.CultureInfo("en-US").NumberFormat,
                 out diameter);
@@ -1010,13 +1010,13 @@ namespace ObsaVo
             RebarMesh part = (RebarMesh)modelRebarInfo.ModelRebar;
 
             double longitudinalDiameter;
-            bool longitudinalDiameterConversion = double.TryParse(part.LongitudinalSize,
+            double.TryParse(part.LongitudinalSize,
                 System.Globalization.NumberStyles.Float,
                 new System.Globalization.CultureInfo("en-US").NumberFormat,
                 out longitudinalDiameter);
 
             double crossDiameter;
-            bool crossDiameterConversion = double.TryParse(part.CrossSize,
+            double.TryParse(part.CrossSize,
                 System.Globalization.NumberStyles.Float,
                 new System.Globalization.CultureInfo("en-US").NumberFormat,
                 out crossDiameter);
@@ -1194,7 +1194,7 @@ namespace ObsaVo
             RebarStrand part = (RebarStrand)modelRebarInfo.ModelRebar;
 
             double diameter;
-            bool diameterConversion = double.TryParse(part.Size, System.Globalization.NumberStyles.Float, new System.Globalization.CultureInfo("en-US").NumberFormat, out diameter);
+            double.TryParse(part.Size, System.Globalization.NumberStyles.Float, new System.Globalization.CultureInfo("en-US").NumberFormat, out diameter);
 
             ReinforcementStrand reinforcement = (ReinforcementStrand)TSManager.Reinforcements[modelRebarInfo.RebarIndex];
 
