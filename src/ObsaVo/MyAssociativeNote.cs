@@ -911,10 +911,10 @@ namespace ObsaVo
 
         private void ProcessModelRebar(ModelRebarInfo modelRebarInfo, View view)
         {
-            SingleRebar part = (SingleRebar)modelRebarInfo.ModelRebar;
+            SingleRebar rebar = (SingleRebar)modelRebarInfo.ModelRebar;
 
             double diameter;
-            double.TryParse(part.Size, 
+            double.TryParse(rebar.Size, 
                 System.Globalization.NumberStyles.Float, 
                 new System.Globalization.CultureInfo("en-US").NumberFormat, 
                 out diameter);
@@ -929,10 +929,10 @@ namespace ObsaVo
 
         private void ProcessModelRebarGroup(ModelRebarInfo modelRebarInfo, View view)
         {
-            RebarGroup part = (RebarGroup)modelRebarInfo.ModelRebar;
+            RebarGroup rebarGroup = (RebarGroup)modelRebarInfo.ModelRebar;
 
             double diameter;
-            double.TryParse(part.Size,
+            double.TryParse(rebarGroup.Size,
                 System.Globalization.NumberStyles.Float,
                 new System.Globalization.CultureInfo("en-US").NumberFormat,
                 out diameter);
@@ -995,7 +995,7 @@ namespace ObsaVo
                         0,
                         modelRebarInfo.RebarPoints.Count - 1, 
                         reinforcement.ReinforcementCustomPosition, 
-                        part.StartPoint, part.EndPoint, false);
+                        rebarGroup.StartPoint, rebarGroup.EndPoint, false);
 
                 modelRebarInfo.RebarPoints.Add(customizedRebarPoints);
 
@@ -1007,23 +1007,23 @@ namespace ObsaVo
         
         private void ProcessModelRebarMesh(ModelRebarInfo modelRebarInfo, View view)
         {
-            RebarMesh part = (RebarMesh)modelRebarInfo.ModelRebar;
+            RebarMesh rebarMesh = (RebarMesh)modelRebarInfo.ModelRebar;
 
             double longitudinalDiameter;
-            double.TryParse(part.LongitudinalSize,
+            double.TryParse(rebarMesh.LongitudinalSize,
                 System.Globalization.NumberStyles.Float,
                 new System.Globalization.CultureInfo("en-US").NumberFormat,
                 out longitudinalDiameter);
 
             double crossDiameter;
-            double.TryParse(part.CrossSize,
+            double.TryParse(rebarMesh.CrossSize,
                 System.Globalization.NumberStyles.Float,
                 new System.Globalization.CultureInfo("en-US").NumberFormat,
                 out crossDiameter);
 
             int longStartIndex;
             int longCount;
-            TSManager.GetIndexAndNumberOfLongitudinalWiresInMesh(part, out longStartIndex,
+            TSManager.GetIndexAndNumberOfLongitudinalWiresInMesh(rebarMesh, out longStartIndex,
                 out longCount);
             int crossStartIndex = longStartIndex == 0 ? longCount : 0;
             int crossCount = modelRebarInfo.RebarPoints.Count - longCount;
@@ -1107,8 +1107,8 @@ namespace ObsaVo
                         longStartIndex, 
                         longStartIndex + longCount - 1,
                         mesh.ReinforcementCustomPositionCrossing,
-                        part.StartPoint,
-                        part.EndPoint,
+                        rebarMesh.StartPoint,
+                        rebarMesh.EndPoint,
                         true);
 
                 modelRebarInfo.RebarPoints.Add(customizedRebarPoints);
@@ -1174,8 +1174,8 @@ namespace ObsaVo
                         crossStartIndex,
                         crossStartIndex + crossCount - 1,
                         mesh.ReinforcementCustomPositionLongitudinal,
-                        part.StartPoint,
-                        part.EndPoint,
+                        rebarMesh.StartPoint,
+                        rebarMesh.EndPoint,
                         false);
 
                 modelRebarInfo.RebarPoints.Add(customizedRebarPoints);
@@ -1191,10 +1191,10 @@ namespace ObsaVo
 
         private void ProcessModelRebarStrand(ModelRebarInfo modelRebarInfo, View view)
         {
-            RebarStrand part = (RebarStrand)modelRebarInfo.ModelRebar;
+            RebarStrand rebarStrand = (RebarStrand)modelRebarInfo.ModelRebar;
 
             double diameter;
-            double.TryParse(part.Size, System.Globalization.NumberStyles.Float, new System.Globalization.CultureInfo("en-US").NumberFormat, out diameter);
+            double.TryParse(rebarStrand.Size, System.Globalization.NumberStyles.Float, new System.Globalization.CultureInfo("en-US").NumberFormat, out diameter);
 
             ReinforcementStrand reinforcement = (ReinforcementStrand)TSManager.Reinforcements[modelRebarInfo.RebarIndex];
 
