@@ -343,29 +343,29 @@ namespace ObsaVo
             List<Point> rebarPoints,
             RebarPositions rebarPosition,
             NotePositions notePosition,
-            int index1,
+            int segmentStartIndex,
             int representationIndex,
             double diameter)
         {
             const double tolerance = 0.0001;
 
-            Point previousZeroPoint = new Point(rebarPoints[index1]);
-            Point currentZeroPoint = new Point(rebarPoints[index1 + 1]);
-            Point finalMarkPoint = previousZeroPoint;
+            Point segmentStartPoint = new Point(rebarPoints[segmentStartIndex]);
+            Point segmentEndPoint = new Point(rebarPoints[segmentStartIndex + 1]);
+            Point finalMarkPoint = segmentStartPoint;
             double savedZeroPointZ = 0.0;
 
-            previousZeroPoint.Z = savedZeroPointZ;
-            currentZeroPoint.Z = savedZeroPointZ;
+            segmentStartPoint.Z = savedZeroPointZ;
+            segmentEndPoint.Z = savedZeroPointZ;
 
-            Line currentLine = new Line(previousZeroPoint, currentZeroPoint);
+            Line currentLine = new Line(segmentStartPoint, segmentEndPoint);
             Vector currentLineDirectionVector = new Vector(currentLine.Direction.X, currentLine.Direction.Y, currentLine.Direction.Z);
             Vector finalDirectionVector = new Vector();
-            double drawingLineLength = Distance.PointToPoint(previousZeroPoint, currentZeroPoint);
+            double drawingLineLength = Distance.PointToPoint(segmentStartPoint, segmentEndPoint);
 
-            double finalY = drawingLineLength;
-            double finalXZoneChange = 0.0;
+            double finalAlongOffset = drawingLineLength;
+            double finalSideOffset = 0.0;
             RectangleBoundingBox markBox = mark.GetAxisAlignedBoundingBox();
-            Point lineDifference = currentZeroPoint - previousZeroPoint;
+            Point lineDifference = segmentEndPoint - segmentStartPoint;
             Point notePoint = null;
             Point alongCorner = null;
             Point sideCorner = null;
@@ -380,11 +380,11 @@ namespace ObsaVo
             if (notePosition != NotePositions.NOTHING)
             {
                 bool atStart = rebarPosition == RebarPositions.START;
-                notePoint = new Point(atStart ? previousZeroPoint : currentZeroPoint);
+                notePoint = new Point(atStart ? segmentStartPoint : segmentEndPoint);
 
                 if (atStart)
                 {
-                    finalY = 0.0;
+                    finalAlongOffset = 0.0;
                 }
 
                 double dx = lineDifference.X;
@@ -442,7 +442,7 @@ namespace ObsaVo
                         {
                             currentLineDirectionVector.Zero();
                             finalDirectionVector = GetHorizontalDirection(false);
-                            finalY = 0.0;
+                            finalAlongOffset = 0.0;
                             sideDistance = markBox.Height / 2.0;
                         }
 
@@ -514,7 +514,7 @@ namespace ObsaVo
                             {
                                 currentLineDirectionVector.Zero();
                                 finalDirectionVector = GetHorizontalDirection(false);
-                                finalY = 0.0;
+                                finalAlongOffset = 0.0;
                                 sideDistance = markBox.Height / 2.0;
                             }
                         }
@@ -555,7 +555,7 @@ namespace ObsaVo
                         else
                         {
                             currentLineDirectionVector.Zero();
-                            finalY = 0.0;
+                            finalAlongOffset = 0.0;
                             alongShift = 0.0;
                         }
 
@@ -627,7 +627,7 @@ namespace ObsaVo
                             {
                                 currentLineDirectionVector.Zero();
                                 finalDirectionVector = GetHorizontalDirection(true);
-                                finalY = 0.0;
+                                finalAlongOffset = 0.0;
                                 sideDistance = markBox.Height / 2.0;
                             }
                         }
@@ -684,7 +684,7 @@ namespace ObsaVo
                         {
                             currentLineDirectionVector.Zero();
                             finalDirectionVector = GetHorizontalDirection(true);
-                            finalY = 0.0;
+                            finalAlongOffset = 0.0;
                             sideDistance = markBox.Height / 2.0;
                         }
 
@@ -722,10 +722,10 @@ namespace ObsaVo
                 sideDistance = Distance.PointToLine(sideCorner, new Line(forwardPoint, backwardPoint));
             }
 
-            finalY = finalY + alongDistance * directionMultiplier + alongShift;
-            finalXZoneChange = finalXZoneChange + sideDistance + sideShift;
-            currentLineDirectionVector.Normalize(finalY);
-            finalDirectionVector.Normalize(finalXZoneChange);
+            finalAlongOffset = finalAlongOffset + alongDistance * directionMultiplier + alongShift;
+            finalSideOffset = finalSideOffset + sideDistance + sideShift;
+            currentLineDirectionVector.Normalize(finalAlongOffset);
+            finalDirectionVector.Normalize(finalSideOffset);
             finalMarkPoint.Translate(currentLineDirectionVector.X, currentLineDirectionVector.Y, currentLineDirectionVector.Z);
             finalMarkPoint.Translate(finalDirectionVector.X, finalDirectionVector.Y, finalDirectionVector.Z);
 
