@@ -352,10 +352,9 @@ namespace ObsaVo
             Point segmentStartPoint = new Point(rebarPoints[segmentStartIndex]);
             Point segmentEndPoint = new Point(rebarPoints[segmentStartIndex + 1]);
             Point finalMarkPoint = segmentStartPoint;
-            double savedZeroPointZ = 0.0;
 
-            segmentStartPoint.Z = savedZeroPointZ;
-            segmentEndPoint.Z = savedZeroPointZ;
+            segmentStartPoint.Z = 0.0;
+            segmentEndPoint.Z = 0.0;
 
             Line currentLine = new Line(segmentStartPoint, segmentEndPoint);
             Vector currentLineDirectionVector = new Vector(currentLine.Direction.X, currentLine.Direction.Y, currentLine.Direction.Z);
