@@ -783,43 +783,43 @@ namespace ObsaVo
 
             for (int index = 0; points != null && index < points.Length; index++)
             {
-                Mark mark1 = CreateMarkAtPoint(points[index], drawingObject);
-                Mark mark2 = null;
+                Mark drawingMark = CreateMarkAtPoint(points[index], drawingObject);
+                Mark viewMark = null;
 
                 List<Mark> AllMarks = TSManager.GetAllObjectsWithTypeFromView<Mark>(view);
 
                 for (int markIndex = 0; markIndex < AllMarks.Count; markIndex++)
                 {
-                    int index1 = allInitialViewNotes.FindIndex(x => x.IsSameDatabaseObject(AllMarks[markIndex]));
+                    int initialNoteIndex = allInitialViewNotes.FindIndex(x => x.IsSameDatabaseObject(AllMarks[markIndex]));
 
-                    if (index1 == -1)
+                    if (initialNoteIndex == -1)
                     {
-                        mark2 = AllMarks[markIndex];
+                        viewMark = AllMarks[markIndex];
                         break;
                     }
                 }
 
-                if (mark1 != null && mark2 != null)
+                if (drawingMark != null && viewMark != null)
                 {
-                    if (mark1.IsSameDatabaseObject(mark2))
+                    if (drawingMark.IsSameDatabaseObject(viewMark))
                     {
-                        finalMark = mark2;
+                        finalMark = viewMark;
                         allInitialViewNotes.Add(finalMark);
                         break;
                     }
 
-                    mark2.Delete();
+                    viewMark.Delete();
                     allInitialDrawingNotes.RemoveAt(allInitialDrawingNotes.Count - 1);
-                    mark1.Delete();
+                    drawingMark.Delete();
                 }
-                else if (mark1 != null && mark2 == null)
+                else if (drawingMark != null && viewMark == null)
                 {
                     allInitialDrawingNotes.RemoveAt(allInitialDrawingNotes.Count - 1);
-                    mark1.Delete();
+                    drawingMark.Delete();
                 }
-                else if (mark1 == null && mark2 != null)
+                else if (drawingMark == null && viewMark != null)
                 {
-                    mark2.Delete();
+                    viewMark.Delete();
                 }
             }
 
