@@ -766,7 +766,7 @@ namespace ObsaVo
             return mark;
         }
 
-        private Mark CreateMarkForViewAndAssociateItWithPart(View view, DrawingObject drawingObject)
+        private Mark CreateMarkForViewAndAssociateItWithRebar(View view, DrawingObject drawingObject)
         {
             Mark finalMark = null;
             System.Drawing.Point[] points = null;
@@ -844,7 +844,7 @@ namespace ObsaVo
             {
                 ApplyCurrentNoteSettings(NoteStartConfigurations[modelRebarInfo.SettingsIndex]);
 
-                Mark mark = CreateMarkForViewAndAssociateItWithPart(view, drawingObject);
+                Mark mark = CreateMarkForViewAndAssociateItWithRebar(view, drawingObject);
 
                 if (mark != null)
                 {
@@ -885,7 +885,7 @@ namespace ObsaVo
             {
                 ApplyCurrentNoteSettings(NoteEndConfigurations[modelRebarInfo.SettingsIndex]);
                 
-                Mark mark = CreateMarkForViewAndAssociateItWithPart(view, drawingObject);
+                Mark mark = CreateMarkForViewAndAssociateItWithRebar(view, drawingObject);
 
                 if (mark != null)
                 {
