@@ -153,7 +153,7 @@ namespace ObsaVo
             return DrawingSize.Width > 0 && DrawingSize.Height > 0;
         }
 
-        private System.Drawing.Point PointSTocTransformation(Point point)
+        private System.Drawing.Point DrawingPointToWindowPoint(Point point)
         {
             System.Drawing.Point p = new System.Drawing.Point();
 
@@ -775,10 +775,10 @@ namespace ObsaVo
             {
                 RectangleBoundingBox boundingBox = view.GetAxisAlignedBoundingBox();
                 points = new System.Drawing.Point[4];
-                points[0] = PointSTocTransformation(boundingBox.GetCenterPoint());
-                points[1] = PointSTocTransformation(boundingBox.MaxPoint);
-                points[2] = PointSTocTransformation(view.Origin);
-                points[3] = PointSTocTransformation(boundingBox.MinPoint);
+                points[0] = DrawingPointToWindowPoint(boundingBox.GetCenterPoint());
+                points[1] = DrawingPointToWindowPoint(boundingBox.MaxPoint);
+                points[2] = DrawingPointToWindowPoint(view.Origin);
+                points[3] = DrawingPointToWindowPoint(boundingBox.MinPoint);
             }
 
             for (int index = 0; points != null && index < points.Length; index++)
