@@ -250,14 +250,14 @@ namespace ObsaVo
         {
             TSManager.Akit.Callback("DeleteAllAssociativeNotesDialog", "", "left");
 
-            bool boundingBoxesCreated = false;
+            bool drawingAreaMeasured = false;
 
             int count = TSManager.SelectedParts.Count;
-            int maxCount = 1;
+            int minimumCount = 1;
 
-            if (count < maxCount || !GetDrawingSize())
+            if (count < minimumCount || !GetDrawingSize())
             {
-                return boundingBoxesCreated;
+                return drawingAreaMeasured;
             }
 
             TSManager.GetAllObjectsWithTypeFromActiveDrawing(out allInitialDrawingNotes);
@@ -276,7 +276,7 @@ namespace ObsaVo
                 DrawingZeroY = drawingMark1.InsertionPoint.Y;
                 DrawingLowestY = drawingMark3.InsertionPoint.Y;
 
-                boundingBoxesCreated = true;
+                drawingAreaMeasured = true;
             }
 
             if (drawingMark1 != null)
@@ -301,7 +301,7 @@ namespace ObsaVo
 
             allInitialDrawingNotes.Clear();
 
-            return boundingBoxesCreated;
+            return drawingAreaMeasured;
         }
 
         private static Point GetBoxCorner(Point center, RectangleBoundingBox box, int xSign, int ySign)
@@ -1368,9 +1368,9 @@ namespace ObsaVo
 
                 ApplyCurrentNoteSettings(NoteStartConfigurations[0]);
 
-                bool deleteAttempt = DeleteNotesInRegion();
+                bool drawingAreaMeasured = DeleteNotesInRegion();
 
-                if (!deleteAttempt)
+                if (!drawingAreaMeasured)
                 {
                     return;
                 }
