@@ -1388,9 +1388,9 @@ namespace ObsaVo
                     View view = TSManager.SelectedParts[i].GetView() as View;
                     TSManager.Reinforcements = TSManager.GetAllDrawingReinforcementsFromView(view);
 
-                    bool startProcess = TSManager.Reinforcements.Count >= 1;
+                    bool hasReinforcements = TSManager.Reinforcements.Count >= 1;
 
-                    if (!startProcess)
+                    if (!hasReinforcements)
                     {
                         continue;
                     }
@@ -1431,14 +1431,14 @@ namespace ObsaVo
 
             try
             {
-                bool selectedPartsExist = selectedObjects != null && selectedObjects.Count > 0;
+                bool selectedObjectsExist = selectedObjects != null && selectedObjects.Count > 0;
 
-                if (selectedPartsExist)
+                if (selectedObjectsExist)
                 {
-                    ArrayList selectedParts = new ArrayList();
-                    selectedParts.AddRange(selectedObjects);
+                    ArrayList objectsToSelect = new ArrayList();
+                    objectsToSelect.AddRange(selectedObjects);
                     TSManager.DrawingHandler.GetDrawingObjectSelector()
-                        .SelectObjects(selectedParts, false);
+                        .SelectObjects(objectsToSelect, false);
                 }
             }
             catch
