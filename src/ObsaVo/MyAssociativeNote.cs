@@ -1448,9 +1448,7 @@ namespace ObsaVo
 
         public void AssociativeNoteMain()
         {
-            bool RebarExist = CheckInputSettingsFromUser();
-
-            if (RebarExist)
+            if (CheckInputSettingsFromUser())
             {
                 StartProcess();
             }
