@@ -1308,22 +1308,22 @@ namespace ObsaVo
                         if (reinforcement as SingleRebar != null && ApplyToObjects != ApplyToObjectsOptions.MESHES_ONLY)
                         {
                             AddRebarInfoIntoRebarList(CurrentViewSingleRebars,
-                                (SingleRebar)reinforcement, settingsIndex, reinforcementIndex, rebarPoints);
+                                reinforcement, settingsIndex, reinforcementIndex, rebarPoints);
                         }
                         else if (reinforcement as RebarGroup != null && ApplyToObjects != ApplyToObjectsOptions.MESHES_ONLY)
                         {
                             AddRebarInfoIntoRebarList(CurrentViewRebarGroups,
-                                (RebarGroup)reinforcement, settingsIndex, reinforcementIndex, rebarPoints);
+                                reinforcement, settingsIndex, reinforcementIndex, rebarPoints);
                         }
                         else if (reinforcement as RebarMesh != null && ApplyToObjects != ApplyToObjectsOptions.REBARS_ONLY)
                         {
                             AddRebarInfoIntoRebarList(CurrentViewRebarMeshes,
-                                (RebarMesh)reinforcement, settingsIndex, reinforcementIndex, rebarPoints);
+                                reinforcement, settingsIndex, reinforcementIndex, rebarPoints);
                         }
                         else if (reinforcement as RebarStrand != null && ApplyToObjects != ApplyToObjectsOptions.MESHES_ONLY)
                         {
                             AddRebarInfoIntoRebarList(CurrentViewRebarStrands,
-                                (RebarStrand)reinforcement, settingsIndex, reinforcementIndex, rebarPoints);
+                                reinforcement, settingsIndex, reinforcementIndex, rebarPoints);
                         }
                     }
                 }
