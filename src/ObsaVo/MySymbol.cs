@@ -767,7 +767,7 @@ namespace ObsaVo
                         }
                         else
                         {
-                            // rebar is parallel with xAxis
+                            // rebar runs square to the view, so take the direction of the x axis
                             symbolTranslateLine = new Line(new Point(0, 0, 0), new Point(1000, 0, 0));
                             symbolTranslateVector = new Vector(symbolTranslateLine.Direction.X, symbolTranslateLine.Direction.Y, symbolTranslateLine.Direction.Z);
                             direction = new Vector(-symbolTranslateVector.Y, symbolTranslateVector.X, symbolTranslateVector.Z);
@@ -821,7 +821,7 @@ namespace ObsaVo
                         }
                         else
                         {
-                            // rebar is parallel with xAxis
+                            // rebar runs square to the view, so take the direction of the x axis
                             symbolTranslateLine = new Line(new Point(0, 0, 0), new Point(1000, 0, 0));
                             symbolTranslateVector = new Vector(symbolTranslateLine.Direction.X, symbolTranslateLine.Direction.Y, symbolTranslateLine.Direction.Z);
                             direction = new Vector(symbolTranslateVector.Y, -symbolTranslateVector.X, symbolTranslateVector.Z);
