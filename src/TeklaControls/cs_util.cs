@@ -162,15 +162,15 @@ namespace TeklaControls
 					else if (IsValidDirectory(baseDir + @"\attributes")) PropertyFileList.Add(baseDir + @"\attributes");
 				}
 				if (PropertyFileList.Count == 0 && IsValidDirectory(@"c:\ProgramData\Tekla Structures\Environment\attributes")) PropertyFileList.Add(@"c:\ProgramData\Tekla Structures\Environment\attributes");
-				GetEnvirormentVariableDirectories(PropertyFileList, "XS_INSTALL_DIR_VISUAL");
-				GetEnvirormentVariableDirectories(PropertyFileList, "XS_CUSTOM_ENVIRONMENT1");
-				GetEnvirormentVariableDirectories(PropertyFileList, "XS_CUSTOM_ENVIRONMENT2");
+				GetEnvironmentVariableDirectories(PropertyFileList, "XS_INSTALL_DIR_VISUAL");
+				GetEnvironmentVariableDirectories(PropertyFileList, "XS_CUSTOM_ENVIRONMENT1");
+				GetEnvironmentVariableDirectories(PropertyFileList, "XS_CUSTOM_ENVIRONMENT2");
 			}
 			catch (Exception e) { Console.WriteLine("Error while trying to find property file directorys\n{0}\n{1}", e.Message, e.StackTrace); }
 			return PropertyFileList;
 		}
 
-        private static void GetEnvirormentVariableDirectories(List<string> directories, string variableName)
+        private static void GetEnvironmentVariableDirectories(List<string> directories, string variableName)
         {
             foreach (string s in EnvironmentVariables.GetEnvironmentVariable(variableName).Split(new char[] { ';' }))
             {
