@@ -407,7 +407,7 @@ namespace TeklaControls
 			{
 				bool ConnectedToModel = false;
 				bool getAdvancedOptionWorks = false;
-				Tekla.Structures.Model.Model Mymodel = ModelAccess.ConnectToModel(out ConnectedToModel);
+				ModelAccess.ConnectToModel(out ConnectedToModel);
 				if (ConnectedToModel)
 				{
                     getAdvancedOptionWorks = Tekla.Structures.TeklaStructuresSettings.GetAdvancedOption(key, ref val);
