@@ -20,7 +20,7 @@ namespace TeklaControls
         public static string GetTeklaStructuresLanguage()
         {
             string sLanguage = EnvironmentVariables.GetEnvironmentVariable("XS_XSTEFL");
-            while (sLanguage == null || sLanguage == "")
+            if (sLanguage == null || sLanguage == "")
                 sLanguage = "ENGLISH";
             return sLanguage;
         }
@@ -378,7 +378,7 @@ namespace TeklaControls
 		private static SortedList<string, string> myKeyVal = new SortedList<string, string>();
 		static EnvironmentVariables()
 		{
-			while (myKeyVal.Count == 0)
+			if (myKeyVal.Count == 0)
 			{
 				Add("XS_FIRM");
 				Add("XS_PROJECT");
