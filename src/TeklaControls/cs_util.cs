@@ -189,7 +189,7 @@ namespace TeklaControls
 
 
 		/// <summary>
-		/// Looks up multiple directories for filepaths with a specific extension. Displays the found files without the extension as a list, ordered by priority.
+		/// Looks up multiple directories for filepaths with a specific extension. Returns the names of the found files without the extension, without duplicates, as a sorted list.
 		/// </summary>
 		public static List<string> GetMultiDirectoryFileList(string fileExtension)
 		{
