@@ -161,8 +161,8 @@ namespace ObsaVo
             tolerance = REBAR_OFFSET;
             modelPartSolid = part.GetSolid();
 
-            LINE xAsix = new Tekla.Structures.Geometry3d.Line(new Point(0, 0, 0), new Point(modelPartSolid.MaximumPoint.X, 0, 0));
-            LINE yAsix = new Tekla.Structures.Geometry3d.Line(new Point(0, 0, 0), new Point(0, modelPartSolid.MaximumPoint.Y, 0));
+            LINE xAxis = new Tekla.Structures.Geometry3d.Line(new Point(0, 0, 0), new Point(modelPartSolid.MaximumPoint.X, 0, 0));
+            LINE yAxis = new Tekla.Structures.Geometry3d.Line(new Point(0, 0, 0), new Point(0, modelPartSolid.MaximumPoint.Y, 0));
             for (int i = 0; i < distributionDimensions.Count; i++)
             {
                 StraightDimension distributionLine = distributionDimensions[i] as StraightDimension;
@@ -179,7 +179,7 @@ namespace ObsaVo
                     Vector upDal = new Vector();
                     double dal = 0.0;
 
-                    if (Parallel.LineToLine(xAsix, line))
+                    if (Parallel.LineToLine(xAxis, line))
                     {
                         if (distributionLine.StartPoint.X < distributionLine.EndPoint.X)
                         {
@@ -204,7 +204,7 @@ namespace ObsaVo
                         dal = tp.Y - startPoint.Y;
                         upDal = new Vector(0.0, 1.0, 0.0);
                     }
-                    else if (Parallel.LineToLine(yAsix, line))
+                    else if (Parallel.LineToLine(yAxis, line))
                     {
                         if (distributionLine.StartPoint.Y < distributionLine.EndPoint.Y)
                         {
