@@ -130,25 +130,25 @@ namespace ObsaVo
         }
 
         // Nalezení nové kóty, která není v seznamu původních kót
-        private StraightDimension FindDimensionWithValueInNewDimensionsList(
-            List<StraightDimension> oldDimes,
-            List<StraightDimension> newDimes)
+        private StraightDimension FindNewDimensionNotInOldDimensionsList(
+            List<StraightDimension> oldDimensions,
+            List<StraightDimension> newDimensions)
         {
-            StraightDimension dime = null;
+            StraightDimension dimension = null;
             int index = 0;
 
-            while (index < newDimes.Count)
+            while (index < newDimensions.Count)
             {
-                if (oldDimes.FindIndex(s => s.IsSameDatabaseObject(newDimes[index])) == -1)
+                if (oldDimensions.FindIndex(s => s.IsSameDatabaseObject(newDimensions[index])) == -1)
                 {
-                    dime = newDimes[index];
+                    dimension = newDimensions[index];
                     break;
                 }
 
                 ++index;
             }
 
-            return dime;
+            return dimension;
         }
 
         // Vytvoření kótovacích linií na začátku a na konci prvku
@@ -355,7 +355,7 @@ namespace ObsaVo
                 MyCreateAuxiliaryDimensionLines(rebarList, partDrawingView);
                 List<StraightDimension> newDimensions = TSManager.GetAllObjectsWithTypeFromView<StraightDimension>(partDrawingView);
 
-                StraightDimension newDimension = FindDimensionWithValueInNewDimensionsList(oldDimensions, newDimensions);
+                StraightDimension newDimension = FindNewDimensionNotInOldDimensionsList(oldDimensions, newDimensions);
                 if (newDimension != null)
                 {
                     // definice DimensionBase seznamu
