@@ -152,7 +152,7 @@ namespace ObsaVo
         }
 
         // Vytvoření kótovacích linií na začátku a na konci prvku
-        private void MyCreateAuxiliaryDimensionLinesForLongParts(Tekla.Structures.Model.Part part, Tekla.Structures.Drawing.View drawingView, List<DimensionBase> distributionDimensions, int NewRebarInfoObjectModelRebarObjectOwnerID, int NewRebarInfoObjectModelRebarObjectID)
+        private void MyCreateAuxiliaryDimensionLinesForLongParts(Tekla.Structures.Model.Part part, Tekla.Structures.Drawing.View drawingView, List<DimensionBase> distributionDimensions, int fatherPartID, int fatherRebarID)
         {
             const double REBAR_OFFSET = 10.0;
             double tolerance;
@@ -273,7 +273,7 @@ namespace ObsaVo
 
                             if (distanceStart - AuxiliaryDimensionLinesMinimumDistance > 0.0001)
                             {
-                                MyCreateDimensionLine(drawingView, startPoint, IntersectionStart, upDal, dal, AuxiliaryDimensionLinesAttributeFile, NewRebarInfoObjectModelRebarObjectOwnerID, NewRebarInfoObjectModelRebarObjectID);
+                                MyCreateDimensionLine(drawingView, startPoint, IntersectionStart, upDal, dal, AuxiliaryDimensionLinesAttributeFile, fatherPartID, fatherRebarID);
                             }
                         }
 
@@ -281,7 +281,7 @@ namespace ObsaVo
                         {
                             if (distanceEnd - AuxiliaryDimensionLinesMinimumDistance > 0.0001)
                             {
-                                MyCreateDimensionLine(drawingView, sideStartPoint, IntersectionEnd, upDal, dal, AuxiliaryDimensionLinesAttributeFile, NewRebarInfoObjectModelRebarObjectOwnerID, NewRebarInfoObjectModelRebarObjectID);
+                                MyCreateDimensionLine(drawingView, sideStartPoint, IntersectionEnd, upDal, dal, AuxiliaryDimensionLinesAttributeFile, fatherPartID, fatherRebarID);
                             }
                         }
                     }
@@ -289,12 +289,12 @@ namespace ObsaVo
                     {
                         if (IntersectionStart != null && distanceStart - AuxiliaryDimensionLinesMinimumDistance > 0.0001)
                         {
-                            MyCreateDimensionLine(drawingView, startPoint, IntersectionStart, upDal, dal, AuxiliaryDimensionLinesAttributeFile, NewRebarInfoObjectModelRebarObjectOwnerID, NewRebarInfoObjectModelRebarObjectID);
+                            MyCreateDimensionLine(drawingView, startPoint, IntersectionStart, upDal, dal, AuxiliaryDimensionLinesAttributeFile, fatherPartID, fatherRebarID);
                         }
 
                         if (IntersectionEnd != null && distanceEnd - AuxiliaryDimensionLinesMinimumDistance > 0.0001)
                         {
-                            MyCreateDimensionLine(drawingView, sideStartPoint, IntersectionEnd, upDal, dal, AuxiliaryDimensionLinesAttributeFile, NewRebarInfoObjectModelRebarObjectOwnerID, NewRebarInfoObjectModelRebarObjectID);
+                            MyCreateDimensionLine(drawingView, sideStartPoint, IntersectionEnd, upDal, dal, AuxiliaryDimensionLinesAttributeFile, fatherPartID, fatherRebarID);
                         }
                     }
                 }
@@ -322,7 +322,7 @@ namespace ObsaVo
         }
 
         // function creates straight dimension
-        private void MyCreateDimensionLine(Tekla.Structures.Drawing.View drawingView, Point startPoint, Point endPoint, Vector upDirection, double distance, string file, int NewRebarInfoObjectModelRebarObjectOwnerID, int NewRebarInfoObjectModelRebarObjectID)
+        private void MyCreateDimensionLine(Tekla.Structures.Drawing.View drawingView, Point startPoint, Point endPoint, Vector upDirection, double distance, string file, int fatherPartID, int fatherRebarID)
         {
             StraightDimensionSet.StraightDimensionSetAttributes attributes = new StraightDimensionSet.StraightDimensionSetAttributes();
             bool check = attributes.LoadAttributes(file);
@@ -331,7 +331,7 @@ namespace ObsaVo
 
             StraightDimension dimension = new StraightDimension(drawingView, new Point(startPoint), new Point(endPoint), upDirection, distance, attributes);
             dimension.Insert();
-            TSManager.SaveInformationAboutObjectOwnerIntoUDA(dimension, NewRebarInfoObjectModelRebarObjectOwnerID, NewRebarInfoObjectModelRebarObjectID);
+            TSManager.SaveInformationAboutObjectOwnerIntoUDA(dimension, fatherPartID, fatherRebarID);
         }
 
         // vytvoření kótovací linie nebo linií pro rebar
