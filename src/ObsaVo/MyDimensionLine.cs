@@ -76,20 +76,20 @@ namespace ObsaVo
         // Vytvoření rozdělovací kóty
         private void MyCreateDistributionDimension(List<DimensionBase> newDimensions)
         {
-            ArrayList SelectObjects = new ArrayList();
+            ArrayList objectsToSelect = new ArrayList();
 
             foreach (DimensionBase dimension in newDimensions)
             {
-                SelectObjects.Add(dimension);
+                objectsToSelect.Add(dimension);
             }
 
-            if (SelectObjects.Count == 0)
+            if (objectsToSelect.Count == 0)
                 return;
 
             TSManager.
                 DrawingHandler.
                 GetDrawingObjectSelector().
-                SelectObjects(SelectObjects, false);
+                SelectObjects(objectsToSelect, false);
 
             TSManager.Akit.Callback("acmdUpdateAttributesForExtrStraightDimSetIfSelected",
                 "main_frame", "view1");
@@ -106,22 +106,22 @@ namespace ObsaVo
         }
 
         // Vytvoření auxiliary kótovací linie
-        private void MyCreateAuxiliaryDimensionLines(List<MyBaseObject.ModelRebarInfo> NewRebar, Tekla.Structures.Drawing.View PartDrawingView)
+        private void MyCreateAuxiliaryDimensionLines(List<MyBaseObject.ModelRebarInfo> rebars, Tekla.Structures.Drawing.View partDrawingView)
         {
-            ArrayList SelectObjects = new ArrayList();
+            ArrayList objectsToSelect = new ArrayList();
 
-            foreach (MyBaseObject.ModelRebarInfo Rebar in NewRebar)
+            foreach (MyBaseObject.ModelRebarInfo rebar in rebars)
             {
-                SelectObjects.Add(TSManager.Reinforcements[Rebar.RebarIndex]);
+                objectsToSelect.Add(TSManager.Reinforcements[rebar.RebarIndex]);
             }
 
-            if (SelectObjects.Count == 0)
+            if (objectsToSelect.Count == 0)
                 return;
 
             TSManager.
                 DrawingHandler.
                 GetDrawingObjectSelector().
-                SelectObjects(SelectObjects, false);
+                SelectObjects(objectsToSelect, false);
 
             TSManager.Akit.Callback("acmdUpdateAttributesForAuxiliaryStraightDimFromSelected",
                 "main_frame", "view1");
