@@ -176,8 +176,8 @@ namespace ObsaVo
                     Point endPoint = null;
                     Point sideStartPoint = null;
                     Point sideEndPoint = null;
-                    Vector upDal = new Vector();
-                    double dal = 0.0;
+                    Vector dimensionUpDirection = new Vector();
+                    double dimensionDistance = 0.0;
 
                     if (Parallel.LineToLine(xAxis, line))
                     {
@@ -201,8 +201,8 @@ namespace ObsaVo
                         Point tp = new Point(startPoint);
                         tp.Translate(upDirection.X, upDirection.Y, upDirection.Z);
                         tp.Translate(upDir.X, upDir.Y, upDir.Z);
-                        dal = tp.Y - startPoint.Y;
-                        upDal = new Vector(0.0, 1.0, 0.0);
+                        dimensionDistance = tp.Y - startPoint.Y;
+                        dimensionUpDirection = new Vector(0.0, 1.0, 0.0);
                     }
                     else if (Parallel.LineToLine(yAxis, line))
                     {
@@ -226,8 +226,8 @@ namespace ObsaVo
                         Point tp = new Point(startPoint);
                         tp.Translate(upDirection.X, upDirection.Y, upDirection.Z);
                         tp.Translate(upDir.X, upDir.Y, upDir.Z);
-                        dal = tp.X - startPoint.X;
-                        upDal = new Vector(1.0, 0.0, 0.0);
+                        dimensionDistance = tp.X - startPoint.X;
+                        dimensionUpDirection = new Vector(1.0, 0.0, 0.0);
                     }
                     else
                     {
@@ -260,7 +260,7 @@ namespace ObsaVo
 
                     if (CreateDimensionLines == CreateDimensionLinesOptions.ONLY_SMALLEST_DIMENSION_LINE || CreateDimensionLines == CreateDimensionLinesOptions.ONLY_2_DIMENSION_LINES)
                     {
-                        dal = AuxiliaryDimensionLinesOffset;
+                        dimensionDistance = AuxiliaryDimensionLinesOffset;
                     }
 
                     if (CreateDimensionLines == CreateDimensionLinesOptions.DISTRIBUTION_LINES_AND_SMALLEST_DIMENSION_LINE || CreateDimensionLines == CreateDimensionLinesOptions.ONLY_SMALLEST_DIMENSION_LINE)
@@ -273,7 +273,7 @@ namespace ObsaVo
 
                             if (distanceStart - AuxiliaryDimensionLinesMinimumDistance > 0.0001)
                             {
-                                MyCreateDimensionLine(drawingView, startPoint, IntersectionStart, upDal, dal, AuxiliaryDimensionLinesAttributeFile, fatherPartID, fatherRebarID);
+                                MyCreateDimensionLine(drawingView, startPoint, IntersectionStart, dimensionUpDirection, dimensionDistance, AuxiliaryDimensionLinesAttributeFile, fatherPartID, fatherRebarID);
                             }
                         }
 
@@ -281,7 +281,7 @@ namespace ObsaVo
                         {
                             if (distanceEnd - AuxiliaryDimensionLinesMinimumDistance > 0.0001)
                             {
-                                MyCreateDimensionLine(drawingView, sideStartPoint, IntersectionEnd, upDal, dal, AuxiliaryDimensionLinesAttributeFile, fatherPartID, fatherRebarID);
+                                MyCreateDimensionLine(drawingView, sideStartPoint, IntersectionEnd, dimensionUpDirection, dimensionDistance, AuxiliaryDimensionLinesAttributeFile, fatherPartID, fatherRebarID);
                             }
                         }
                     }
@@ -289,12 +289,12 @@ namespace ObsaVo
                     {
                         if (IntersectionStart != null && distanceStart - AuxiliaryDimensionLinesMinimumDistance > 0.0001)
                         {
-                            MyCreateDimensionLine(drawingView, startPoint, IntersectionStart, upDal, dal, AuxiliaryDimensionLinesAttributeFile, fatherPartID, fatherRebarID);
+                            MyCreateDimensionLine(drawingView, startPoint, IntersectionStart, dimensionUpDirection, dimensionDistance, AuxiliaryDimensionLinesAttributeFile, fatherPartID, fatherRebarID);
                         }
 
                         if (IntersectionEnd != null && distanceEnd - AuxiliaryDimensionLinesMinimumDistance > 0.0001)
                         {
-                            MyCreateDimensionLine(drawingView, sideStartPoint, IntersectionEnd, upDal, dal, AuxiliaryDimensionLinesAttributeFile, fatherPartID, fatherRebarID);
+                            MyCreateDimensionLine(drawingView, sideStartPoint, IntersectionEnd, dimensionUpDirection, dimensionDistance, AuxiliaryDimensionLinesAttributeFile, fatherPartID, fatherRebarID);
                         }
                     }
                 }
