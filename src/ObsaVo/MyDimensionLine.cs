@@ -170,7 +170,7 @@ namespace ObsaVo
                 if (distributionLine != null)
                 {
                     LINE line = new Tekla.Structures.Geometry3d.Line(distributionLine.StartPoint, distributionLine.EndPoint);
-                    Vector upDirection = new Vector((distributionLine.UpDirection as Point).X, (distributionLine.UpDirection as Point).Y, 0.0);
+                    Vector upDirection = new Vector(distributionLine.UpDirection.X, distributionLine.UpDirection.Y, 0.0);
                     upDirection.Normalize(distributionLine.Distance);
                     Point startPoint = null;
                     Point endPoint = null;
@@ -325,7 +325,7 @@ namespace ObsaVo
         private void MyCreateDimensionLine(Tekla.Structures.Drawing.View drawingView, Point startPoint, Point endPoint, Vector upDirection, double distance, string file, int fatherPartID, int fatherRebarID)
         {
             StraightDimensionSet.StraightDimensionSetAttributes attributes = new StraightDimensionSet.StraightDimensionSetAttributes();
-            bool check = attributes.LoadAttributes(file);
+            attributes.LoadAttributes(file);
 
             attributes.Placing.Placing = DimensionSetBaseAttributes.Placings.Free;
 
@@ -340,9 +340,7 @@ namespace ObsaVo
             if (CreateDimensionLines == CreateDimensionLinesOptions.NO)
                 return;
 
-            bool err = rebars.Count == 0;
-
-            if (err)
+            if (rebars.Count == 0)
                 return;
 
             foreach (MyBaseObject.ModelRebarInfo rebar in rebars)
