@@ -128,17 +128,17 @@ namespace ObsaVo
 
         public string GetPathToModelAttributesDirectory()
         {
-            string pathToBitmaps = "";
+            string pathToAttributes = "";
             try
             {
                 ModelInfo modelInfo = this.model.GetInfo();
-                pathToBitmaps = modelInfo.ModelPath + @"\attributes\";
+                pathToAttributes = modelInfo.ModelPath + @"\attributes\";
             }
             catch (Exception)
             {
-                pathToBitmaps = "";
+                pathToAttributes = "";
             }
-            return pathToBitmaps;
+            return pathToAttributes;
         }
 
         #endregion
