@@ -83,9 +83,7 @@ namespace ObsaVo
             List<string> teklaMacroDirectoriesList = new List<string>();
             try
             {
-                List<string> listToFill = teklaMacroDirectoriesList;
-                string teklaVariableName = "XSM_MODEL_PATH";
-                this.GetTeklaSystemDirectories(listToFill, teklaVariableName);
+                this.GetTeklaSystemDirectories(teklaMacroDirectoriesList, "XSM_MODEL_PATH");
                 if (teklaMacroDirectoriesList.Count > 0)
                 {
                     retVal = teklaMacroDirectoriesList[0] + @"\macros\modeling\";
@@ -105,7 +103,7 @@ namespace ObsaVo
         public string GetPathToTeklaBitmapsDirectory()
         {
             string pathToBitmaps = null;
-            string rawPath = pathToBitmaps;
+            string rawPath = null;
             bool success = false;
             try
             {
@@ -230,7 +228,7 @@ namespace ObsaVo
             success = TeklaStructuresSettings.GetAdvancedOption(teklaVariableName, ref rawPath);
             if (!success || rawPath == string.Empty)
                 return;
-            rawPath = rawPath.Replace("/", @"\" + @"\");
+            rawPath = rawPath.Replace("/", @"\\");
             string[] splitPaths = rawPath.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
             foreach (string path in splitPaths)
             {
@@ -721,7 +719,7 @@ namespace ObsaVo
 
         public void SaveInformationAboutObjectOwnerIntoUDA(Tekla.Structures.Drawing.DatabaseObject drawingObject, int fatherPartID, int fatherRebarID)
         {
-            bool status = drawingObject.SetUserProperty(TSManager.CreatedByUDAPropertyName, TSManager.CreatedByUDAPropertyCorrectValue);
+            drawingObject.SetUserProperty(TSManager.CreatedByUDAPropertyName, TSManager.CreatedByUDAPropertyCorrectValue);
             drawingObject.SetUserProperty(TSManager.PartIDUDAPropertyName, fatherPartID);
             drawingObject.SetUserProperty(TSManager.RebarIDUDAPropertyName, fatherRebarID);
         }
