@@ -422,14 +422,14 @@ namespace ObsaVo
 
         public int GetReinforcementIndexForGivenID(int id)
         {
-            int rebarIndex = allReinforcements.FindIndex(x => ((Tekla.Structures.Drawing.ModelObject)x).ModelIdentifier.ID == id);
+            int rebarIndex = allReinforcements.FindIndex(x => x.ModelIdentifier.ID == id);
             return (rebarIndex);
         }
 
         public bool CheckIfRebarIsSelected(int currentViewRebarIndex, Tekla.Structures.Drawing.View rebarView)
         {
-            int currentRebarID = ((Tekla.Structures.Drawing.ModelObject)this.allReinforcements[currentViewRebarIndex]).ModelIdentifier.ID;
-            bool retValue = this.selectedReinforcements.Exists(x => ((Tekla.Structures.Drawing.ModelObject)x).ModelIdentifier.ID == currentRebarID && x.GetView().IsSameDatabaseObject(rebarView));
+            int currentRebarID = this.allReinforcements[currentViewRebarIndex].ModelIdentifier.ID;
+            bool retValue = this.selectedReinforcements.Exists(x => x.ModelIdentifier.ID == currentRebarID && x.GetView().IsSameDatabaseObject(rebarView));
             return retValue;
         }
 
@@ -527,7 +527,7 @@ namespace ObsaVo
             Tekla.Structures.Geometry3d.Vector vector = null;
             if (createNormalVector)
             {
-                vector = new Tekla.Structures.Geometry3d.Vector(-(((Tekla.Structures.Geometry3d.Point)line.Direction).Y), (((Tekla.Structures.Geometry3d.Point)line.Direction).X), (((Tekla.Structures.Geometry3d.Point)line.Direction).Z));
+                vector = new Tekla.Structures.Geometry3d.Vector(-line.Direction.Y, line.Direction.X, line.Direction.Z);
             }
             else
             {
