@@ -403,14 +403,13 @@ namespace ObsaVo
         {
             int indexOfLongestRebarPart = 0;
             double maxRebarPartLength = Double.MinValue;
-            for (int innerRebarPointIndex = 0; innerRebarPointIndex + 1 < rebarGeometryPoints.Count; innerRebarPointIndex++)
+            for (int rebarPointIndex = 0; rebarPointIndex + 1 < rebarGeometryPoints.Count; rebarPointIndex++)
             {
-                double outerLength = Tekla.Structures.Geometry3d.Distance.PointToPoint(rebarGeometryPoints[innerRebarPointIndex], rebarGeometryPoints[innerRebarPointIndex + 1]);
-                int comparingResult = maxRebarPartLength.CompareTo(outerLength);
-                if (comparingResult < 0)
+                double rebarPartLength = Tekla.Structures.Geometry3d.Distance.PointToPoint(rebarGeometryPoints[rebarPointIndex], rebarGeometryPoints[rebarPointIndex + 1]);
+                if (maxRebarPartLength.CompareTo(rebarPartLength) < 0)
                 {
-                    maxRebarPartLength = outerLength;
-                    indexOfLongestRebarPart = innerRebarPointIndex;
+                    maxRebarPartLength = rebarPartLength;
+                    indexOfLongestRebarPart = rebarPointIndex;
                 }
             }
             return indexOfLongestRebarPart;
@@ -446,9 +445,9 @@ namespace ObsaVo
             Tekla.Structures.Geometry3d.Line meshLine = new Tekla.Structures.Geometry3d.Line(rebarMesh.StartPoint, rebarMesh.EndPoint);
             for (int j = 0; j < modelRebarGeometries.Count; j++)
             {
-                ArrayList outerPoints = ((RebarGeometry)modelRebarGeometries[j]).Shape.Points;
-                Tekla.Structures.Geometry3d.Line innerRebarLine = new Tekla.Structures.Geometry3d.Line((Tekla.Structures.Geometry3d.Point)outerPoints[0], (Tekla.Structures.Geometry3d.Point)outerPoints[outerPoints.Count - 1]);
-                if (Tekla.Structures.Geometry3d.Parallel.LineToLine(meshLine, innerRebarLine))
+                ArrayList wirePoints = ((RebarGeometry)modelRebarGeometries[j]).Shape.Points;
+                Tekla.Structures.Geometry3d.Line wireLine = new Tekla.Structures.Geometry3d.Line((Tekla.Structures.Geometry3d.Point)wirePoints[0], (Tekla.Structures.Geometry3d.Point)wirePoints[wirePoints.Count - 1]);
+                if (Tekla.Structures.Geometry3d.Parallel.LineToLine(meshLine, wireLine))
                 {
                     countOfLongitudinal++;
                     if (countOfLongitudinal == 1)
