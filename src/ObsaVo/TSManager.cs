@@ -511,15 +511,15 @@ namespace ObsaVo
 
         public List<Tekla.Structures.Geometry3d.Point> GetCustomizedRebarPoints(List<List<Tekla.Structures.Geometry3d.Point>> rebarsPoints, int startRebarIndex, int endRebarIndex, double customPosition, Tekla.Structures.Geometry3d.Point startPoint, Tekla.Structures.Geometry3d.Point endPoint, bool createNormalVector)
         {
-            Tekla.Structures.Geometry3d.Line centralModelRebar = new Tekla.Structures.Geometry3d.Line(rebarsPoints[startRebarIndex][0], rebarsPoints[startRebarIndex][rebarsPoints[startRebarIndex].Count - 1]);
+            Tekla.Structures.Geometry3d.Line firstModelRebarLine = new Tekla.Structures.Geometry3d.Line(rebarsPoints[startRebarIndex][0], rebarsPoints[startRebarIndex][rebarsPoints[startRebarIndex].Count - 1]);
             Tekla.Structures.Geometry3d.Point testPointInOtherPlane = new Tekla.Structures.Geometry3d.Point(rebarsPoints[endRebarIndex][0]);
-            double maxDistanceBetweenPlanes = Tekla.Structures.Geometry3d.Distance.PointToLine(testPointInOtherPlane, centralModelRebar);
+            double maxDistanceBetweenPlanes = Tekla.Structures.Geometry3d.Distance.PointToLine(testPointInOtherPlane, firstModelRebarLine);
 
-            int indexOfModelRebarInMiddle = this.GetIndexOfLongestRebarFromList(rebarsPoints, startRebarIndex, endRebarIndex);
+            int indexOfLongestModelRebar = this.GetIndexOfLongestRebarFromList(rebarsPoints, startRebarIndex, endRebarIndex);
 
-            double distanceFromMiddleIndexRebar = Tekla.Structures.Geometry3d.Distance.PointToLine(rebarsPoints[indexOfModelRebarInMiddle][0], centralModelRebar);
+            double distanceOfLongestModelRebar = Tekla.Structures.Geometry3d.Distance.PointToLine(rebarsPoints[indexOfLongestModelRebar][0], firstModelRebarLine);
             double customizedDistanceWithSpecifiedScale = maxDistanceBetweenPlanes * customPosition;
-            double differenceDistance = customizedDistanceWithSpecifiedScale - distanceFromMiddleIndexRebar;
+            double differenceDistance = customizedDistanceWithSpecifiedScale - distanceOfLongestModelRebar;
 
             Tekla.Structures.Geometry3d.Line line = new Tekla.Structures.Geometry3d.Line(startPoint, endPoint);
 
@@ -535,9 +535,9 @@ namespace ObsaVo
             vector.Normalize(differenceDistance);
 
             List<Tekla.Structures.Geometry3d.Point> customLinePoints = new List<Tekla.Structures.Geometry3d.Point>();
-            for (int rebarPointIndex = 0; rebarPointIndex < rebarsPoints[indexOfModelRebarInMiddle].Count; rebarPointIndex++)
+            for (int rebarPointIndex = 0; rebarPointIndex < rebarsPoints[indexOfLongestModelRebar].Count; rebarPointIndex++)
             {
-                Tekla.Structures.Geometry3d.Point customPoint = new Tekla.Structures.Geometry3d.Point(rebarsPoints[indexOfModelRebarInMiddle][rebarPointIndex].X, rebarsPoints[indexOfModelRebarInMiddle][rebarPointIndex].Y, rebarsPoints[indexOfModelRebarInMiddle][rebarPointIndex].Z);
+                Tekla.Structures.Geometry3d.Point customPoint = new Tekla.Structures.Geometry3d.Point(rebarsPoints[indexOfLongestModelRebar][rebarPointIndex].X, rebarsPoints[indexOfLongestModelRebar][rebarPointIndex].Y, rebarsPoints[indexOfLongestModelRebar][rebarPointIndex].Z);
                 customPoint.Translate(vector.X, vector.Y, vector.Z);
                 customLinePoints.Add(customPoint);
             }
