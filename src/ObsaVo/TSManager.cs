@@ -487,12 +487,12 @@ namespace ObsaVo
             List<List<Tekla.Structures.Geometry3d.Point>> allRebarPoints = new List<List<Tekla.Structures.Geometry3d.Point>>();
             try
             {
-                ArrayList geo = modelRebar.GetRebarGeometries(withHooks);
-                for (int i = 0; i < geo.Count; i++)
+                ArrayList rebarGeometries = modelRebar.GetRebarGeometries(withHooks);
+                for (int i = 0; i < rebarGeometries.Count; i++)
                 {
-                    ArrayList rbPnts = ((RebarGeometry)geo[i]).Shape.Points;
+                    ArrayList shapePoints = ((RebarGeometry)rebarGeometries[i]).Shape.Points;
                     List<Tekla.Structures.Geometry3d.Point> currentList = new List<Tekla.Structures.Geometry3d.Point>();
-                    foreach (Tekla.Structures.Geometry3d.Point pntForCurrentRebar in rbPnts)
+                    foreach (Tekla.Structures.Geometry3d.Point pntForCurrentRebar in shapePoints)
                     {
                         currentList.Add(pntForCurrentRebar);
                     }
@@ -797,9 +797,9 @@ namespace ObsaVo
 
         public void DeleteObjectsCreatedByThisMacroFromRebars<T>() where T : class
         {
-            foreach (Tekla.Structures.Drawing.ReinforcementBase currentPart in this.SelectedReinforcements)
+            foreach (Tekla.Structures.Drawing.ReinforcementBase currentRebar in this.SelectedReinforcements)
             {
-                Tekla.Structures.Drawing.View currentView = currentPart.GetView() as Tekla.Structures.Drawing.View;
+                Tekla.Structures.Drawing.View currentView = currentRebar.GetView() as Tekla.Structures.Drawing.View;
                 if (currentView == null)
                 {
                     continue;
@@ -812,9 +812,9 @@ namespace ObsaVo
                     {
                         String creator = "";
                         bool isCreatedByUDAFound = drawingObject.GetUserProperty(TSManager.CreatedByUDAPropertyName, ref creator);
-                        int partID = -1;
-                        bool isPartIDCreatedByUDAFound = drawingObject.GetUserProperty(TSManager.RebarIDUDAPropertyName, ref partID);
-                        if (isCreatedByUDAFound == true && isPartIDCreatedByUDAFound == true && creator == TSManager.CreatedByUDAPropertyCorrectValue && partID == currentPart.ModelIdentifier.ID)
+                        int rebarID = -1;
+                        bool isRebarIDCreatedByUDAFound = drawingObject.GetUserProperty(TSManager.RebarIDUDAPropertyName, ref rebarID);
+                        if (isCreatedByUDAFound == true && isRebarIDCreatedByUDAFound == true && creator == TSManager.CreatedByUDAPropertyCorrectValue && rebarID == currentRebar.ModelIdentifier.ID)
                         {
                             drawingObject.Delete();	//all the objects which are found with a certain UDA will be deleted
                         }
