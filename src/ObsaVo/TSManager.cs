@@ -1,4 +1,4 @@
-//TEKLA MACHINE LIBRARY
+//TEKLA OPEN API LIBRARY
 using Tekla.Structures;                				//various classes e.g. TeklaStructuresSettings, global constants e.g. DRAWINGS_DIMENSION_FILE_EXTENSION (model independent)
 using Tekla.Structures.Drawing;        				//various classes e.g. DrawingHandler, Drawing, MultiDrawing, Part, Tag (model independent)
 using Tekla.Structures.Drawing.UI;     				//various classes e.g. ObjectSelector, DrawingObjectSelector UI (model independent)
@@ -295,7 +295,7 @@ namespace ObsaVo
         public void GetRebarSettingsInDrawing(int rebarIndex, ref int representation, ref int visibility_in_groups, ref Tekla.Structures.Drawing.DrawingColors line_colour, ref Tekla.Structures.Drawing.LineTypes line_type)
         {
             Tekla.Structures.Drawing.ReinforcementBase rebar = Reinforcements[rebarIndex];
-            SelectObjectInActiveDrawing(rebar);//select -> then in Show Pop-Up settings, select only objects and finally press OK is the setps to get settings in file TUSTOM.REB
+            SelectObjectInActiveDrawing(rebar);//select -> then in Show Pop-Up settings, select only objects and finally press OK are the steps to get settings in file TCUSTOM.REB
 
             Akit.Callback("Callback_ShowPopup_and_OK", "", "Modifica.Dialog_Types_Show_Pop_Up");
             this.Akit.ValueChange("Modifica.Dialog_Types_Show_Pop_Up", "", "");
@@ -354,7 +354,7 @@ namespace ObsaVo
         public void GetMeshSettingsInDrawing(int rebarIndex, ref int representation, ref int visibility_longitudinal, ref int visibility_crossing)
         {
             Tekla.Structures.Drawing.ReinforcementBase rebar = Reinforcements[rebarIndex];
-            SelectObjectInActiveDrawing(rebar);//select -> then in Show Pop-Up settings, select only objects and finally press OK is the setps to get settings in file TUSTOM.REB
+            SelectObjectInActiveDrawing(rebar);//select -> then in Show Pop-Up settings, select only objects and finally press OK are the steps to get settings in file TCUSTOM.REB
 
             Akit.Callback("Callback_ShowPopup_and_OK", "", "Modifica.Dialog_Types_Show_Pop_Up");
             this.Akit.ValueChange("Modifica.Dialog_Types_Show_Pop_Up", "", "");
@@ -397,7 +397,7 @@ namespace ObsaVo
 
         #endregion
 
-        #region GET POINTS FROM MODEL REBAR OBJECT 'RebarObject#Identifier'
+        #region GET LONGEST PART OF REBAR
 
         public int GetLongestRebarPartIndex(List<Tekla.Structures.Geometry3d.Point> rebarGeometryPoints)
         {
