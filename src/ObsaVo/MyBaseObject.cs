@@ -79,13 +79,13 @@ namespace ObsaVo
         // Structure with basic information about the model rebar / model mesh.
         public struct ModelRebarInfo
         {
-            // Identifier of the object in the Tekla Structures model.
+            // The object in the Tekla Structures model.
             public Reinforcement ModelRebar;
 
             // Index of the settings for the processed model rebar.
             public int SettingsIndex;
 
-            // Index of the current piece of the rebar inside the parent rebar.
+            // Index of the drawing rebar in the list of reinforcements of the TSManager.
             public int RebarIndex;
 
             // List of the geometry points of the processed model rebar.
@@ -129,7 +129,7 @@ namespace ObsaVo
             int startPointIndex = this.currentRebarStartPoints.IndexOf(rebarStartPoint);
             int endPointIndex = this.currentRebarEndPoints.IndexOf(rebarEndPoint);
 
-            // If we did not find a match for the start point and a match for the start point was not on the same position as the matched end point.
+            // If we did not find a match for the start point or a match for the start point was not on the same position as the matched end point.
             if ((startPointIndex < 0) || (startPointIndex != endPointIndex))
             {
                 // Add both start and end point into the corresponding lists.
