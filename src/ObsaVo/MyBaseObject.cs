@@ -157,7 +157,7 @@ namespace ObsaVo
         public bool CheckCorrectRebarShape(Tekla.Structures.Drawing.View view, ModelRebarInfo rebarInfo, int currentBarIndex)
         {
             // Determine if the rebar is a single rebar or a group of rebars.
-            if ((rebarInfo.ModelRebar as SingleRebar) != null || rebarInfo.ModelRebar is RebarGroup)
+            if (rebarInfo.ModelRebar is SingleRebar || rebarInfo.ModelRebar is RebarGroup)
             {
                 // List of all points with geometry of the rebar.
                 List<List<Point>> rebarPoints = this.TSManager.GetRebarPoints(rebarInfo.ModelRebar, false);
@@ -228,7 +228,7 @@ namespace ObsaVo
         // Function adds information about one processed rebar into a given rebar list.
         public void AddRebarInfoIntoRebarList (List<ModelRebarInfo> rebarList, Reinforcement modelRebar, int settingsIndex, int rebarIndex, List<List<Point>> rebarPoints)
         {
-            ModelRebarInfo modelPartInfo = new ModelRebarInfo()
+            ModelRebarInfo modelRebarInfo = new ModelRebarInfo()
             {
                 ModelRebar = modelRebar,
                 SettingsIndex = settingsIndex,
@@ -237,9 +237,9 @@ namespace ObsaVo
                 RebarPosition = ""
             };
             // Get position number of the current rebar.
-            modelRebar.GetReportProperty("POS", ref modelPartInfo.RebarPosition);
+            modelRebar.GetReportProperty("POS", ref modelRebarInfo.RebarPosition);
 
-            rebarList.Add(modelPartInfo);
+            rebarList.Add(modelRebarInfo);
         }
 
         // Function will check if there are some rebars with same geometry.
