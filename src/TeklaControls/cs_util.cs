@@ -330,9 +330,9 @@ internal class Sorter
             {
                 if (xchars[i] != ychars[i])
                 {
-                    //if a is uppercase and b is lower a < b
+                    //if x is uppercase and y is lower x < y
                     if (Char.IsUpper(xchars[i]) && Char.IsLower(ychars[i])) return -1;
-                    //if b is uppercase and a is lower a > b
+                    //if y is uppercase and x is lower x > y
                     else if (Char.IsUpper(ychars[i]) && Char.IsLower(xchars[i])) return 1;
                     else return new Comparer(System.Threading.Thread.CurrentThread.CurrentCulture).Compare(x, y);
                 }
